@@ -1,0 +1,9 @@
+namespace IntelligentPlanning
+{
+    public class TmylBalance
+    {
+        public bool success { get; set; }
+
+        public TmylBalanceValue value { get; set; }
+    }
+}
