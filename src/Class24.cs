@@ -1,5 +1,5 @@
 using IntelligentPlanning;
-using IntelligentPlanning.ConfigurationStatus;
+using static IntelligentPlanning.ConfigurationStatus;
 using System;
 using System.Collections.Generic;
 using System.Threading;

@@ -1,5 +1,4 @@
 using IntelligentPlanning.CustomControls;
-using mshtml;
 using Models;
 using System;
 using System.Collections.Generic;
@@ -8,7 +7,7 @@ using System.Globalization;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using static ConfigurationStatus;
+using static IntelligentPlanning.ConfigurationStatus;
 
 namespace IntelligentPlanning
 {

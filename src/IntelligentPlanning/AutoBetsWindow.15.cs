@@ -1,5 +1,4 @@
 using IntelligentPlanning.Properties;
-using Lzma;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Data;
 using IntelligentPlanning.CustomControls;
 using DevExpress.XtraCharts;
-using MdiTabControl;
 
 namespace IntelligentPlanning
 {

@@ -8,9 +8,7 @@ using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using IntelligentPlanning.Properties;
 using System.Linq;
-using MdiTabControl;
 using Newtonsoft.Json;
-using AutoBetsWindowStatus = IntelligentPlanning.Status.AutoBetsWindowStatus;
 using IntelligentPlanning.CustomControls;
 using System.Management;
 

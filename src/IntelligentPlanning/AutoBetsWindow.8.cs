@@ -13,10 +13,8 @@ using System.Security.Cryptography;
 using System.Security.Authentication;
 using System.Management;
 
-using MdiTabControl;
 using Microsoft.VisualBasic.CompilerServices;
 using DevExpress.XtraCharts;
-using mshtml;
 using IntelligentPlanning.Properties;
 
 namespace IntelligentPlanning

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Web;
 using System.Windows.Forms;
-using MdiTabControl;
 using Microsoft.VisualBasic;
 
 namespace IntelligentPlanning

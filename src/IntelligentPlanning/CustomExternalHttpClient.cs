@@ -11,7 +11,6 @@ using Microsoft.Win32;
 using System.Security.Permissions;
 using System.Data.Common;
 
-using mshtml;
 using System.Security.Policy;
 using System.Collections.Concurrent;
 using System.Security.Cryptography.X509Certificates;

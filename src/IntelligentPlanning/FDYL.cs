@@ -1,5 +1,5 @@
 using IntelligentPlanning;
-using IntelligentPlanning.Games;
+using Games;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using ConfigurationStatus;
+using static IntelligentPlanning.ConfigurationStatus;
 using IntelligentPlanning.Properties;
 
 namespace IntelligentPlanning

@@ -1,4 +1,3 @@
-using IntelligentPlanning.Core;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
