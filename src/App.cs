@@ -17,7 +17,7 @@ internal static class App
             MainForm = new AutoBetsWindow(args);
             // The window is already built here, so its constructor runs even for a refused second
             // copy; open-data mode skips this refusal.
-            if (Utils.CheckAppRunningOne() && AppConfig.appType  != ConfigurationStatus.AppType.OpenData)
+            if (Utils.CheckAppRunningOne() && Class11.appType_0 != ConfigurationStatus.AppType.OpenData)
             {
                 Utils.MessageBox("同目录下程序禁止多开，想多开请复制目录！", true, MessageBoxIcon.Asterisk, "");
                 return;

@@ -422,7 +422,7 @@ namespace IntelligentPlanning
             this.Ckb_GFCP.Text = "官方奖源";
             this.Ckb_GFCP.TextAlign = ContentAlignment.MiddleRight;
             this.Ckb_GFCP.TextImageRelation = TextImageRelation.ImageBeforeText;
-            this.toolTip_1.SetToolTip(this.Ckb_GFCP, "显示官方认证的彩种");
+            this.toolTip_0.SetToolTip(this.Ckb_GFCP, "显示官方认证的彩种");
             this.Ckb_GFCP.UseVisualStyleBackColor = true;
             this.Ckb_GFCP.Visible = false;
             this.Ckb_GFCP.CheckedChanged += new EventHandler(this.Ckb_GFCP_CheckedChanged);
@@ -439,7 +439,7 @@ namespace IntelligentPlanning
             this.Ckb_TJPT.Text = "360分分彩平台";
             this.Ckb_TJPT.TextAlign = ContentAlignment.MiddleRight;
             this.Ckb_TJPT.TextImageRelation = TextImageRelation.ImageBeforeText;
-            this.toolTip_1.SetToolTip(this.Ckb_TJPT, "显示可以投注360分分彩的平台");
+            this.toolTip_0.SetToolTip(this.Ckb_TJPT, "显示可以投注360分分彩的平台");
             this.Ckb_TJPT.UseVisualStyleBackColor = true;
             this.Ckb_TJPT.Visible = false;
             this.Ckb_TJPT.CheckedChanged += new EventHandler(this.Ckb_TJPT_CheckedChanged);

@@ -34,7 +34,7 @@ namespace IntelligentPlanning
 			{
 				Class11.scaccountData_0.LoginStatus = true;
 				Tsp_LoginKey.Visible = (Tsp_LoginValue.Visible = false);
-				Tsp_HintKey.Visible = (gcsLygAhvu.Visible = true);
+				Tsp_HintKey.Visible = (Tsp_Hint.Visible = true);
 			}
 			return Class11.scaccountData_0.LoginStatus;
 		}

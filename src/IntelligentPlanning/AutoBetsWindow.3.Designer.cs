@@ -147,9 +147,9 @@ namespace IntelligentPlanning
             this.Ckb_HMBG.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.Ckb_HMBG.UseVisualStyleBackColor = true;
             this.Ckb_HMBG.Click += new System.EventHandler(this.Ckb_HMBG_Click);
-            this.notifyIcon.BalloonTipIcon = System.Windows.Forms.ToolTipIcon.Info;
-            this.notifyIcon.ContextMenuStrip = this.Cms_Menu;
-            this.notifyIcon.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.notifyIcon_MouseDoubleClick);
+            this.notifyIcon_0.BalloonTipIcon = System.Windows.Forms.ToolTipIcon.Info;
+            this.notifyIcon_0.ContextMenuStrip = this.Cms_Menu;
+            this.notifyIcon_0.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.notifyIcon_0_MouseDoubleClick);
             this.Cms_Menu.ImageScalingSize = new System.Drawing.Size(24, 24);
             this.Cms_Menu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.Tsm_Vis,
@@ -226,7 +226,7 @@ namespace IntelligentPlanning
             this.Tsp_Hint.Name = "Tsp_Hint";
             this.Tsp_Hint.Size = new System.Drawing.Size(0, 21);
             this.Tsp_Hint.Visible = false;
-            this.errorProvider.ContainerControl = this;
+            this.errorProvider_0.ContainerControl = this;
             this.Pnl_Info.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.Pnl_Info.Controls.Add(this.Pnl_InfoRight);
             this.Pnl_Info.Controls.Add(this.Pnl_Scroll);
@@ -309,7 +309,7 @@ namespace IntelligentPlanning
             this.Tab_Main.ResumeLayout(false);
             this.Tap_ZDBets.ResumeLayout(false);
             this.Pnl_Bets1.ResumeLayout(false);
-            this.Pnl_BetsMain.ResumeLayout(false);
+            this.Pnl_Bets2.ResumeLayout(false);
             this.Pnl_BetsLeft.ResumeLayout(false);
             this.Pnl_BetsInfoMain.ResumeLayout(false);
             this.Pnl_BetsRight.ResumeLayout(false);
@@ -441,7 +441,7 @@ namespace IntelligentPlanning
             this.Cms_Menu.ResumeLayout(false);
             this.Stp_Hint.ResumeLayout(false);
             this.Stp_Hint.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.errorProvider_0)).EndInit();
             this.Pnl_Info.ResumeLayout(false);
             this.Pnl_Scroll.ResumeLayout(false);
             this.Pnl_NoticeLeft.ResumeLayout(false);

@@ -182,7 +182,7 @@ namespace IntelligentPlanning
 			Egv_SchemeList = new ExpandGridView(components);
 			Pnl_SchemeBottom = new Panel();
 			Pnl_SchemeShare = new Panel();
-			Ckb_ShareSchemeView = new CheckBox();
+			Ckb_SuperEncrypt = new CheckBox();
 			Ckb_ShareSchemeManage = new CheckBox();
 			Ckb_ShareScheme = new CheckBox();
 			Ckb_ClearScheme = new CheckBox();
@@ -208,7 +208,7 @@ namespace IntelligentPlanning
 			Pnl_LSDataTop1 = new Panel();
 			Lbl_LSPlayKey = new Label();
 			Lbl_LSPlayValue = new Label();
-			Lbl_LSDataRange = new Label();
+			Lbl_LSDate = new Label();
 			Dtp_LSDataRange = new DateTimePicker();
 			Lbl_LSFN = new Label();
 			Ckb_LSAutoRefresh = new CheckBox();
@@ -256,7 +256,7 @@ namespace IntelligentPlanning
 			Ckb_TJTimeRange = new CheckBox();
 			Txt_TJPrize = new NumTextBox();
 			Ckb_TJReset = new CheckBox();
-			Lbl_TJDataRange2 = new Label();
+			Lbl_TJPrizeKey = new Label();
 			Dtp_TJDataRange2 = new DateTimePicker();
 			Lbl_TJFN = new Label();
 			Cbb_TJFN = new ComboBox();
@@ -347,7 +347,7 @@ namespace IntelligentPlanning
 			Tap_ZBJ = new TabPage();
 			Ckb_XYPT = new CheckBox();
 			Ckb_PlaySound = new CheckBox();
-			Tmr_Main = new System.Windows.Forms.Timer(components);
+			timer_0 = new System.Windows.Forms.Timer(components);
 			Pnl_Top = new Panel();
 			Pnl_GG = new Panel();
 			Piw_Main = new PictureSwitch();
@@ -383,8 +383,8 @@ namespace IntelligentPlanning
 			Lbl_NextTime = new Label();
 			Lbl_CurrentExpect = new Label();
 			Ckb_HMBG = new CheckBox();
-			Tip_Main = new ToolTip(components);
-			Nti_Main = new NotifyIcon(components);
+			toolTip_0 = new ToolTip(components);
+			notifyIcon_0 = new NotifyIcon(components);
 			Cms_Menu = new ContextMenuStrip(components);
 			Tsm_Vis = new ToolStripMenuItem();
 			toolStripSeparator1 = new ToolStripSeparator();
@@ -399,15 +399,15 @@ namespace IntelligentPlanning
 			Tsp_QQGroupKey = new ToolStripStatusLabel();
 			Tsp_QQGroupValue = new ToolStripStatusLabel();
 			Tsp_HintKey = new ToolStripStatusLabel();
-			Tsp_HintValue = new ToolStripStatusLabel();
-			Erp_Main = new ErrorProvider(components);
+			Tsp_Hint = new ToolStripStatusLabel();
+			errorProvider_0 = new ErrorProvider(components);
 			Pnl_Info = new Panel();
 			Pnl_InfoRight = new Panel();
 			Pnl_Scroll = new Panel();
 			Sct_Notice = new ScrollingText();
 			Pnl_NoticeLeft = new Panel();
 			Pic_Notice = new PictureBox();
-			Tip_Notice = new ToolTip(components);
+			toolTip_Hint = new ToolTip(components);
 			Pnl_Main.SuspendLayout();
 			Pnl_Bets.SuspendLayout();
 			Tab_Main.SuspendLayout();
@@ -520,7 +520,7 @@ namespace IntelligentPlanning
 			Pnl_CurrentCode2.SuspendLayout();
 			Cms_Menu.SuspendLayout();
 			Stp_Hint.SuspendLayout();
-			((ISupportInitialize)Erp_Main).BeginInit();
+			((ISupportInitialize)errorProvider_0).BeginInit();
 			Pnl_Info.SuspendLayout();
 			Pnl_Scroll.SuspendLayout();
 			Pnl_NoticeLeft.SuspendLayout();
@@ -565,7 +565,7 @@ namespace IntelligentPlanning
 			Ckb_ViewTop.Name = "Ckb_ViewTop";
 			Ckb_ViewTop.Size = new Size(30, 30);
 			Ckb_ViewTop.TabIndex = 157;
-			Tip_Main.SetToolTip(Ckb_ViewTop, "隐藏");
+			toolTip_0.SetToolTip(Ckb_ViewTop, "隐藏");
 			Ckb_ViewTop.UseVisualStyleBackColor = false;
 			Ckb_ViewTop.Click += Ckb_ViewTop_Click;
 			Tab_Main.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
@@ -723,7 +723,7 @@ namespace IntelligentPlanning
 			Ckb_DownMore1.Text = "下载";
 			Ckb_DownMore1.TextAlign = ContentAlignment.MiddleRight;
 			Ckb_DownMore1.TextImageRelation = TextImageRelation.ImageAboveText;
-			Tip_Main.SetToolTip(Ckb_DownMore1, "下载更多开奖号码");
+			toolTip_0.SetToolTip(Ckb_DownMore1, "下载更多开奖号码");
 			Ckb_DownMore1.UseVisualStyleBackColor = true;
 			Ckb_DownMore1.Visible = false;
 			Ckb_DownMore1.Click += Ckb_DownMore_Click;

@@ -506,7 +506,7 @@ namespace IntelligentPlanning
             this.Ckb_QSGain.Text = "期数盈亏统计";
             this.Ckb_QSGain.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.Ckb_QSGain.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.toolTip.SetToolTip(this.Ckb_QSGain, "查看每一期的盈亏详细");
+            this.toolTip_0.SetToolTip(this.Ckb_QSGain, "查看每一期的盈亏详细");
             this.Ckb_QSGain.UseVisualStyleBackColor = true;
             this.Ckb_QSGain.Visible = false;
             this.Ckb_QSGain.Click += new System.EventHandler(this.Ckb_QSGain_Click);
@@ -537,7 +537,7 @@ namespace IntelligentPlanning
             this.Ckb_ClearBetsList.Text = "清空记录";
             this.Ckb_ClearBetsList.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.Ckb_ClearBetsList.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.toolTip.SetToolTip(this.Ckb_ClearBetsList, "清空投注的记录");
+            this.toolTip_0.SetToolTip(this.Ckb_ClearBetsList, "清空投注的记录");
             this.Ckb_ClearBetsList.UseVisualStyleBackColor = true;
             this.Ckb_ClearBetsList.Click += new System.EventHandler(this.Ckb_ClearBetsList_Click);
             //
@@ -574,7 +574,7 @@ namespace IntelligentPlanning
             this.Ckb_PlanShowHide.Name = "Ckb_PlanShowHide";
             this.Ckb_PlanShowHide.Size = new System.Drawing.Size(30, 25);
             this.Ckb_PlanShowHide.TabIndex = 208;
-            this.toolTip.SetToolTip(this.Ckb_PlanShowHide, "隐藏投注记录中不重要的列");
+            this.toolTip_0.SetToolTip(this.Ckb_PlanShowHide, "隐藏投注记录中不重要的列");
             this.Ckb_PlanShowHide.UseVisualStyleBackColor = true;
             this.Ckb_PlanShowHide.CheckedChanged += new System.EventHandler(this.Ckb_PlanShowHide_CheckedChanged);
             //
@@ -600,7 +600,7 @@ namespace IntelligentPlanning
             this.Ckb_BetsSort.Name = "Ckb_BetsSort";
             this.Ckb_BetsSort.Size = new System.Drawing.Size(30, 25);
             this.Ckb_BetsSort.TabIndex = 207;
-            this.toolTip.SetToolTip(this.Ckb_BetsSort, "将最新投注记录显示在第一行");
+            this.toolTip_0.SetToolTip(this.Ckb_BetsSort, "将最新投注记录显示在第一行");
             this.Ckb_BetsSort.UseVisualStyleBackColor = true;
             this.Ckb_BetsSort.CheckedChanged += new System.EventHandler(this.Ckb_BetsSort_CheckedChanged);
             //
@@ -842,7 +842,7 @@ namespace IntelligentPlanning
             this.Ckb_CombinaBets.Size = new System.Drawing.Size(75, 21);
             this.Ckb_CombinaBets.TabIndex = 344;
             this.Ckb_CombinaBets.Text = "合并投注";
-            this.toolTip.SetToolTip(this.Ckb_CombinaBets, "将全部投注方案合并成一个订单下注，可实现上百个方案同时下注。");
+            this.toolTip_0.SetToolTip(this.Ckb_CombinaBets, "将全部投注方案合并成一个订单下注，可实现上百个方案同时下注。");
             this.Ckb_CombinaBets.UseVisualStyleBackColor = true;
             //
             // Lbl_ShareBetsHint
@@ -1097,7 +1097,7 @@ namespace IntelligentPlanning
             this.Ckb_DQStopBets.Size = new System.Drawing.Size(75, 21);
             this.Ckb_DQStopBets.TabIndex = 179;
             this.Ckb_DQStopBets.Text = "断期停投";
-            this.toolTip.SetToolTip(this.Ckb_DQStopBets, "当投注遇到断期时【永久停止投注】，直到重新开启投注或取消该选项\r\n");
+            this.toolTip_0.SetToolTip(this.Ckb_DQStopBets, "当投注遇到断期时【永久停止投注】，直到重新开启投注或取消该选项\r\n");
             this.Ckb_DQStopBets.UseVisualStyleBackColor = true;
             //
             // Ckb_SBStopBets
@@ -1109,7 +1109,7 @@ namespace IntelligentPlanning
             this.Ckb_SBStopBets.Size = new System.Drawing.Size(75, 21);
             this.Ckb_SBStopBets.TabIndex = 178;
             this.Ckb_SBStopBets.Text = "失败停投";
-            this.toolTip.SetToolTip(this.Ckb_SBStopBets, "方案投注失败时【当期停止投注】，直到下期才继续投注");
+            this.toolTip_0.SetToolTip(this.Ckb_SBStopBets, "方案投注失败时【当期停止投注】，直到下期才继续投注");
             this.Ckb_SBStopBets.UseVisualStyleBackColor = true;
             //
             // Pnl_BetsInfoMN

@@ -155,7 +155,7 @@ namespace IntelligentPlanning
             this.Ckb_CancelScheme.Text = "放弃";
             this.Ckb_CancelScheme.TextAlign = ContentAlignment.MiddleRight;
             this.Ckb_CancelScheme.TextImageRelation = TextImageRelation.ImageAboveText;
-            this.toolTip_1.SetToolTip(this.Ckb_CancelScheme, "放弃当前方案的设置");
+            this.toolTip_0.SetToolTip(this.Ckb_CancelScheme, "放弃当前方案的设置");
             this.Ckb_CancelScheme.UseVisualStyleBackColor = true;
             this.Ckb_CancelScheme.Click += new EventHandler(this.Ckb_CancelScheme_Click);
             this.Ckb_SaveScheme.Appearance = Appearance.Button;
@@ -172,7 +172,7 @@ namespace IntelligentPlanning
             this.Ckb_SaveScheme.Text = "保存";
             this.Ckb_SaveScheme.TextAlign = ContentAlignment.MiddleRight;
             this.Ckb_SaveScheme.TextImageRelation = TextImageRelation.ImageAboveText;
-            this.toolTip_1.SetToolTip(this.Ckb_SaveScheme, "保存当前方案");
+            this.toolTip_0.SetToolTip(this.Ckb_SaveScheme, "保存当前方案");
             this.Ckb_SaveScheme.UseVisualStyleBackColor = true;
             this.Ckb_SaveScheme.Click += new EventHandler(this.Ckb_SaveScheme_Click);
             this.Lbl_FNCHType.AutoSize = true;
@@ -350,7 +350,7 @@ namespace IntelligentPlanning
             this.Ckb_ClearScheme.Text = "清空";
             this.Ckb_ClearScheme.TextAlign = ContentAlignment.MiddleRight;
             this.Ckb_ClearScheme.TextImageRelation = TextImageRelation.ImageAboveText;
-            this.toolTip_1.SetToolTip(this.Ckb_ClearScheme, "清空当前全部方案");
+            this.toolTip_0.SetToolTip(this.Ckb_ClearScheme, "清空当前全部方案");
             this.Ckb_ClearScheme.UseVisualStyleBackColor = true;
             this.Ckb_ClearScheme.Click += new EventHandler(this.Ckb_ClearScheme_Click);
             this.Ckb_ExportScheme.Appearance = Appearance.Button;
@@ -367,7 +367,7 @@ namespace IntelligentPlanning
             this.Ckb_ExportScheme.Text = "导出";
             this.Ckb_ExportScheme.TextAlign = ContentAlignment.MiddleRight;
             this.Ckb_ExportScheme.TextImageRelation = TextImageRelation.ImageAboveText;
-            this.toolTip_1.SetToolTip(this.Ckb_ExportScheme, "将当前方案导出到文件夹");
+            this.toolTip_0.SetToolTip(this.Ckb_ExportScheme, "将当前方案导出到文件夹");
             this.Ckb_ExportScheme.UseVisualStyleBackColor = true;
             this.Ckb_ExportScheme.Click += new EventHandler(this.Ckb_ExportScheme_Click);
             this.Ckb_ImportScheme.Appearance = Appearance.Button;
@@ -384,7 +384,7 @@ namespace IntelligentPlanning
             this.Ckb_ImportScheme.Text = "导入";
             this.Ckb_ImportScheme.TextAlign = ContentAlignment.MiddleRight;
             this.Ckb_ImportScheme.TextImageRelation = TextImageRelation.ImageAboveText;
-            this.toolTip_1.SetToolTip(this.Ckb_ImportScheme, "从文件夹中导入方案");
+            this.toolTip_0.SetToolTip(this.Ckb_ImportScheme, "从文件夹中导入方案");
             this.Ckb_ImportScheme.UseVisualStyleBackColor = true;
             this.Ckb_ImportScheme.Click += new EventHandler(this.Ckb_ImportScheme_Click);
             this.Pnl_SchemeTop1.BorderStyle = BorderStyle.FixedSingle;
@@ -414,7 +414,7 @@ namespace IntelligentPlanning
             this.Ckb_BatchEdit.Text = "批量修改";
             this.Ckb_BatchEdit.TextAlign = ContentAlignment.MiddleRight;
             this.Ckb_BatchEdit.TextImageRelation = TextImageRelation.ImageBeforeText;
-            this.toolTip_1.SetToolTip(this.Ckb_BatchEdit, "批量修改方案的设置");
+            this.toolTip_0.SetToolTip(this.Ckb_BatchEdit, "批量修改方案的设置");
             this.Ckb_BatchEdit.UseVisualStyleBackColor = true;
             this.Ckb_BatchEdit.Click += new EventHandler(this.Ckb_BatchEdit_Click);
             this.Ckb_EditScheme.Appearance = Appearance.Button;
@@ -431,7 +431,7 @@ namespace IntelligentPlanning
             this.Ckb_EditScheme.Text = "编辑";
             this.Ckb_EditScheme.TextAlign = ContentAlignment.MiddleRight;
             this.Ckb_EditScheme.TextImageRelation = TextImageRelation.ImageAboveText;
-            this.toolTip_1.SetToolTip(this.Ckb_EditScheme, "编辑当前选中的一个方案");
+            this.toolTip_0.SetToolTip(this.Ckb_EditScheme, "编辑当前选中的一个方案");
             this.Ckb_EditScheme.UseVisualStyleBackColor = true;
             this.Ckb_EditScheme.Click += new EventHandler(this.Ckb_EditScheme_Click);
             this.Ckb_DeleteScheme.Appearance = Appearance.Button;
@@ -448,7 +448,7 @@ namespace IntelligentPlanning
             this.Ckb_DeleteScheme.Text = "删除";
             this.Ckb_DeleteScheme.TextAlign = ContentAlignment.MiddleRight;
             this.Ckb_DeleteScheme.TextImageRelation = TextImageRelation.ImageAboveText;
-            this.toolTip_1.SetToolTip(this.Ckb_DeleteScheme, "删除当前选中的一个方案");
+            this.toolTip_0.SetToolTip(this.Ckb_DeleteScheme, "删除当前选中的一个方案");
             this.Ckb_DeleteScheme.UseVisualStyleBackColor = true;
             this.Ckb_DeleteScheme.Click += new EventHandler(this.Ckb_DeleteScheme_Click);
             this.Ckb_CopyScheme.Appearance = Appearance.Button;
@@ -465,7 +465,7 @@ namespace IntelligentPlanning
             this.Ckb_CopyScheme.Text = "复制";
             this.Ckb_CopyScheme.TextAlign = ContentAlignment.MiddleRight;
             this.Ckb_CopyScheme.TextImageRelation = TextImageRelation.ImageAboveText;
-            this.toolTip_1.SetToolTip(this.Ckb_CopyScheme, "复制当前选中的一个方案");
+            this.toolTip_0.SetToolTip(this.Ckb_CopyScheme, "复制当前选中的一个方案");
             this.Ckb_CopyScheme.UseVisualStyleBackColor = true;
             this.Ckb_CopyScheme.Click += new EventHandler(this.Ckb_CopyScheme_Click);
             this.Ckb_AddScheme.Appearance = Appearance.Button;
@@ -482,7 +482,7 @@ namespace IntelligentPlanning
             this.Ckb_AddScheme.Text = "添加";
             this.Ckb_AddScheme.TextAlign = ContentAlignment.MiddleRight;
             this.Ckb_AddScheme.TextImageRelation = TextImageRelation.ImageAboveText;
-            this.toolTip_1.SetToolTip(this.Ckb_AddScheme, "添加一个方案");
+            this.toolTip_0.SetToolTip(this.Ckb_AddScheme, "添加一个方案");
             this.Ckb_AddScheme.UseVisualStyleBackColor = true;
             this.Ckb_AddScheme.Click += new EventHandler(this.Ckb_AddScheme_Click);
             this.Ckb_FNLT.AutoSize = true;
@@ -492,7 +492,7 @@ namespace IntelligentPlanning
             this.Ckb_FNLT.Size = new Size(0x4b, 0x15);
             this.Ckb_FNLT.TabIndex = 0x9a;
             this.Ckb_FNLT.Text = "方案轮投";
-            this.toolTip_1.SetToolTip(this.Ckb_FNLT, "方案轮投的设置请在高级倍投中设定");
+            this.toolTip_0.SetToolTip(this.Ckb_FNLT, "方案轮投的设置请在高级倍投中设定");
             this.Ckb_FNLT.UseVisualStyleBackColor = true;
             this.Tap_LSData.BackColor = SystemColors.Control;
             this.Tap_LSData.Controls.Add(this.Pnl_LSData);

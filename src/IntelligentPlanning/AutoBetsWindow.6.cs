@@ -661,16 +661,16 @@ namespace IntelligentPlanning
 			if (Class11.ptbase_0.PTLoginStatus)
 			{
 				ToolStripStatusLabel toolStripStatusLabel = Tsp_HintKey;
-				gcsLygAhvu.Visible = true;
+				Tsp_Hint.Visible = true;
 				toolStripStatusLabel.Visible = true;
-				gcsLygAhvu.Text = Class11.scaccountData_0.PTLoginHintString;
+				Tsp_Hint.Text = Class11.scaccountData_0.PTLoginHintString;
 			}
 			else
 			{
 				ToolStripStatusLabel toolStripStatusLabel2 = Tsp_HintKey;
-				gcsLygAhvu.Visible = false;
+				Tsp_Hint.Visible = false;
 				toolStripStatusLabel2.Visible = false;
-				gcsLygAhvu.Text = "";
+				Tsp_Hint.Text = "";
 			}
 		}
 

@@ -506,7 +506,7 @@ namespace IntelligentPlanning
             }
 
             //获取应用的选项卡位置
-            int apppageindex = Tab_Main.TabPages.IndexOf(Tap_Stop) + 1;
+            int apppageindex = Tab_Main.TabPages.IndexOf(Tap_TJData) + 1;
             if (Tap_ZBJ.Parent != null)
             {
                 apppageindex += 1;
@@ -531,10 +531,10 @@ namespace IntelligentPlanning
                 }
             }
             // The statistics tabs are removed after the extra tabs were positioned, so the extra
-            // tabs keep their place relative to where Tap_Stop was.
+            // tabs keep their place relative to where Tap_TJData was.
             if (Class11.scaccountData_0.Configuration.HideLSTJ)
             {
-                Tap_LSData.Parent = Tap_Stop.Parent = null;
+                Tap_LSData.Parent = Tap_TJData.Parent = null;
             }
             //滚动文本
             if (Class11.scaccountData_0.Configuration.ScrollText != "")

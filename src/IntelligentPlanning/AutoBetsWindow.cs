@@ -60,7 +60,7 @@ namespace IntelligentPlanning
 
 		private NumTextBox Txt_YLStopBets;
 
-		private System.Windows.Forms.Timer timer_Main;
+		private System.Windows.Forms.Timer timer_0;
 
 		private Panel Pnl_Bets1;
 
@@ -84,9 +84,9 @@ namespace IntelligentPlanning
 
 		private Panel Pnl_Top;
 
-		private ToolTip toolTip_Main;
+		private ToolTip toolTip_0;
 
-		private NotifyIcon notifyIcon_Main;
+		private NotifyIcon notifyIcon_0;
 
 		private ContextMenuStrip Cms_Menu;
 
@@ -198,7 +198,7 @@ namespace IntelligentPlanning
 
 		private Panel Pnl_LSDataTop;
 
-		private Label Lbl_LSDataRange;
+		private Label Lbl_LSDate;
 
 		private DateTimePicker Dtp_LSDataRange;
 
@@ -258,7 +258,7 @@ namespace IntelligentPlanning
 
 		private Label Lbl_TJLotteryKey;
 
-		private Label Lbl_TJPrize;
+		private Label Lbl_TJPrizeKey;
 
 		private NumTextBox Txt_TJPrize;
 
@@ -436,13 +436,13 @@ namespace IntelligentPlanning
 
 		private CheckBox Ckb_FNLT;
 
-		private ErrorProvider errorProvider_Main;
+		private ErrorProvider errorProvider_0;
 
 		private FNGJDMLHLine FN_GJDMLH;
 
 		private ToolStripStatusLabel Tsp_HintKey;
 
-		private ToolStripStatusLabel Tsp_HintValue;
+		private ToolStripStatusLabel Tsp_Hint;
 
 		private FNYLCHLine FN_YLCH;
 

@@ -64,7 +64,7 @@ namespace IntelligentPlanning
             Ckb_AutoSizeTJ.Text = "表格调整";
             Ckb_AutoSizeTJ.TextAlign = ContentAlignment.MiddleRight;
             Ckb_AutoSizeTJ.TextImageRelation = TextImageRelation.ImageBeforeText;
-            toolTip1.SetToolTip(Ckb_AutoSizeTJ, "调整统计的表格到合适的大小");
+            toolTip_0.SetToolTip(Ckb_AutoSizeTJ, "调整统计的表格到合适的大小");
             Ckb_AutoSizeTJ.UseVisualStyleBackColor = true;
             Ckb_AutoSizeTJ.Click += Ckb_AutoSizeTJ_Click;
             Ckb_TJFindXS.Appearance = Appearance.Button;
@@ -81,7 +81,7 @@ namespace IntelligentPlanning
             Ckb_TJFindXS.Text = "查找";
             Ckb_TJFindXS.TextAlign = ContentAlignment.MiddleRight;
             Ckb_TJFindXS.TextImageRelation = TextImageRelation.ImageAboveText;
-            toolTip1.SetToolTip(Ckb_TJFindXS, "查找指定的凶手位置");
+            toolTip_0.SetToolTip(Ckb_TJFindXS, "查找指定的凶手位置");
             Ckb_TJFindXS.UseVisualStyleBackColor = true;
             Ckb_TJFindXS.Click += Ckb_TJFindXS_Click;
             Nm_TJFindXS.Location = new Point(162, 5);
@@ -104,7 +104,7 @@ namespace IntelligentPlanning
             Ckb_TJTop.Name = "Ckb_TJTop";
             Ckb_TJTop.Size = new Size(30, 30);
             Ckb_TJTop.TabIndex = 178;
-            toolTip1.SetToolTip(Ckb_TJTop, "隐藏");
+            toolTip_0.SetToolTip(Ckb_TJTop, "隐藏");
             Ckb_TJTop.UseVisualStyleBackColor = true;
             Ckb_TJTop.Click += Ckb_TJTop_Click;
             Lbl_TJFindXS.AutoSize = true;
@@ -230,7 +230,7 @@ namespace IntelligentPlanning
             Ckb_ImportCXG.Text = "导入";
             Ckb_ImportCXG.TextAlign = ContentAlignment.MiddleRight;
             Ckb_ImportCXG.TextImageRelation = TextImageRelation.ImageAboveText;
-            toolTip2.SetToolTip(Ckb_ImportCXG, "导入CXG统计下载的开奖数据");
+            toolTip_0.SetToolTip(Ckb_ImportCXG, "导入CXG统计下载的开奖数据");
             Ckb_ImportCXG.UseVisualStyleBackColor = true;
             Ckb_ImportCXG.Click += Ckb_ImportCXG_Click;
             Pnl_TJRight1.BorderStyle = BorderStyle.FixedSingle;
@@ -291,7 +291,7 @@ namespace IntelligentPlanning
             Ckb_DownMore.Text = "下载";
             Ckb_DownMore.TextAlign = ContentAlignment.MiddleRight;
             Ckb_DownMore.TextImageRelation = TextImageRelation.ImageAboveText;
-            toolTip1.SetToolTip(Ckb_DownMore, "下载更多开奖号码");
+            toolTip_0.SetToolTip(Ckb_DownMore, "下载更多开奖号码");
             Ckb_DownMore.UseVisualStyleBackColor = true;
             Ckb_DownMore.Visible = false;
             Ckb_DownMore.Click += Ckb_DownMore_Click;
@@ -582,7 +582,7 @@ namespace IntelligentPlanning
             Ckb_ClearTimes.Text = "清空";
             Ckb_ClearTimes.TextAlign = ContentAlignment.MiddleRight;
             Ckb_ClearTimes.TextImageRelation = TextImageRelation.ImageAboveText;
-            toolTip1.SetToolTip(Ckb_ClearTimes, "清空当前方案的全部局数");
+            toolTip_0.SetToolTip(Ckb_ClearTimes, "清空当前方案的全部局数");
             Ckb_ClearTimes.UseVisualStyleBackColor = true;
             Ckb_ClearTimes.Click += Ckb_ClearTimes_Click;
             Ckb_EditTimes.Appearance = Appearance.Button;
@@ -599,7 +599,7 @@ namespace IntelligentPlanning
             Ckb_EditTimes.Text = "编辑";
             Ckb_EditTimes.TextAlign = ContentAlignment.MiddleRight;
             Ckb_EditTimes.TextImageRelation = TextImageRelation.ImageAboveText;
-            toolTip1.SetToolTip(Ckb_EditTimes, "编辑当前选中的一个局数");
+            toolTip_0.SetToolTip(Ckb_EditTimes, "编辑当前选中的一个局数");
             Ckb_EditTimes.UseVisualStyleBackColor = true;
             Ckb_EditTimes.Click += Ckb_EditTimes_Click;
             Ckb_DeleteTimes.Appearance = Appearance.Button;
@@ -616,7 +616,7 @@ namespace IntelligentPlanning
             Ckb_DeleteTimes.Text = "删除";
             Ckb_DeleteTimes.TextAlign = ContentAlignment.MiddleRight;
             Ckb_DeleteTimes.TextImageRelation = TextImageRelation.ImageAboveText;
-            toolTip1.SetToolTip(Ckb_DeleteTimes, "删除当前选中的一个局数");
+            toolTip_0.SetToolTip(Ckb_DeleteTimes, "删除当前选中的一个局数");
             Ckb_DeleteTimes.UseVisualStyleBackColor = true;
             Ckb_DeleteTimes.Click += Ckb_DeleteTimes_Click;
             Ckb_AddTimes.Appearance = Appearance.Button;
@@ -633,7 +633,7 @@ namespace IntelligentPlanning
             Ckb_AddTimes.Text = "添加";
             Ckb_AddTimes.TextAlign = ContentAlignment.MiddleRight;
             Ckb_AddTimes.TextImageRelation = TextImageRelation.ImageAboveText;
-            toolTip1.SetToolTip(Ckb_AddTimes, "添加一个局数");
+            toolTip_0.SetToolTip(Ckb_AddTimes, "添加一个局数");
             Ckb_AddTimes.UseVisualStyleBackColor = true;
             Ckb_AddTimes.Click += Ckb_AddTimes_Click;
             Ckb_SaveTimes.Appearance = Appearance.Button;
@@ -650,7 +650,7 @@ namespace IntelligentPlanning
             Ckb_SaveTimes.Text = "保存";
             Ckb_SaveTimes.TextAlign = ContentAlignment.MiddleRight;
             Ckb_SaveTimes.TextImageRelation = TextImageRelation.ImageAboveText;
-            toolTip1.SetToolTip(Ckb_SaveTimes, "保存当前高级倍投方案");
+            toolTip_0.SetToolTip(Ckb_SaveTimes, "保存当前高级倍投方案");
             Ckb_SaveTimes.UseVisualStyleBackColor = true;
             Ckb_SaveTimes.Click += Ckb_SaveTimes_Click;
             Ckb_BTFNEdit.Appearance = Appearance.Button;
@@ -667,7 +667,7 @@ namespace IntelligentPlanning
             Ckb_BTFNEdit.Text = "修改";
             Ckb_BTFNEdit.TextAlign = ContentAlignment.MiddleRight;
             Ckb_BTFNEdit.TextImageRelation = TextImageRelation.ImageAboveText;
-            toolTip1.SetToolTip(Ckb_BTFNEdit, "批量修改全部局数的倍数");
+            toolTip_0.SetToolTip(Ckb_BTFNEdit, "批量修改全部局数的倍数");
             Ckb_BTFNEdit.UseVisualStyleBackColor = true;
             Ckb_BTFNEdit.Click += Ckb_BTFNEdit_Click;
             Ckb_BTFNEditSkip.AutoSize = true;
@@ -781,7 +781,7 @@ namespace IntelligentPlanning
             Ckb_DeleteBTFN.Text = "删除";
             Ckb_DeleteBTFN.TextAlign = ContentAlignment.MiddleRight;
             Ckb_DeleteBTFN.TextImageRelation = TextImageRelation.ImageAboveText;
-            toolTip1.SetToolTip(Ckb_DeleteBTFN, "删除当前选中的一个方案");
+            toolTip_0.SetToolTip(Ckb_DeleteBTFN, "删除当前选中的一个方案");
             Ckb_DeleteBTFN.UseVisualStyleBackColor = true;
             Ckb_DeleteBTFN.Click += Ckb_DeleteBTFN_Click;
             Ckb_AddBTFN.Appearance = Appearance.Button;
@@ -798,7 +798,7 @@ namespace IntelligentPlanning
             Ckb_AddBTFN.Text = "添加";
             Ckb_AddBTFN.TextAlign = ContentAlignment.MiddleRight;
             Ckb_AddBTFN.TextImageRelation = TextImageRelation.ImageAboveText;
-            toolTip1.SetToolTip(Ckb_AddBTFN, "添加一个方案");
+            toolTip_0.SetToolTip(Ckb_AddBTFN, "添加一个方案");
             Ckb_AddBTFN.UseVisualStyleBackColor = true;
             Ckb_AddBTFN.Click += Ckb_AddBTFN_Click;
             Lbl_GJFNEncrypt.Dock = DockStyle.Fill;

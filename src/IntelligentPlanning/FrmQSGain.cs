@@ -450,7 +450,7 @@ namespace IntelligentPlanning
 
         private void RefreshLotteryName()
         {
-            this.Lbl_LotteryValue.Text = AppInfo.ConfigStatus.Lottery.Name;
+            this.Lbl_LotteryValue.Text = Class11.configurationStatus_0.Lottery.Name;
         }
 
         #endregion

@@ -75,7 +75,7 @@ namespace IntelligentPlanning.CustomControls
 
                 // The simulated/real switch controls are shown only when the account configuration
                 // does not hide them.
-                Ckb_MN1.Visible = Ckb_MN2.Visible = Ckb_MN3.Visible = Ckb_MN4.Visible = Txt_MN1.Visible = Txt_MN2.Visible = Txt_MN3.Visible = Txt_MN4.Visible = Lbl_MNBets.Visible = !AppInfo.AccountData.Configuration.IsHideMNBets;
+                Ckb_MN1.Visible = Ckb_MN2.Visible = Ckb_MN3.Visible = Ckb_MN4.Visible = Txt_MN1.Visible = Txt_MN2.Visible = Txt_MN3.Visible = Txt_MN4.Visible = Lbl_MNBets.Visible = !Class11.scaccountData_0.Configuration.IsHideMNBets;
                 IsLoaded = true;
             }
         }
@@ -274,7 +274,7 @@ namespace IntelligentPlanning.CustomControls
         public void SetControlValue(ConfigurationStatus.FNBase pInfo)
         {
             // The plan list must be filled before SelectedFNNum tries to select BTFNName in it.
-            CommFunc.InitFNList(Cbb_BTFN, AppInfo.BTFNList);
+            CommFunc.InitFNList(Cbb_BTFN, Class11.list_7);
             ConfigurationStatus.FNZHFNLT _Info = ((ConfigurationStatus.FNZHFNLT)pInfo);
             // The enum values must follow the order of Cbb_FBType's items, which are 挂翻倍 at 0 and
             // 中翻倍 at 1. GetFBInfo relies on the same order in reverse.

@@ -34,7 +34,7 @@ namespace IntelligentPlanning.CustomControls
         {
             // The key ends with this.Name, so two instances sharing a Name read and write the same
             // saved ticks.
-            this.strRegPath = "software\\GARVERIA\\CXGGJ\\DlgConfig\\" + AppInfo.AppCnName + "\\" + this.Name;
+            this.strRegPath = "software\\GARVERIA\\CXGGJ\\DlgConfig\\" + Class11.AppCnName + "\\" + this.Name;
             // Only the control itself and the nine pattern boxes are restored, not the select and
             // clear buttons. SaveControlInfoByReg reuses this list and path, so this must run
             // first.

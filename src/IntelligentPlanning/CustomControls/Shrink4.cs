@@ -57,7 +57,7 @@ namespace IntelligentPlanning.CustomControls
         {
             // The key ends in this.Name, so two instances with the same Name share one set of
             // stored choices.
-            RegPath = @"software\GARVERIA\CXGGJ\DlgConfig\" + IntelligentPlanning.AppInfo.AppCnName + "\\" + this.Name;
+            RegPath = @"software\GARVERIA\CXGGJ\DlgConfig\" + Class11.AppCnName + "\\" + this.Name;
             ValueControls = new List<System.Windows.Forms.Control>();
             // Nothing is added to SelectControls, so only the value controls carry stored state.
             SelectControls = new List<System.Windows.Forms.Control>();

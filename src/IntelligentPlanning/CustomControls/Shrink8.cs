@@ -39,7 +39,7 @@ namespace IntelligentPlanning.CustomControls
         public void SetControlInfoByReg()
         {
             //设置控件参数的注册表路径
-            _RegPath = "software\\TUHAOPLUS\\CXGGJ\\DlgConfig\\" + AppInfo.AppCnName + "\\" + this.Name;
+            _RegPath = "software\\TUHAOPLUS\\CXGGJ\\DlgConfig\\" + Class11.AppCnName + "\\" + this.Name;
 
             // The control itself and the ten digit boxes are stored; the select and clear buttons
             // are not.
