@@ -67,6 +67,20 @@ internal class CheckBoxColumn : DataGridViewCheckBoxColumn
         this.DataGridView.EndEdit();
     }
 
+    /// <summary>
+    /// Brings the header box in line with the rows after rows were added, removed or reloaded.
+    /// </summary>
+    public void OnRowsChanged(object sender, EventArgs e)
+    {
+        if (this.DataGridView == null || !this.GetHeaderCell().bool_2 || this.DataGridView.Rows.Count == 0)
+        {
+            return;
+        }
+        int num = this.GetCheckedCount();
+        this.GetHeaderCell().checkState_0 = (num == this.DataGridView.Rows.Count) ? CheckState.Checked : ((num == 0) ? CheckState.Unchecked : CheckState.Indeterminate);
+        this.DataGridView.InvalidateCell(this.GetHeaderCell());
+    }
+
     public int GetCheckedCount()
     {
         int num = 0;

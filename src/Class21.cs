@@ -789,6 +789,7 @@ internal class Class21
                 AppName = Class11.scaccountData_0.AppName,
                 PostSign = postSign
             };
+            IntelligentPlanning.HttpHelper.GetResponseForShowCode(ref text, url, "POST", postdata, urlstr, Class11.int_5, "UTF-8", true);
             if (text == "" || text == "-1")
             {
                 return dictionary;
@@ -877,6 +878,7 @@ internal class Class21
                 AppName = Class11.scaccountData_0.AppName,
                 PostSign = postSign
             };
+            IntelligentPlanning.HttpHelper.GetResponseForShowCode(ref text, url, "POST", postdata, urlstr, Class11.int_5, "UTF-8", true);
             if (text == "" || text == "-1")
             {
                 return dictionary;

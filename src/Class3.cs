@@ -5,7 +5,7 @@ using System.Windows.Forms.VisualStyles;
 
 /// <summary>
 /// Column header cell that, when bool_0 is set, draws a centred tri-state check box. Clicks on the
-/// box are passed to the owning Class2 through method_1.
+/// box are passed to the owning CheckBoxColumn through method_1.
 /// </summary>
 internal class Class3 : DataGridViewColumnHeaderCell
 {
@@ -14,6 +14,8 @@ internal class Class3 : DataGridViewColumnHeaderCell
     private bool isHot;
     private Rectangle checkBoxBounds;
     public bool bool_2;
+    // Off while the grid has no rows: the box is drawn greyed and ignores clicks.
+    public bool CheckBoxEnabled = true;
 
     public Class3(bool bool_3, CheckState checkState_1, bool bool_4)
     {
@@ -23,13 +25,17 @@ internal class Class3 : DataGridViewColumnHeaderCell
         this.isHot = false;
     }
 
-    public Class2 method_0()
+    public CheckBoxColumn method_0()
     {
-        return base.OwningColumn as Class2;
+        return base.OwningColumn as CheckBoxColumn;
     }
 
     public CheckBoxState method_1()
     {
+        if (!this.CheckBoxEnabled)
+        {
+            return this.checkState_0 == CheckState.Checked ? CheckBoxState.CheckedDisabled : (this.checkState_0 == CheckState.Unchecked ? CheckBoxState.UncheckedDisabled : CheckBoxState.MixedDisabled);
+        }
         switch (this.checkState_0)
         {
             case CheckState.Unchecked:
@@ -77,7 +83,7 @@ internal class Class3 : DataGridViewColumnHeaderCell
 
     protected override void OnMouseClick(DataGridViewCellMouseEventArgs e)
     {
-        if (this.IsOnCheckBox(e.Location))
+        if (this.CheckBoxEnabled && this.IsOnCheckBox(e.Location))
         {
             // A click only ever leaves Checked or Unchecked; Indeterminate becomes Unchecked.
             switch (this.checkState_0)
@@ -95,8 +101,8 @@ internal class Class3 : DataGridViewColumnHeaderCell
                     break;
             }
             base.DataGridView.InvalidateCell(this);
-            // The owning column must be a Class2, or this throws NullReferenceException.
-            this.method_0().method_1(this, e);
+            // The owning column must be a CheckBoxColumn, or this throws NullReferenceException.
+            this.method_0().OnHeaderCheckClick(this, e);
         }
         else
         {

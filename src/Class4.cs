@@ -28,9 +28,9 @@ internal class Class4 : DataGridViewCheckBoxCell
         this.isHot = false;
     }
 
-    public Class2 method_0()
+    public CheckBoxColumn method_0()
     {
-        return base.OwningColumn as Class2;
+        return base.OwningColumn as CheckBoxColumn;
     }
 
     public CheckBoxState method_1()
@@ -73,8 +73,8 @@ internal class Class4 : DataGridViewCheckBoxCell
             // Value is toggled before the column is notified, so method_2 sees the new state.
             this.Checked = !this.Checked;
             base.DataGridView.InvalidateCell(this);
-            // The owning column must be a Class2, or this throws NullReferenceException.
-            this.method_0().method_2(this, e);
+            // The owning column must be a CheckBoxColumn, or this throws NullReferenceException.
+            this.method_0().OnCellCheckClick(this, e);
         }
         else
         {

@@ -60,7 +60,7 @@ namespace Games
         public static string GetCgPrize(string lotteryId)
         {
             // 返回无效赔率
-            if (Global.Configuration.Lottery.Group != ConfigurationStatus.LotteryGroup.UpDown)
+            if (Class11.configurationStatus_0.Lottery.Group != ConfigurationStatus.LotteryGroup.UpDown)
                 return string.Empty;
 
             string pResultHTML = string.Empty;
@@ -114,7 +114,7 @@ namespace Games
       ""query"":""query getLotteries {\n  lotteries {\n    id\n    code\n    name\n    enabled\n    base_type\n    web_logo_url\n    app_logo_url\n    tables {\n      lottery_id\n      table_id\n      bet_min\n      bet_max\n      bet_list\n      change_penalty_time\n      updated_at\n      __typename\n    }\n    __typename\n  }\n}\n""
    }";
             string json = string.Empty;
-            HttpHelper.GetResponse1(ref json, HttpHelper.CgUrl + "/graphql", "POST", pPost, HttpHelper.CgUrl, Global.Setting7, "UTF-8", true, "", true);
+            HttpHelper.GetResponse1(ref json, HttpHelper.CgUrl + "/graphql", "POST", pPost, HttpHelper.CgUrl, Class11.int_7, "UTF-8", true, "", true);
             CgLottery pCGLottery = JsonConvert.DeserializeObject<CgLottery>(json);
             if (pCGLottery.data == null)
                 return isSuccess;
@@ -192,7 +192,7 @@ namespace Games
       ""query"":""mutation addLotteryOrders($input: AddLotteryOrdersInput!) {\n  addLotteryOrders(input: $input) {\n    success\n    __typename\n  }\n}\n""
    }
 ]";
-                HttpHelper.GetResponse1(ref json, HttpHelper.CgUrl + "/graphql", "POST", pReqPost, HttpHelper.CgUrl, Global.Setting7, "UTF-8", true, "", true);
+                HttpHelper.GetResponse1(ref json, HttpHelper.CgUrl + "/graphql", "POST", pReqPost, HttpHelper.CgUrl, Class11.int_7, "UTF-8", true, "", true);
 
                 var reJson = JsonConvert.DeserializeObject<IEnumerable<CgBetResult>>(json);
 

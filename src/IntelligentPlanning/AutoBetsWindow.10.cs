@@ -81,7 +81,7 @@ namespace IntelligentPlanning
 				// clears the carried codes.
 				MergeExpectBetsCodes(ref betsCodeDic, betsScheme, currentExpect);
 			}
-			CheckStopMoney(ref betsCodeDic, autoBets, betsScheme, plan.GetSingleFNGain);
+			CheckStopMoney(ref betsCodeDic, autoBets, betsScheme, (double)plan.GetSingleFNGain);
 			// CheckBetsTime may set IsStopAddFN, which is read just below, so this call must come
 			// first.
 			CheckBetsTime(ref betsCodeDic, autoBets, betsScheme);
@@ -769,7 +769,7 @@ namespace IntelligentPlanning
 					}
 					sctimesCount.FNName = btfnname;
 					List<TimesScheme> timesSchemeList = Class11.dictionary_15[btfnname].TimesSchemeList;
-					this.method_155(timesSchemeList);
+					this.SortTimesSchemes(timesSchemeList);
 					// IDs must equal their 1-based position. IDs 1, 2, 4 fail with round 3
 					// missing.
 					for (int i = 1; i <= timesSchemeList.Count; i++)

@@ -17,7 +17,7 @@ namespace IntelligentPlanning
             {
                 if (refreshControls)
                 {
-                    ConfigurationStatus.AutoBets autoBets = method_94("");
+                    ConfigurationStatus.AutoBets autoBets = GetAutoBets("");
                     this.Btn_Bets.Enabled = true;
                     bool flag = autoBets.PlanRun;
                     this.Pnl_MNYZ.Enabled = !flag;
@@ -125,7 +125,7 @@ namespace IntelligentPlanning
                         {
                             Class10.smethod_2(autoBets);
                             autoBets.PlanRun = true;
-                            this.method_95(autoBets);
+                            this.RefreshBets(autoBets);
                             string key = autoBets.GetKey;
                             if (!this.list_11.Contains(key))
                             {
@@ -151,7 +151,7 @@ namespace IntelligentPlanning
                             // Success stops StartBets, so the loop idles until betting is started
                             // again.
                             autoBets.PlanRun = true;
-                            this.method_95(autoBets);
+                            this.RefreshBets(autoBets);
                             autoBets.StartBets = false;
                             if (!Class11.bool_20)
                             {
@@ -259,7 +259,7 @@ namespace IntelligentPlanning
                                 Class21.smethod_45(fNPH);
                             }
                         }
-                        this.method_95(autoBets);
+                        this.RefreshBets(autoBets);
                     }
                     // Pause between passes, except in the mnyz_0 stepping mode.
                     if (!Class11.bool_20)
@@ -392,7 +392,7 @@ namespace IntelligentPlanning
             // (FNBets, SendBets). Follow modes take their bets from the leader.
             if (autoBets.ShareBetsInfo.BetsTypeInfo != ConfigurationStatus.BetsType.FollowBets && autoBets.ShareBetsInfo.BetsTypeInfo != ConfigurationStatus.BetsType.const_3 && autoBets.ShareBetsInfo.BetsTypeInfo != ConfigurationStatus.BetsType.const_4)
             {
-                if (!this.method_86(autoBets))
+                if (!this.LoadBetsSchemes(autoBets))
                 {
                     return false;
                 }
@@ -479,11 +479,11 @@ namespace IntelligentPlanning
             }
             if (this.Ckb_ZTCJHT.Checked)
             {
-                autoBets.string_3 = this.eAuyHxaVjt.Text;
+                autoBets.string_3 = this.Txt_ZTCJHT.Text;
             }
             if (this.Ckb_FNZJHT.Checked)
             {
-                autoBets.string_4 = this.EeqywAmkYI.Text;
+                autoBets.string_4 = this.Txt_FNZJHT.Text;
             }
             if (this.Ckb_SLTT.Checked)
             {

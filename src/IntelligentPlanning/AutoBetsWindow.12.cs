@@ -7,7 +7,7 @@ using System.Management;
 using System.Text.RegularExpressions;
 using Newtonsoft.Json;
 using DevExpress.XtraCharts;
-using IntelligentPlanning.Models;
+using Models;
 
 namespace IntelligentPlanning
 {
@@ -105,7 +105,7 @@ namespace IntelligentPlanning
 					}
 					else
 					{
-						followPlan.Money = this.GetBetMoney(followPlan.UnitType);
+						followPlan.Money = (double)this.GetBetMoney(followPlan.UnitType);
 						if (followPlan.LotteryName.Contains("涨跌") || followPlan.LotteryName.Contains("预测") || AppInfo.GetMixPrizeMethodList(Class11.configurationStatus_0.Lottery.Group).Exists((string t) => followPlan.Play.Contains(t)))
 						{
 							string prizeText = string.Empty;
@@ -147,7 +147,7 @@ namespace IntelligentPlanning
 						{
 							if (schemeInfo.IsQQG)
 							{
-								this.method_82(schemeInfo, autoBets.Expect);
+								this.RemoveExpectBetsCodes(schemeInfo, autoBets.Expect);
 							}
 							failedFNNames.Add(followPlan.FNName);
 						}
@@ -329,7 +329,7 @@ namespace IntelligentPlanning
 					ConfigurationStatus.SCTimesCount times = betsScheme.Times;
 					newPlan.Unit = times.UnitIndex;
 					newPlan.UnitType = times.Unit;
-					newPlan.Money = this.GetBetMoney(times.Unit);
+					newPlan.Money = (double)this.GetBetMoney(times.Unit);
 					newPlan.Cycle = 1;
 					newPlan.CurrentCycle = 1;
 					newPlan.TimesType = times.BTType;
@@ -408,7 +408,7 @@ namespace IntelligentPlanning
 							}
 						}
 						List<string> numberList = new List<string>();
-						if (this.method_76(autoBets, newPlan, betsScheme, ref numberList))
+						if (this.CountBetsNumber(autoBets, newPlan, betsScheme, ref numberList))
 						{
 							newPlan.NumberList = numberList;
 							newPlan.Number = Class1.GetBetsCodeCount(newPlan.GetPTNumberList(null), newPlan.Play, newPlan.RXWZ);
@@ -440,7 +440,7 @@ namespace IntelligentPlanning
 							{
 								if (betsScheme.IsQQG)
 								{
-									this.method_82(betsScheme, exepect);
+									this.RemoveExpectBetsCodes(betsScheme, exepect);
 								}
 								failedFNNames.Add(newPlan.FNName);
 							}
@@ -565,7 +565,7 @@ namespace IntelligentPlanning
 		{
 			if (Class11.configurationStatus_0.Lottery == null)
 			{
-				this.method_21();
+				this.ExcuteDelay();
 			}
 			string betsPlanListPath = this.BetsPlanListPath;
 			if (!Directory.Exists(betsPlanListPath))

@@ -242,7 +242,7 @@ namespace IntelligentPlanning
             ConfigurationStatus.Scheme scheme = method_118("");
             if (scheme != null)
             {
-                method_111(scheme);
+                ShowSchemeInfo(scheme);
             }
         }
 
@@ -484,7 +484,7 @@ namespace IntelligentPlanning
                 method_116();
             }
 
-            var b = method_94("");
+            var b = GetAutoBets("");
             if (b.PlanRun)
             {
                 WebLog.WebLogAgent.Info("方案在執行中更變: " + scheme.GetFileValue(true, false));
@@ -530,7 +530,7 @@ namespace IntelligentPlanning
                     Ckb_ShareSchemeManage.Text = "共享管理";
                     toolTip_0.SetToolTip(Ckb_ShareSchemeManage, "添加或删除方案共享的下级");
                     toolTip_0.SetToolTip(Ckb_ShareScheme, "上传共享的方案，不在发送方案文件给下级");
-                    CrSyVmxPmo.Visible = true;
+                    Ckb_SuperEncrypt.Visible = true;
                 }
                 else
                 {
@@ -540,7 +540,7 @@ namespace IntelligentPlanning
                     Ckb_ShareSchemeManage.Text = "下载设置";
                     toolTip_0.SetToolTip(Ckb_ShareSchemeManage, "设置上级的信息");
                     toolTip_0.SetToolTip(Ckb_ShareScheme, "下载上级共享的方案");
-                    CrSyVmxPmo.Visible = false;
+                    Ckb_SuperEncrypt.Visible = false;
                 }
                 Pnl_SchemeShare.Visible = true;
             }
@@ -659,7 +659,7 @@ namespace IntelligentPlanning
         }
 
 
-        private void eCvNxSelYq(object sender, EventArgs e)
+        private void Ckb_ShareScheme_Click(object sender, EventArgs e)
         {
             if (Class11.scaccountData_0.SendUserID == "")
             {
@@ -864,7 +864,7 @@ namespace IntelligentPlanning
                 && name != "." && name != "..";
         }
 
-        private void CrSyVmxPmo_Click(object sender, EventArgs e)
+        private void Ckb_SuperEncrypt_Click(object sender, EventArgs e)
         {
             FrmSendBets frmSendBets = new FrmSendBets(true, string_6, ClientManageMode.CJEncrypt);
             frmSendBets.ShowDialog();

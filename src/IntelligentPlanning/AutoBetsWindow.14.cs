@@ -241,7 +241,7 @@ namespace IntelligentPlanning
 						System.Collections.Generic.Dictionary<string, BetsCode> dictionary4 = scheme.fnbase_0.CountNumber(betsScheme, Class11.list_0, num3 + 1);
 						if (!betsScheme.SchemeInfo.fnbase_0.IsBetsZJ)
 						{
-							this.method_77(ref dictionary4, betsScheme.SchemeInfo.fnbase_0);
+							this.InvertBetsCodes(ref dictionary4, betsScheme.SchemeInfo.fnbase_0);
 						}
 						FNBase.AddFNBTIndex(dictionary4, betsScheme.FNBTIndexDic);
 						if (num3 == -1)

@@ -359,7 +359,7 @@ namespace IntelligentPlanning
 					ConfigurationStatus.AutoBets autoBets = new ConfigurationStatus.AutoBets();
 					string name = scheme.Name;
 					betsScheme.SchemeInfo = scheme;
-					bool flag4 = this.method_87(betsScheme, ref autoBets.ErrorState) && betsScheme.SchemeInfo.fnbase_0.CheckCount(betsScheme, ref autoBets.ErrorState);
+					bool flag4 = this.LoadBetsTimes(betsScheme, ref autoBets.ErrorState) && betsScheme.SchemeInfo.fnbase_0.CheckCount(betsScheme, ref autoBets.ErrorState);
 					bool flag5 = flag4;
 					if (flag5)
 					{
@@ -413,14 +413,14 @@ namespace IntelligentPlanning
 								bool flag8 = !betsScheme.SchemeInfo.fnbase_0.IsBetsZJ;
 								if (flag8)
 								{
-									this.method_77(ref dictionary_, betsScheme.SchemeInfo.fnbase_0);
+									this.InvertBetsCodes(ref dictionary_, betsScheme.SchemeInfo.fnbase_0);
 								}
 								bool isQQG = betsScheme.IsQQG;
 								if (isQQG)
 								{
-									this.method_81(ref dictionary_, betsScheme, scplan.CurrentExpect);
+									this.MergeExpectBetsCodes(ref dictionary_, betsScheme, scplan.CurrentExpect);
 								}
-								this.method_78(ref dictionary_, autoBets, betsScheme, balance);
+								this.CheckStopMoney(ref dictionary_, autoBets, betsScheme, balance);
 								ConfigurationStatus.FNBase.AddFNBTIndex(dictionary_, betsScheme.FNBTIndexDic);
 								betsScheme.dictionary_1 = dictionary_;
 								betsScheme.dictionary_2 = betsScheme.ConvertFNBetsCode(autoBets, scplan, betsScheme, betsScheme.dictionary_1);
@@ -453,9 +453,9 @@ namespace IntelligentPlanning
 								autoBets.PlanList.Add(scplan);
 							}
 						}
-						AutoBetsWindow.list_9.Clear();
-						AutoBetsWindow.list_10.Clear();
-						AutoBetsWindow.dictionary_4.Clear();
+						this.list_9.Clear();
+						this.list_10.Clear();
+						this.dictionary_4.Clear();
 						Dictionary<string, List<string>> dictionary = new Dictionary<string, List<string>>();
 						Dictionary<string, List<int>> dictionary2 = new Dictionary<string, List<int>>();
 						double num2 = 0.0;
@@ -562,7 +562,7 @@ namespace IntelligentPlanning
 								}
 								tjdataView2.BetsCount++;
 								tjdataView2.XZMoney += scplan3.FNAutoTotalMoney;
-								AutoBetsWindow.dictionary_4[scplan3.ZuKey] = 0;
+								this.dictionary_4[scplan3.ZuKey] = 0;
 								tjdataView.ValueDic[scplan3.ZuKey] = scplan3;
 								num5 += scplan3.Gain;
 							}
@@ -591,7 +591,7 @@ namespace IntelligentPlanning
 							tjdataView.Gain1 = num5;
 							tjdataView.Gain2 = num2;
 							tjdataView.Gain3 = num3;
-							AutoBetsWindow.list_10.Add(tjdataView);
+							this.list_10.Add(tjdataView);
 							// With reset enabled, the running totals and the miss streaks end at a
 							// day boundary. A streak therefore never spans two days.
 							bool flag22 = tjdata_.IsReset && j < autoBets.PlanList.Count - 1;
@@ -616,7 +616,7 @@ namespace IntelligentPlanning
 						foreach (string key in dictionary3.Keys)
 						{
 							ConfigurationStatus.TJDataView1 tjdataView4 = dictionary3[key];
-							AutoBetsWindow.list_9.Add(tjdataView4);
+							this.list_9.Add(tjdataView4);
 							bool flag24 = tjdataView4.BetsCount > tjdataView3.BetsCount;
 							if (flag24)
 							{
@@ -655,10 +655,10 @@ namespace IntelligentPlanning
 								tjdataView3.ZRCount = tjdataView4.ZRCount;
 							}
 						}
-						AutoBetsWindow.list_9.Add(tjdataView3);
+						this.list_9.Add(tjdataView3);
 						// Reversed so the grid shows the newest draw first. The row ranges stored
 						// in ZRDic assume this order.
-						AutoBetsWindow.list_10.Reverse();
+						this.list_10.Reverse();
 					}
 				}
 			}
@@ -681,14 +681,14 @@ namespace IntelligentPlanning
 
 		private void method_144()
 		{
-			int count = AutoBetsWindow.list_9.Count;
+			int count = this.list_9.Count;
 			Class1.smethod_397(this.Egv_TJDataList1, count);
 			this.Egv_TJDataList1.AutoResizeColumns();
 		}
 
 		private void method_145()
 		{
-			int count = AutoBetsWindow.list_10.Count;
+			int count = this.list_10.Count;
 			Class1.smethod_397(this.Egv_TJDataList2, count);
 		}
 
@@ -737,7 +737,7 @@ namespace IntelligentPlanning
 			{
 				this.Egv_BTFNMain.Columns[i].SortMode = DataGridViewColumnSortMode.NotSortable;
 			}
-			this.method_147(this.BTFNPath);
+			this.method_147(BTFNPath);
 		}
 
 		/// <summary>
@@ -812,7 +812,7 @@ namespace IntelligentPlanning
 			bool flag = folderPath == "";
 			if (flag)
 			{
-				folderPath = this.BTFNPath;
+				folderPath = BTFNPath;
 			}
 			bool result = true;
 			Class1.smethod_129(folderPath);
@@ -837,7 +837,7 @@ namespace IntelligentPlanning
 			bool flag = text == "";
 			if (!flag)
 			{
-				string path = this.BTFNPath + text + ".txt";
+				string path = BTFNPath + text + ".txt";
 				bool flag2 = Class1.smethod_56("是否要删除方案【" + text + "】？", true, MessageBoxIcon.Asterisk, "");
 				if (flag2)
 				{
@@ -1052,7 +1052,7 @@ namespace IntelligentPlanning
 		/// </summary>
 		private void Ckb_BTFNEdit_Click(object sender, EventArgs e)
 		{
-			string string_ = this.BTFNPath;
+			string string_ = BTFNPath;
 			Class1.smethod_129(string_);
 			string text = this.method_152();
 			bool flag = text == "";

@@ -129,7 +129,7 @@ namespace IntelligentPlanning
             true,
             true
             };
-            string[] dropdownItems = null;
+            List<int> dropdownItems = null;
             Egv_ShowTapList.method_0(columnTypes, columnHeaders, columnWidths, columnReadOnly, columnVisible, dropdownItems);
             Egv_ShowTapList.MultiSelect = false;
             // In virtual mode the grid holds no data. Cells are read from list_14 and written back

@@ -674,6 +674,7 @@ namespace IntelligentPlanning
             this.Ckb_PlaySound.UseVisualStyleBackColor = true;
             this.Ckb_PlaySound.CheckedChanged += new EventHandler(this.Ckb_PlaySound_CheckedChanged);
             this.timer_0.Interval = 0x3e8;
+            this.timer_0.Tick += new EventHandler(this.timer_0_Tick);
             this.Pnl_Top.BackColor = SystemColors.Control;
             this.Pnl_Top.BorderStyle = BorderStyle.FixedSingle;
             this.Pnl_Top.Controls.Add(this.Pnl_GG);

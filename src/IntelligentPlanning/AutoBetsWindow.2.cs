@@ -27,7 +27,7 @@ namespace IntelligentPlanning
 			if (Class11.scaccountData_0.LoginStatus)
 			{
 				Class11.scaccountData_0.LoginStatus = false;
-				method_91();
+				StopAllAutoBets();
 				method_96(true);
 			}
 			else if (Class11.scaccountData_0.Configuration.bool_0)
@@ -155,11 +155,11 @@ namespace IntelligentPlanning
 		{
 			// Checks run in order and stop at the first failure; the failing check writes the
 			// reason into ErrorState.
-			if (!method_87(pBetsInfo, ref pBets.ErrorState))
+			if (!LoadBetsTimes(pBetsInfo, ref pBets.ErrorState))
 			{
 				return false;
 			}
-			if (!method_88(pBetsInfo, ref pBets.ErrorState))
+			if (!CheckTimesJumpIndex(pBetsInfo, ref pBets.ErrorState))
 			{
 				return false;
 			}
@@ -444,7 +444,7 @@ namespace IntelligentPlanning
 			// call opens the window or brings it to front.
 			if (!pAutoRefresh || Class11.frmQSGain_0 != null)
 			{
-				AutoBets pBets = method_94("");
+				AutoBets pBets = GetAutoBets("");
 				List<SCPlan> list = pBets.PlanViewList;
 				Class11.dictionary_13.Clear();
 				bool isMNBets = Class11.bool_19;
@@ -566,7 +566,7 @@ namespace IntelligentPlanning
 				{
 					Class11.list_7.Add(text);
 					Class11.dictionary_15[text] = new GJBTScheme(null, pIsYHandCode: false, pIsShowNumber: false, "");
-					method_150(pLoadCmbValue: true, pIsBTFN: true);
+					method_150(true, true);
 					return text;
 				}
 				Class1.smethod_55("方案名【" + text + "】已存在，请重新输入？");
@@ -589,7 +589,7 @@ namespace IntelligentPlanning
 
 		public void QHBTFN(string pValue)
 		{
-			method_162(Tap_BTFN.Tag.ToString());
+			SetShowTapSelected(Tap_BTFN.Tag.ToString(), true);
 			Class1.smethod_403(Tab_Main, Tap_BTFN.Text);
 			Class1.smethod_387(Egv_BTFNMain, pValue, 0);
 			Egv_BTFNMain_CellMouseClick(null, null);

@@ -37,7 +37,7 @@ namespace IntelligentPlanning
 			Pnl_BetsLeft = new Panel();
 			Pnl_BetsInfoMain = new Panel();
 			Pnl_BetsRight = new Panel();
-			Egv_PlanList = new ExpandGridView(components);
+			Egv_PlanList = new welteno.CustomDataGridView(components);
 			Pnl_PlanListBottom = new Panel();
 			Pnl_MNYZ = new Panel();
 			Ckb_DownMore1 = new CheckBox();
@@ -165,7 +165,7 @@ namespace IntelligentPlanning
 			Txt_MN4 = new NumTextBox();
 			Ckb_MNBets = new CheckBox();
 			Tap_ExecutionHistory = new TabPage();
-			egv_ExecutionHistory = new ExpandGridView(components);
+			egv_ExecutionHistory = new welteno.CustomDataGridView(components);
 			Tap_Scheme = new TabPage();
 			Pnl_Scheme = new Panel();
 			Pnl_SchemeMain = new Panel();
@@ -179,7 +179,7 @@ namespace IntelligentPlanning
 			Txt_FNName = new TextBox();
 			Lbl_FNName = new Label();
 			Pnl_SchemeLeft = new Panel();
-			Egv_SchemeList = new ExpandGridView(components);
+			Egv_SchemeList = new welteno.CustomDataGridView(components);
 			Pnl_SchemeBottom = new Panel();
 			Pnl_SchemeShare = new Panel();
 			Ckb_SuperEncrypt = new CheckBox();
@@ -198,7 +198,7 @@ namespace IntelligentPlanning
 			Tap_LSData = new TabPage();
 			Pnl_LSData = new Panel();
 			Pnl_LSDataMain = new Panel();
-			Egv_LSDataList = new ExpandGridView(components);
+			Egv_LSDataList = new welteno.CustomDataGridView(components);
 			Pnl_LSDataTop = new Panel();
 			Pnl_LSDataRight = new Panel();
 			Ckb_LSStop = new CheckBox();
@@ -224,7 +224,7 @@ namespace IntelligentPlanning
 			Tap_TJData = new TabPage();
 			Pnl_TJData = new Panel();
 			Pnl_TJDataMain = new Panel();
-			Egv_TJDataList2 = new ExpandGridView(components);
+			Egv_TJDataList2 = new welteno.CustomDataGridView(components);
 			Pnl_TJDataTop2 = new Panel();
 			Pnl_TJDataHint = new Label();
 			Pnl_TJDataFind = new Panel();
@@ -233,7 +233,7 @@ namespace IntelligentPlanning
 			Nm_TJFindXS = new NumericUpDown();
 			Ckb_TJTop = new CheckBox();
 			Lbl_TJFindXS = new Label();
-			Egv_TJDataList1 = new ExpandGridView(components);
+			Egv_TJDataList1 = new welteno.CustomDataGridView(components);
 			Pnl_TJDataTop = new Panel();
 			Pnl_TJRight3 = new Panel();
 			Ckb_TJStop = new CheckBox();
@@ -269,7 +269,7 @@ namespace IntelligentPlanning
 			Tap_BTFN = new TabPage();
 			Pnl_BTFN = new Panel();
 			Pnl_BTFNMain = new Panel();
-			Egv_BTFNTimesList = new ExpandGridView(components);
+			Egv_BTFNTimesList = new welteno.CustomDataGridView(components);
 			Pnl_TimesBottom = new Panel();
 			Ckb_TBCount = new CheckBox();
 			Ckb_ClearTimes = new CheckBox();
@@ -283,7 +283,7 @@ namespace IntelligentPlanning
 			Cbb_BTFNEdit = new ComboBox();
 			Lbl_BTFNEdit = new Label();
 			Pnl_BTFNList = new Panel();
-			Egv_BTFNMain = new ExpandGridView(components);
+			Egv_BTFNMain = new welteno.CustomDataGridView(components);
 			Pnl_FNBottom = new Panel();
 			Ckb_DeleteBTFN = new CheckBox();
 			Ckb_AddBTFN = new CheckBox();
@@ -298,13 +298,13 @@ namespace IntelligentPlanning
 			SK_SX = new ShrinkSX();
 			Tap_Setting = new TabPage();
 			Pnl_Setting = new Panel();
-			Egv_ShowTapList = new ExpandGridView(components);
+			Egv_ShowTapList = new welteno.CustomDataGridView(components);
 			Pnl_OpenData = new Panel();
 			Pnl_DataMain = new Panel();
 			Pnl_DataBottom = new Panel();
-			Egv_DataList = new ExpandGridView(components);
+			Egv_DataList = new welteno.CustomDataGridView(components);
 			Pnl_RrfreshPT = new Panel();
-			Egv_PTLineList = new ExpandGridView(components);
+			Egv_PTLineList = new welteno.CustomDataGridView(components);
 			Pnl_PTRefresh = new Panel();
 			Ckb_DeleteLine = new CheckBox();
 			Ckb_RrfreshPTLine = new CheckBox();
@@ -319,6 +319,7 @@ namespace IntelligentPlanning
 			Ckb_MultiDevice = new CheckBox();
 			Ckb_GFCP = new CheckBox();
 			Ckb_TJPT = new CheckBox();
+			Ckb_PCRFDatePlanBets = new CheckBox();
 			Ckb_PWPaste = new CheckBox();
 			Ckb_PWClear = new CheckBox();
 			Lbl_IDHint = new Label();
@@ -328,6 +329,7 @@ namespace IntelligentPlanning
 			Lbl_LoginPT = new Label();
 			Cbb_LoginPT = new ImageComboBox();
 			Lbl_LoginHint = new Label();
+			Lbl_ContactHint = new Label();
 			Lbl_PW = new Label();
 			Lbl_ID = new Label();
 			Pnl_UserLogin1 = new Panel();

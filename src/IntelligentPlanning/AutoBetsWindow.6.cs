@@ -339,7 +339,7 @@ namespace IntelligentPlanning
 				Class11.icon_0 = Resources.TMYL;
 				Class11.icon_1 = Resources.TMYL;
 				Class11.string_3647 = "CXGTM";
-				Class11.string_3648 = "http://203.0.113.10/GJ/";
+				Class11.string_3648 = AppInfo.SettingUrl;
 				Class11.AppCnName = "示例二十一娱乐挂机";
 				LotteryPT = "示例二十一娱乐";
 				Class11.AppVer = AppInfo.AppVer;
@@ -350,7 +350,7 @@ namespace IntelligentPlanning
 				Class11.icon_0 = Resources.LLYL;
 				Class11.icon_1 = Resources.LLYL;
 				Class11.string_3647 = "CXGTM";
-				Class11.string_3648 = "http://203.0.113.10/GJ/";
+				Class11.string_3648 = AppInfo.SettingUrl;
 				Class11.AppCnName = "示例二十二娱乐挂机";
 				LotteryPT = "示例二十二娱乐";
 				Class11.AppVer = AppInfo.AppVer;
@@ -460,13 +460,13 @@ namespace IntelligentPlanning
 			Class11.refreshTJDataDelegate_0 = method_142;
 			Class11.refreshTJDataLaterDelegate_0 = method_143;
 			Class11.gdelegate1_0 = method_2;
-			Class11.loadConfigurationDelegate_0 = method_17;
-			Class11.loadConfigurationLaterDelegate_0 = method_18;
+			Class11.loadConfigurationDelegate_0 = LoadConfigurationLater;
+			Class11.loadConfigurationLaterDelegate_0 = InitConfigurationLater;
 			Class11.refreshLoginHintDelegate_0 = method_7;
 			Class11.btimportDelegate_0 = method_36;
 			Class11.tbtoBTFNDelegate_0 = method_37;
 			Class11.bttoBTFNDelegate_0 = method_38;
-			Class11.autoBetsMainDelegate_0 = method_90;
+			Class11.autoBetsMainDelegate_0 = SwitchAutoBets;
 			Class11.speedLineLaterDelegate_0 = CcBucYrOit;
 		}
 
@@ -490,7 +490,7 @@ namespace IntelligentPlanning
 				ConfigurationStatus.Scheme scheme = method_118("");
 				if (scheme != null)
 				{
-					method_111(scheme);
+					ShowSchemeInfo(scheme);
 				}
 			}
 		}

@@ -866,15 +866,15 @@ namespace IntelligentPlanning
         private void InitConfiguration()
         {
             // The grids are set up first, ahead of the loaders that follow.
-            InitDGV();
-            LoadBetPlanList();
-            InitMNYZSetting();
-            LoadDataWV();
-            LoadPlanList();
-            LoadTrendTapPage();
+            method_63();
+            method_71();
+            ClearMNYZControl();
+            method_25();
+            method_112();
+            InitShowTapList();
             LoadHistoryStatistic();
-            LoadPlanListBasicInfo();
-            LoadPTList();
+            method_146();
+            method_59("");
             method_153();
             method_150(false, false);
             executionHistory_init();
@@ -889,7 +889,7 @@ namespace IntelligentPlanning
             ExcuteDelay();
             method_107();
             LoadLottery();
-            LoadSchemeSQL(SchemePath, true);
+            method_113(SchemePath, true);
             method_120();
             LoadTime();
             // A new Class24 replaces any earlier one and is bound to the currently selected

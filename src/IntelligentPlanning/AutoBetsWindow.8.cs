@@ -26,8 +26,8 @@ namespace IntelligentPlanning
             // AutoRefresh is switched off while the tab's data reloads so that control events
             // raised by the reload do not start reloads of their own. The catch below swallows
             // every error, so the saved value is always restored at the end.
-            bool autoRefresh = AutoRefresh;
-            AutoRefresh = false;
+            bool autoRefresh = bool_0;
+            bool_0 = false;
             try
             {
                 // string_0 keeps the caption of the tab now selected. Tabs are told apart by
@@ -36,11 +36,11 @@ namespace IntelligentPlanning
 
           if (name2 == Tap_Scheme.Text)
                 {
-                    // The scheme list is rebuilt and refreshed only while NgJaujOWxaB is false.
-                    if (! NgJaujOWxaB)
+                    // The scheme list is rebuilt and refreshed only while bool_1 is false.
+                    if (! bool_1)
                     {
                         Egv_SchemeList.method_15();
-                        RefreshScheme();
+                        method_116();
                     }
                 }
                 else if (name2 == Tap_ZDBets.Text)
@@ -48,14 +48,14 @@ namespace IntelligentPlanning
                 else
                 {
                     if (name2 == Tap_BTFN.Text)
-                        RefreshBTFNTimes(true, false);
+                        method_150(true, false);
                 }
             }
             catch
             {
             }
 
-            AutoRefresh = autoRefresh;
+            bool_0 = autoRefresh;
         }
 
         private void method_22(string string_7)
@@ -73,8 +73,8 @@ namespace IntelligentPlanning
             {
                 // The platform's Expect wins whenever it is set. string_7 is converted by
                 // smethod_285 only when Expect is empty.
-                string text = string.IsNullOrEmpty(ptBase.Expect) ? Class1.smethod_285(string_7, "") : ptBase.Expect;
-                configurationStatus.Lottery.NextExpect = text;
+                string text = string.IsNullOrEmpty(Class11.ptbase_0.Expect) ? Class1.smethod_285(string_7, "") : Class11.ptbase_0.Expect;
+                Class11.configurationStatus_0.Lottery.NextExpect = text;
                 if (bool_2)
                 {
                     Lbl_NextExpect.Text = "距第 " + text + " 期开奖：";
@@ -111,15 +111,15 @@ namespace IntelligentPlanning
                 true
             };
             Egv_DataList.method_0(pColumnsFillWeightS, pColumnsHintS, pColumnsWidthS, pColumnsVisible, pColumnsSortable, null);
-            // In virtual mode the grid holds no values. Each cell is fetched from list_1 through
-            // CellValueNeeded, so RowCount must never exceed list_1.Count.
+            // In virtual mode the grid holds no values. Each cell is fetched from Class11.list_0 through
+            // CellValueNeeded, so RowCount must never exceed Class11.list_0.Count.
             Egv_DataList.VirtualMode = true;
             Egv_DataList.MultiSelect = true;
             Class1.smethod_395(Egv_DataList, 9);
             Egv_DataList.CellValueNeeded += Egv_DataList_CellValueNeeded;
 
             // Sorting is turned off on every column here, after method_0 has run. The grid cannot
-            // reorder list_1 in virtual mode, so a header click must not sort.
+            // reorder Class11.list_0 in virtual mode, so a header click must not sort.
             for (int value = 0; value < Egv_DataList.ColumnCount; value++)
             {
                 Egv_DataList.Columns[value].SortMode = DataGridViewColumnSortMode.NotSortable;
@@ -130,18 +130,18 @@ namespace IntelligentPlanning
 
         private void Egv_DataList_CellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
         {
-            // With no rows or an empty list_1 nothing is supplied. Otherwise RowIndex is used as a
-            // direct index into list_1.
-            if (Egv_DataList.RowCount != 0 && list_1.Count != 0)
+            // With no rows or an empty Class11.list_0 nothing is supplied. Otherwise RowIndex is used as a
+            // direct index into Class11.list_0.
+            if (Egv_DataList.RowCount != 0 && Class11.list_0.Count != 0)
             {
                 if (e.ColumnIndex == 0)
                 {
-                    e.Value = list_1[e.RowIndex].Expect;
+                    e.Value = Class11.list_0[e.RowIndex].Expect;
                 }
                 else if (e.ColumnIndex == 1)
                 {
                     DataGridViewCell dataGridViewCell = Egv_DataList.Rows[e.RowIndex].Cells[1];
-                    string code = list_1[e.RowIndex].Code;
+                    string code = Class11.list_0[e.RowIndex].Code;
                     e.Value = code;
 
                     // Colour follows the code text: "+" gives green, "-" gives red, anything else
@@ -167,18 +167,18 @@ namespace IntelligentPlanning
         {
             // A change made while AutoRefresh is off comes from code rather than the user, so
             // nothing is reloaded.
-            if (AutoRefresh)
+            if (bool_0)
             {
-                if (configurationStatus.Lottery != null)
+                if (Class11.configurationStatus_0.Lottery != null)
                 {
                     // Clearing IsLoadServerData and bool_12 makes the next load fetch server data
                     // again for the newly chosen lottery.
-                    configurationStatus.Lottery.IsLoadServerData = false;
-                    bool_12 = false;
+                    Class11.configurationStatus_0.Lottery.IsLoadServerData = false;
+                    Class11.bool_12 = false;
                 }
 
                 method_32();
-                method_20();
+                InitConfigurationAgain();
             }
         }
 
@@ -200,10 +200,10 @@ namespace IntelligentPlanning
 
             AppStatus.BalanceType = AppStatus.BalanceTypeDic[Cbb_BalanceType.Text];
 
-            ptBase.GetAccountsMem(configurationStatus.Lottery.Type, scaccountData_0);
+            Class11.ptbase_0.GetAccountsMem(Class11.configurationStatus_0.Lottery.Type, Class11.scaccountData_0);
 
             // Invoke runs the balance refresh on the UI thread and waits until it finishes.
-            Invoke(bankRefreshDelegate_1);
+            Invoke(Class11.bankRefreshDelegate_1);
         }
 
         private void Cbb_MNYZExpect2_TextChanged(object sender, EventArgs e)
@@ -215,8 +215,8 @@ namespace IntelligentPlanning
         {
             // Join blocks until the aborted thread has really ended, so ThreadEnd never runs while
             // it is still unwinding.
-            class24_0.thread_0.Abort();
-            class24_0.thread_0.Join();
+            Class11.class24_0.thread_0.Abort();
+            Class11.class24_0.thread_0.Join();
             ThreadEnd();
         }
 
@@ -227,7 +227,7 @@ namespace IntelligentPlanning
             // text longer than 63 characters.
             string text = Text.Split(' ')[0];
             notifyIcon_0.Text = text;
-            notifyIcon_0.ShowBalloonTip(10000, AppCnName + "后台", text, ToolTipIcon.Info);
+            notifyIcon_0.ShowBalloonTip(10000, Class11.AppCnName + "后台", text, ToolTipIcon.Info);
             Visible = false;
             ShowInTaskbar = false;
             Visible = false;
@@ -289,10 +289,10 @@ namespace IntelligentPlanning
 
         private void method_31(ConfigurationStatus.OpenData openData_0)
         {
-            string text = configurationStatus.Lottery.Name + " 第" + openData_0.Expect + "期开奖号码为：" + openData_0.Code;
+            string text = Class11.configurationStatus_0.Lottery.Name + " 第" + openData_0.Expect + "期开奖号码为：" + openData_0.Code;
             notifyIcon_0.Visible = true;
             notifyIcon_0.Text = text;
-            notifyIcon_0.ShowBalloonTip(10000, AppCnName + "提示", text, ToolTipIcon.Info);
+            notifyIcon_0.ShowBalloonTip(10000, Class11.AppCnName + "提示", text, ToolTipIcon.Info);
         }
 
         /// <summary>
@@ -301,12 +301,12 @@ namespace IntelligentPlanning
         /// </summary>
         private void method_32()
         {
-            if (class24_0 != null)
+            if (Class11.class24_0 != null)
             {
-                class24_0.method_1();
+                Class11.class24_0.method_1();
             }
 
-            method_91();
+            StopAllAutoBets();
             dictionary_1.Clear();
             ClearMNYZControl();
         }
@@ -336,7 +336,7 @@ namespace IntelligentPlanning
         private void Ckb_AppName_Click(object sender, EventArgs e)
         {
             string text = Txt_AppName.Text;
-            scaccountData_0.Configuration.AppTag = text;
+            Class11.scaccountData_0.Configuration.AppTag = text;
 
             if (text == "")
             {
@@ -350,24 +350,24 @@ namespace IntelligentPlanning
 
         private void Lbl_Web_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Class1.smethod_170(scaccountData_0.Configuration.WebUrl);
+            Class1.smethod_170(Class11.scaccountData_0.Configuration.WebUrl);
         }
 
         private void method_36(string string_7, List<string> List_19)
         {
             ConfigurationStatus.Scheme scheme = method_118(string_7);
-            if (!NgJaujOWxaB)
+            if (!bool_1)
             {
                 // The caller's list object itself is stored, not a copy, so later edits to List_19
                 // show up in the scheme.
                 scheme.fnbase_0.list_0 = List_19;
                 method_115(string_7, "");
-                RefreshScheme();
+                method_116();
                 Class1.smethod_55("成功将倍投导入【" + string_7 + "】", requireUserConfirmation: true);
             }
             else
             {
-                // When NgJaujOWxaB is set, the list is handed to method_109 as one comma-joined
+                // When bool_1 is set, the list is handed to method_109 as one comma-joined
                 // string instead.
                 Class1.smethod_403(Tab_Main, Tap_Scheme.Text);
                 method_109(scheme, Class1.smethod_95(List_19, ","));
@@ -384,7 +384,7 @@ namespace IntelligentPlanning
 
             // New steps are appended to the scheme's existing list, not put in its place. A scheme
             // name missing from dictionary_15 throws.
-            List<ConfigurationStatus.TimesScheme> timesSchemeList = dictionary_15[selectedScheme].TimesSchemeList;
+            List<ConfigurationStatus.TimesScheme> timesSchemeList = Class11.dictionary_15[selectedScheme].TimesSchemeList;
             for (int i = 0; i < timesCount_0.Cycle; i++)
             {
                 for (int j = 1; j <= timesCount_0.TBCycle; j++)
@@ -407,7 +407,7 @@ namespace IntelligentPlanning
                 }
             }
 
-            RefreshBTFNTimes(true, false);
+            method_150(true, false);
             Egv_BTFNTimesList.Rows[Egv_BTFNTimesList.RowCount - 1].Selected = true;
             Class1.smethod_403(Tab_Main, Tap_BTFN.Text);
             Class1.smethod_55("成功将推波导入【" + selectedScheme + "】", requireUserConfirmation: true);
@@ -420,7 +420,7 @@ namespace IntelligentPlanning
             {
                 return;
             }
-            List<ConfigurationStatus.TimesScheme> timesSchemeList = dictionary_15[selectedScheme].TimesSchemeList;
+            List<ConfigurationStatus.TimesScheme> timesSchemeList = Class11.dictionary_15[selectedScheme].TimesSchemeList;
             for (int i = 0; i < pTimesList.Count; i++)
             {
                 int num = i + 1;
@@ -433,7 +433,7 @@ namespace IntelligentPlanning
                 timesSchemeList.Add(timesScheme);
             }
 
-            RefreshBTFNTimes(true, false);
+            method_150(true, false);
             Egv_BTFNTimesList.Rows[Egv_BTFNTimesList.RowCount - 1].Selected = true;
             Class1.smethod_403(Tab_Main, Tap_BTFN.Text);
             Class1.smethod_55("成功将直线倍投导入【" + selectedScheme + "】", requireUserConfirmation: true);
@@ -441,13 +441,13 @@ namespace IntelligentPlanning
 
         private void Ckb_TBCount_Click(object sender, EventArgs e)
         {
-            method_162(Tap_TBCount.Tag.ToString(), true, true);
+            SetShowTapSelected(Tap_TBCount.Tag.ToString(), true, true);
             Class1.smethod_403(Tab_Main, Tap_TBCount.Text);
         }
 
         private void Tsp_QQValue_Click(object sender, EventArgs e)
         {
-            Class1.smethod_171(scaccountData_0.Configuration.QQ);
+            Class1.smethod_171(Class11.scaccountData_0.Configuration.QQ);
         }
 
         private void timer_0_Tick(object sender, EventArgs e)
@@ -457,23 +457,23 @@ namespace IntelligentPlanning
                 // When the countdown reaches 00:00:00 it is reloaded with a full OpenInterval.
                 // With a 5-minute interval it reads 00:05:00 and then 00:04:59 after this tick's
                 // one-second decrement.
-                if (dateTime_0.Hour == 0 && dateTime_0.Minute == 0 && dateTime_0.Second == 0)
+                if (Class11.dateTime_0.Hour == 0 && Class11.dateTime_0.Minute == 0 && Class11.dateTime_0.Second == 0)
                 {
-                    double openInterval = configurationStatus.Lottery.OpenInterval;
-                    dateTime_0 = dateTime_0.AddMinutes(openInterval);
+                    double openInterval = Class11.configurationStatus_0.Lottery.OpenInterval;
+                    Class11.dateTime_0 = Class11.dateTime_0.AddMinutes(openInterval);
                 }
 
-                dateTime_0 = dateTime_0.AddSeconds(-1.0);
+                Class11.dateTime_0 = Class11.dateTime_0.AddSeconds(-1.0);
                 method_42();
 
-                if (ptBase.PTLoginStatus)
+                if (Class11.ptbase_0.PTLoginStatus)
                 {
-                    ConfigurationStatus.AutoBets autoBetsByPTName = method_94("");
+                    ConfigurationStatus.AutoBets autoBetsByPTName = GetAutoBets("");
                     DateTime now;
 
-                    DateTime dateTime = DateTime.Parse(configurationStatus.Lottery.TimeList[0].beginOpenTime);
-                    dateTime = dateTime.AddMinutes(-1.0 * configurationStatus.Lottery.OpenInterval);
-                    DateTime dateTime2 = dateTime.AddMinutes(configurationStatus.Lottery.OpenInterval);
+                    DateTime dateTime = DateTime.Parse(Class11.configurationStatus_0.Lottery.TimeList[0].beginOpenTime);
+                    dateTime = dateTime.AddMinutes(-1.0 * Class11.configurationStatus_0.Lottery.OpenInterval);
+                    DateTime dateTime2 = dateTime.AddMinutes(Class11.configurationStatus_0.Lottery.OpenInterval);
                     now = DateTime.Now;
                     dateTime = DateTime.Now;
                     string text = dateTime.ToShortDateString();
@@ -482,12 +482,12 @@ namespace IntelligentPlanning
                     // while a plan runs. If both times have passed, only stopping can happen.
                     if (method_40() && !method_41() && !autoBetsByPTName.PlanRun)
                     {
-                        method_90(true);
+                        SwitchAutoBets(true);
                     }
 
                     if (method_41() && autoBetsByPTName.PlanRun)
                     {
-                        method_90(false);
+                        SwitchAutoBets(false);
                     }
                 }
             }
@@ -540,8 +540,8 @@ namespace IntelligentPlanning
 
         private void method_43()
         {
-            bool autoRefresh = AutoRefresh;
-            AutoRefresh = false;
+            bool autoRefresh = bool_0;
+            bool_0 = false;
 
             try
             {
@@ -582,7 +582,7 @@ namespace IntelligentPlanning
             }
             catch
             { }
-            AutoRefresh = autoRefresh;
+            bool_0 = autoRefresh;
         }
 
         private bool method_44(bool bool_2 = false)
@@ -621,12 +621,12 @@ namespace IntelligentPlanning
         {
             // IsLoginRun is set by method_58 while a login is under way, so further clicks are
             // ignored until it is cleared.
-            if (ptBase.IsLoginRun)
+            if (Class11.ptbase_0.IsLoginRun)
             {
                 return;
             }
 
-            if (!ptBase.PTLoginStatus)
+            if (!Class11.ptbase_0.PTLoginStatus)
             {
                 if (Txt_ID.Text == "")
                 {
@@ -655,23 +655,23 @@ namespace IntelligentPlanning
 
                     // IsLoadBets is set back to true at logout, so the bets are reloaded once per
                     // login.
-                    if (ptBase.IsLoadBets)
+                    if (Class11.ptbase_0.IsLoadBets)
                     {
                         method_100();
                         method_103();
-                        ptBase.IsLoadBets = false;
+                        Class11.ptbase_0.IsLoadBets = false;
                     }
 
-                    ptBase.UserID = Class11.scaccountData_0.PTID;
+                    Class11.ptbase_0.UserID = Class11.scaccountData_0.PTID;
                     // A LineIndex of -1 means no line has been chosen yet. The selected row of the
                     // line grid is used, so a row must be selected.
-                    if (ptBase.LineIndex == -1)
+                    if (Class11.ptbase_0.LineIndex == -1)
                     {
-                        ptBase.LineIndex = Egv_PTLineList.SelectedRows[0].Index;
+                        Class11.ptbase_0.LineIndex = Egv_PTLineList.SelectedRows[0].Index;
                     }
 
-                    ptBase.LoginUrl = ptBase.GetLine();
-                    LoadPTBets();
+                    Class11.ptbase_0.LoginUrl = Class11.ptbase_0.GetLine();
+                    method_96(true);
 
                     // A stored share code is turned into its follow key and cached under the raw
                     // code. The indexer replaces any earlier key for the same code.
@@ -684,31 +684,31 @@ namespace IntelligentPlanning
                         Class11.scaccountData_0.CJEncryptFollowDic[text] = encryptKey;
                     }
 
-                    LoadBTFNFromLocal(BTFNPath);
+                    method_147(BTFNPath);
                     GetBonusGroupsOption();
-                    Invoke(new ThreadStart(() => { executingLogin_0.method_3(); }));
+                    Invoke(new ThreadStart(() => { Class11.class24_0.class14_0.method_3(); }));
                     RefreshNewData();
 
                     // Combination bets are always hidden and unchecked for the UpDown group. For
                     // other groups they are only made visible when the platform supports them and
                     // are never hidden here.
-                    if (configurationStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
+                    if (Class11.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
                     {
                         Ckb_CombinaBets.Visible = false;
                         Ckb_CombinaBets.Checked = false;
                     }
                     else
                     {
-                        if (ptBase.IsCombinaBets)
+                        if (Class11.ptbase_0.IsCombinaBets)
                         {
                             Ckb_CombinaBets.Visible = true;
                         }
                     }
 
-                    if (ptBase.IsHTLoginMain && !ptBase.IsLoadWebLogin)
+                    if (Class11.ptbase_0.IsHTLoginMain && !Class11.ptbase_0.IsLoadWebLogin)
                     {
-                        ptBase.AnalysisVerifyCode = true;
-                        ptBase.LoginMain = true;
+                        Class11.ptbase_0.AnalysisVerifyCode = true;
+                        Class11.ptbase_0.LoginMain = true;
                     }
                 }
             }
@@ -725,31 +725,31 @@ namespace IntelligentPlanning
                 }
                 catch { }
 
-                bool_12 = false;
+                Class11.bool_12 = false;
                 // PTLoginStatus must be false before method_43 so that it draws the logged-out
                 // layout.
-                ptBase.PTLoginStatus = false;
-                ptBase.IsLoadBets = true;
+                Class11.ptbase_0.PTLoginStatus = false;
+                Class11.ptbase_0.IsLoadBets = true;
 
                 method_43();
                 method_101(true);
-                method_91();
+                StopAllAutoBets();
 
                 dictionary_1.Clear();
                 list_11.Clear();
 
-                ptBase.DefaultOption();
+                Class11.ptbase_0.DefaultOption();
 
-                executingLogin_0.method_448();
+                Class11.class24_0.class14_0.method_448();
 
                 RefreshMNYZCurrentCount(true);
-                LoadPTBets();
+                method_96(true);
                 Lbl_NextTime.Visible = false;
                 Tab_Main.Enabled = false;
 
                 Class1.NextExpect = string.Empty;
-                executingLogin_0.ptbase_0.Expect = string.Empty;
-                executingLogin_0.ptbase_0.ExpectID = string.Empty;
+                Class11.class24_0.class14_0.ptbase_0.Expect = string.Empty;
+                Class11.class24_0.class14_0.ptbase_0.ExpectID = string.Empty;
 
                 Lbl_CurrentExpect.Text = string.Empty;
                 Lbl_CurrentCode1.Text = string.Empty;
@@ -761,11 +761,11 @@ namespace IntelligentPlanning
                 // Follow keys are dropped at logout and rebuilt from the stored share code on the
                 // next login.
                 Class11.scaccountData_0.CJEncryptFollowDic = new Dictionary<string, string>();
-                vlsMqSojrp.Visible = false;
+                Pnl_PK6OpenCode.Visible = false;
                 Pnl_CurrentOpenCode.Visible = false;
                 Pnl_CurrentCode2.Visible = false;
 
-                LoadBTFNFromLocal(BTFNPath);
+                method_147(BTFNPath);
                 GetBonusGroupsOption();
             }
         }
@@ -789,10 +789,10 @@ namespace IntelligentPlanning
             bool pGFCPFilter = Ckb_GFCP.Checked;
 
             List<string> newItems = new List<string>();
-            foreach (string item in LZzufcYsTCy)
+            foreach (string item in PhgVqSkfry)
             {
                 // Unchecked keeps every lottery. Checked keeps only those in Class11.list_5.
-                // Either way, the order of LZzufcYsTCy is kept.
+                // Either way, the order of PhgVqSkfry is kept.
                 if (!pGFCPFilter || Class11.list_5.Contains(item))
                     newItems.Add(item);
             }
@@ -856,24 +856,24 @@ namespace IntelligentPlanning
         /// </summary>
         private void method_51()
         {
-            ptBase.GetAccountsMem(configurationStatus.Lottery.Type, scaccountData_0);
-            Invoke(bankRefreshDelegate_1);
+            Class11.ptbase_0.GetAccountsMem(Class11.configurationStatus_0.Lottery.Type, Class11.scaccountData_0);
+            Invoke(Class11.bankRefreshDelegate_1);
 
 
         }
 
         private void method_52()
         {
-            double bankBalance = scaccountData_0.BankBalance;
+            double bankBalance = Class11.scaccountData_0.BankBalance;
             // A balance of -1 means it is not known yet. Only for sund_0 is a hint shown;
             // otherwise the label keeps its previous text.
-            if ((object)ptBase == sund_0 && bankBalance == -1.0)
+            if ((object)Class11.ptbase_0 == Class11.sund_0 && bankBalance == -1.0)
             {
                 Lbl_BankBalanceValue.Text = "投注之后显示余额";
             }
             else if (bankBalance != -1.0)
             {
-                Lbl_BankBalanceValue.Text = Class1.smethod_254(scaccountData_0.BankBalance, true);
+                Lbl_BankBalanceValue.Text = Class1.smethod_254(Class11.scaccountData_0.BankBalance, true);
             }
         }
 
@@ -889,7 +889,7 @@ namespace IntelligentPlanning
             }
             else if (autoBets_0.PTState != "")
             {
-                string hintMessage = ptBase.GetOtherErrorDic(autoBets_0.PTState);
+                string hintMessage = Class11.ptbase_0.GetOtherErrorDic(autoBets_0.PTState);
                 // A platform state with no known message is logged, added to the error history and
                 // shown as an unknown error.
                 if (string.IsNullOrEmpty(hintMessage))
@@ -909,7 +909,7 @@ namespace IntelligentPlanning
                     hintMessage = "投注失败-" + hintMessage;
                 }
                 lbl_BetsHint.Text = hintMessage;
-                lbl_BetsHint.ForeColor = ptBase.CheckReturn(autoBets_0.PTState, false) ? Class11.smethod_1() : Class11.duTmTxKopf();
+                lbl_BetsHint.ForeColor = Class11.ptbase_0.CheckReturn(autoBets_0.PTState, false) ? Class11.smethod_1() : Class11.duTmTxKopf();
             }
             else if (autoBets_0.PlanRun && autoBets_0.BetsNumber == 0)
             {
@@ -1027,7 +1027,7 @@ namespace IntelligentPlanning
             // IsLoginRun and the button's Enabled state are always kept opposite. When the login
             // ends, string_7 becomes the hint, and the line panel is re-enabled only if the login
             // failed.
-            ptBase.IsLoginRun = bool_2;
+            Class11.ptbase_0.IsLoginRun = bool_2;
             Ckb_Login.Enabled = !bool_2;
             Lbl_LoginHint.Text = (bool_2 ? "正在登录中..." : string_7);
 
@@ -1038,7 +1038,7 @@ namespace IntelligentPlanning
                 Ckb_RefreshUser.Image = Resources.CancelRound;
                 Ckb_RefreshUser.Visible = true;
             }
-            else if (!ptBase.PTLoginStatus)
+            else if (!Class11.ptbase_0.PTLoginStatus)
             {
                 Pnl_RrfreshPT.Enabled = true;
                 Ckb_RefreshUser.Visible = false;

@@ -278,7 +278,7 @@ namespace IntelligentPlanning
                 method_59(string_2);
                 // Reselects the lottery the user had before the reload cleared the combo.
                 Class1.smethod_385(Cbb_Lottery, text);
-                method_21();
+                ExcuteDelay();
                 if (bool_2)
                 {
                     Class1.smethod_55("平台线路更新成功！");
@@ -935,7 +935,7 @@ namespace IntelligentPlanning
                     return;
                 }
 
-                var autoBets = method_94();
+                var autoBets = GetAutoBets();
                 var planViewList = autoBets.PlanViewList;
                 // Skips drawing while the row count and the plan view list disagree, so row
                 // indexes cannot point into a list being rebuilt.
@@ -1089,7 +1089,7 @@ namespace IntelligentPlanning
                 return;
             }
 
-            var autoBets = this.method_94();
+            var autoBets = this.GetAutoBets();
             var planViewList = autoBets.PlanViewList;
             if (planViewList.Count == 0 || this.Egv_PlanList.RowCount != planViewList.Count)
             {

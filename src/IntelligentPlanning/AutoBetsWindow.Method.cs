@@ -351,7 +351,7 @@ namespace IntelligentPlanning
                 // Clears the bet set returned by method_94(""), with bool_3 held true while it is
                 // reset and its plans cleared. The GBQKCK gain and counter are recorded only when
                 // GBQKCK caused the clear.
-                ConfigurationStatus.AutoBets autoBets2 = this.method_94("");
+                ConfigurationStatus.AutoBets autoBets2 = this.GetAutoBets("");
                 autoBets2.bool_3 = true;
                 autoBets2.DefaultOption(true);
                 autoBets2.PlanList.Clear();
@@ -562,7 +562,7 @@ namespace IntelligentPlanning
         private bool method_105(bool bool_2 = true)
         {
             string text = "";
-            ConfigurationStatus.AutoBets autoBets = this.method_94(text);
+            ConfigurationStatus.AutoBets autoBets = this.GetAutoBets(text);
             bool flag;
             if (bool_2)
             {
@@ -661,7 +661,7 @@ namespace IntelligentPlanning
             lbl_ZTYLHTKey.Visible = this.Ckb_ZTYLHT.Checked;
             this.Lbl_ZTYLHTGainKey.Visible = this.Ckb_ZTYLHT.Checked;
             this.Lbl_ZTYLHTGainValue.Visible = this.Ckb_ZTYLHT.Checked;
-            this.eAuyHxaVjt.Visible = this.Ckb_ZTYLHT.Checked;
+            this.Txt_ZTCJHT.Visible = this.Ckb_ZTYLHT.Checked;
             this.Ckb_ZTCJHT.Visible = this.Ckb_ZTYLHT.Checked;
             // The ZTCJHT labels depend on both boxes, so they are refreshed whenever ZTYLHT
             // changes.

@@ -64,11 +64,13 @@ namespace IntelligentPlanning
 
 		private Panel Pnl_Bets1;
 
+		private Panel Pnl_Bets2;
+
 		private Panel Pnl_PlanList;
 
 		public FrmRunProgress runProgress;
 
-		private Class19 Egv_PlanList;
+		private welteno.CustomDataGridView Egv_PlanList;
 
 		private Panel Pnl_PlanListTop;
 
@@ -81,6 +83,8 @@ namespace IntelligentPlanning
 		private Button Btn_Bets;
 
 		private Label Lbl_LoginHint;
+
+		private Label Lbl_ContactHint;
 
 		private Panel Pnl_Top;
 
@@ -128,7 +132,7 @@ namespace IntelligentPlanning
 
 		private Panel Pnl_RrfreshPT;
 
-		private Class19 Egv_PTLineList;
+		private welteno.CustomDataGridView Egv_PTLineList;
 
 		private Panel Pnl_PTRefresh;
 
@@ -146,7 +150,7 @@ namespace IntelligentPlanning
 
 		private Panel Pnl_SchemeMain;
 
-		private Class19 Egv_SchemeList;
+		private welteno.CustomDataGridView Egv_SchemeList;
 
 		private Panel Pnl_SchemeTop2;
 
@@ -212,7 +216,7 @@ namespace IntelligentPlanning
 
 		private Panel Pnl_LSDataMain;
 
-		private Class19 Egv_LSDataList;
+		private welteno.CustomDataGridView Egv_LSDataList;
 
 		private Panel Pnl_BetsInfoMN;
 
@@ -242,7 +246,7 @@ namespace IntelligentPlanning
 
 		private Panel Pnl_TJDataMain;
 
-		private Class19 Egv_TJDataList1;
+		private welteno.CustomDataGridView Egv_TJDataList1;
 
 		private Panel Pnl_TJDataTop;
 
@@ -286,7 +290,7 @@ namespace IntelligentPlanning
 
 		private Panel Pnl_TJDataFind;
 
-		private Class19 Egv_TJDataList2;
+		private welteno.CustomDataGridView Egv_TJDataList2;
 
 		private Label Lbl_TJFindXS;
 
@@ -340,13 +344,13 @@ namespace IntelligentPlanning
 
 		private Panel Pnl_BTFNMain;
 
-		private Class19 Egv_BTFNTimesList;
+		private welteno.CustomDataGridView Egv_BTFNTimesList;
 
 		private Panel Pnl_TimesBottom;
 
 		private Panel Pnl_BTFNList;
 
-		private Class19 Egv_BTFNMain;
+		private welteno.CustomDataGridView Egv_BTFNMain;
 
 		private Panel Pnl_FNBottom;
 
@@ -428,7 +432,7 @@ namespace IntelligentPlanning
 
 		private Panel Pnl_DataBottom;
 
-		private Class19 Egv_DataList;
+		private welteno.CustomDataGridView Egv_DataList;
 
 		private Panel Pnl_GG;
 
@@ -592,6 +596,8 @@ namespace IntelligentPlanning
 
 		private CheckBox Ckb_ShareScheme;
 
+		private CheckBox Ckb_SuperEncrypt;
+
 		private CheckBox Ckb_ExportScheme;
 
 		private CheckBox Ckb_ImportScheme;
@@ -614,7 +620,7 @@ namespace IntelligentPlanning
 
 		private Panel Pnl_Setting;
 
-		private Class19 Egv_ShowTapList;
+		private welteno.CustomDataGridView Egv_ShowTapList;
 
 		private TabPage Tap_HJFG;
 
@@ -678,6 +684,8 @@ namespace IntelligentPlanning
 
 		private NumTextBox Txt_XYPT;
 
+		private NumTextBox Txt_FNZJHT;
+
 		private CheckBox Ckb_XYPT;
 
 		private Panel Pnl_Expect;
@@ -703,6 +711,8 @@ namespace IntelligentPlanning
 		private CheckBox Ckb_GBQKCK;
 
 		private CheckBox Ckb_GFCP;
+
+		private CheckBox Ckb_PCRFDatePlanBets;
 
 		private FNZHFNCHLine FN_ZHFNCH;
 
@@ -801,7 +811,7 @@ namespace IntelligentPlanning
 		/// </summary>
 		private List<CheckBox> checkBoxList;
 
-		private Class19 egv_ExecutionHistory;
+		private welteno.CustomDataGridView egv_ExecutionHistory;
 		private Panel Pnl_CurrentOpenCode;
 		private Label lbl_currentOpenCode;
 		private Panel Pnl_PK6OpenCode;

@@ -1,4 +1,4 @@
-using IntelligentPlanning.Models;
+using Models;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -35,7 +35,7 @@ namespace IntelligentPlanning
 
         public override string GetIndexCode(ConfigurationStatus.LotteryType pType)
         {
-            if (AppData.Configuration.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
+            if (Class11.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
             {
                 return GetLine() + @"/game/prediction_open_logs";
             }
@@ -113,9 +113,9 @@ namespace IntelligentPlanning
             string txthttp, sourceCode;
             string betcode;
 
-            if (AppData.Configuration.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
+            if (Class11.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
             {
-                string prizeKey = $"{AppData.AccountData.PTID}_{pType}";
+                string prizeKey = $"{Class11.scaccountData_0.PTID}_{pType}";
                 if (PrizeStorage.TryGetValue(prizeKey, out string pr))
                 {
                     Prize = pr;
@@ -128,7 +128,7 @@ namespace IntelligentPlanning
 
             try
             {
-                string key = string.Format("{0}_{1}_{2}", AppData.AccountData.PTID, pType, playName);
+                string key = string.Format("{0}_{1}_{2}", Class11.scaccountData_0.PTID, pType, playName);
 
                 if (PrizeStorage.TryGetValue(key, out string res))
                 {
@@ -253,7 +253,7 @@ namespace IntelligentPlanning
                 HttpHelper.GetResponse1(ref ypHtml, ypUrl, "POST", ypPostData, ypReferer, 10000, "UTF-8", true, "", false);
                 var response = JsonConvert.DeserializeObject<DzylMoneyResponse>(ypHtml);
                 var money = response.data.FirstOrDefault(t => t.token_id.ToString().Equals(AppStatus.BalanceType));
-                AppData.AccountData.BankBalance = money.money;
+                Class11.scaccountData_0.BankBalance = money.money;
             }
             catch
             {
@@ -381,7 +381,7 @@ namespace IntelligentPlanning
             try
             {
                 var responseMsg = string.Empty;
-                bool result = WebLoginMain(AppData.AccountData.PTID, AppData.AccountData.PTPW, ref responseMsg);
+                bool result = WebLoginMain(Class11.scaccountData_0.PTID, Class11.scaccountData_0.PTPW, ref responseMsg);
                 if (!result)
                 {
                     AppStatus.AddErrorMessage(new ExecutionHistory
@@ -537,7 +537,7 @@ namespace IntelligentPlanning
 
                 string place = "UTF-8";
                 string refererUrl = txthttp1;
-                HttpHelper.GetResponse1(ref sourceCode1, txthttp1, "POST", txtPostData, refererUrl, AppData.BetsTimeout, place, true, "", true);
+                HttpHelper.GetResponse1(ref sourceCode1, txthttp1, "POST", txtPostData, refererUrl, Class11.int_7, place, true, "", true);
 
                 var response = JsonConvert.DeserializeObject<DzylAddBetResponse>(sourceCode1);
 
@@ -597,7 +597,7 @@ namespace IntelligentPlanning
         public override string GetNumberList1(List<string> pNumberList, string playName, List<int> pRXWZ = null)
         {
             string numberList1 = "";
-            if (AppData.Configuration.Lottery.Group == ConfigurationStatus.LotteryGroup.GPSSC)
+            if (Class11.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPSSC)
             {
                 if (CommFunc.CheckPlayIsLH(playName))
                 {
@@ -628,7 +628,7 @@ namespace IntelligentPlanning
                 }
                 else if (playName.Contains("定位胆"))
                 {                  
-                    int num6 = AppData.PositionIndexDic[playName[3].ToString()];
+                    int num6 = Class11.dictionary_1[playName[3].ToString()];
                     var list22 = new List<string>();
                     for (int m3 = 0; m3 < 5; m3++)
                     {
@@ -654,7 +654,7 @@ namespace IntelligentPlanning
                     }
                 }
             }
-            else if (AppData.Configuration.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
+            else if (Class11.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
             {
                 if (CommFunc.CheckPlayIsDS(playName))
                 {
@@ -704,7 +704,7 @@ namespace IntelligentPlanning
                 }
                 numberList1 = numberList1.Replace(" ", "");
             }
-            else if (AppData.Configuration.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
+            else if (Class11.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
             {
                 if (CommFunc.CheckPlayIsDS(playName))
                 {
@@ -756,7 +756,7 @@ namespace IntelligentPlanning
                 }
                 numberList1 = numberList1.Replace(" ", "");
             }
-            else if (AppData.Configuration.Lottery.Group == ConfigurationStatus.LotteryGroup.GP3D)
+            else if (Class11.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP3D)
             {
                 string[] array4 = pNumberList.ToArray();
                 if (playName.Contains("和值"))
@@ -766,7 +766,7 @@ namespace IntelligentPlanning
                 numberList1 = string.Join("", array4.ToArray());
                 numberList1 = numberList1.Replace("-", ",");
             }
-            else if (AppData.Configuration.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
+            else if (Class11.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
             {
                 if (pNumberList.Exists((string t) => t.Contains("涨")))
                 {
@@ -783,7 +783,7 @@ namespace IntelligentPlanning
         public override string GetPlayMethodID(ConfigurationStatus.LotteryType pType, string playName)
         {
             string result = "";
-            if (AppData.Configuration.Lottery.Group == ConfigurationStatus.LotteryGroup.GPSSC)
+            if (Class11.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPSSC)
             {
                 switch (playName)
                 {
@@ -1063,7 +1063,7 @@ namespace IntelligentPlanning
                         break;
                 }
             }
-            else if (AppData.Configuration.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
+            else if (Class11.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
             {
                 switch (playName)
                 {
@@ -1111,7 +1111,7 @@ namespace IntelligentPlanning
                         break;
                 }
             }
-            else if (AppData.Configuration.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
+            else if (Class11.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
             {
                 switch (playName)
                 {
@@ -1156,7 +1156,7 @@ namespace IntelligentPlanning
                         break;
                 }
             }
-            else if (AppData.Configuration.Lottery.Group == ConfigurationStatus.LotteryGroup.GP3D)
+            else if (Class11.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP3D)
             {
 
                 switch (playName)
@@ -1190,11 +1190,11 @@ namespace IntelligentPlanning
                         break;
                 }
             }
-            else if (AppData.Configuration.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
+            else if (Class11.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
             {
                 result = "0";
             }
-            result = ReplaceMethodId(AppData.Configuration.Lottery.ID, result);
+            result = ReplaceMethodId(Class11.configurationStatus_0.Lottery.ID, result);
             return result;
         }
 
@@ -1207,7 +1207,7 @@ namespace IntelligentPlanning
         public override string GetBetsLotteryID(ConfigurationStatus.LotteryType pType)
         {
             string result;
-            if (AppData.AccountData.Configuration.LotteryPlatformMapping.TryGetValue(pType.ToString(), out result))
+            if (Class11.scaccountData_0.Configuration.LotteryPlatformMapping.TryGetValue(pType.ToString(), out result))
             {
                 return result;
             }

@@ -92,9 +92,9 @@ namespace IntelligentPlanning
             {
                 return "投注成功";
             }
-            else if (pResponseText.Contains("{") && ProfitLoss.ConfigurationStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
+            else if (pResponseText.Contains("{") && Class11.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
             {
-                return IntelligentToText(plCommon.getNearStringMid(pResponseText, "\"message\":\"", "\"", 0));
+                return IntelligentToText(Class1.smethod_256(pResponseText, "\"message\":\"", "\"", 0));
             }
             return pResponseText;
         }
@@ -108,7 +108,7 @@ namespace IntelligentPlanning
                 return string.Empty;
             }
             string pResponseText = string.Empty;
-            if (ProfitLoss.ConfigurationStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
+            if (Class11.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
             {
                 Prize = Games.CgHelper.GetCgPrize(GetBetsLotteryID(pType));
                 return Prize;
@@ -117,8 +117,8 @@ namespace IntelligentPlanning
             {
                 try
                 {
-                    string key = string.Format("{0}_{1}_{2}", ProfitLoss.scaccountData.PTID, pType, playName);
-                    if (ProfitLoss.ConfigurationStatus.Lottery.Group != ConfigurationStatus.LotteryGroup.UpDown)
+                    string key = string.Format("{0}_{1}_{2}", Class11.scaccountData_0.PTID, pType, playName);
+                    if (Class11.configurationStatus_0.Lottery.Group != ConfigurationStatus.LotteryGroup.UpDown)
                     {
                         if (PrizeStorage.ContainsKey(key))
                         {
@@ -138,8 +138,8 @@ namespace IntelligentPlanning
                     if (minBonus != null)
                     {
                         string v = string.Empty;
-                        if (ProfitLoss.ConfigurationStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown
-                                || AppInfo.GetMixPrizeMethodList(ProfitLoss.ConfigurationStatus.Lottery.Group).Exists(t => playName.Contains(t)))
+                        if (Class11.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown
+                                || AppInfo.GetMixPrizeMethodList(Class11.configurationStatus_0.Lottery.Group).Exists(t => playName.Contains(t)))
                         {
                             foreach (var item in bonus.lottery_bonus_list)
                             {
@@ -155,7 +155,7 @@ namespace IntelligentPlanning
                     }
                     else
                     {
-                        if (ProfitLoss.ConfigurationStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
+                        if (Class11.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
                         {
                             Rebate = maxBonus.ToString();
                         }
@@ -167,9 +167,9 @@ namespace IntelligentPlanning
                 }
                 catch (Exception ex)
                 {
-                    plPublic.DebugMsg(ex.ToString());
+                    Class10.smethod_6(ex.ToString(), "");
                 }
-                if (ProfitLoss.ConfigurationStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
+                if (Class11.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
                 {
                     return string.Empty;
                 }
@@ -181,7 +181,7 @@ namespace IntelligentPlanning
         {
             try
             {
-                if (ProfitLoss.ptbase.bLoginError)
+                if (Class11.ptbase_0.bool_0)
                 {
                     return;
                 }
@@ -193,14 +193,14 @@ namespace IntelligentPlanning
                 HttpHelper.GetResponse1(ref pResponseText, cLine, "POST", sendPostdataChar, index, 10000, "UTF-8", true,"" ,false);
                 if (CheckBreakConnect(pResponseText))
                 {
-                    ProfitLoss.ptbase.bLoginError = true;
+                    Class11.ptbase_0.bool_0 = true;
                     return;
                 }
-                this.BankBalance = plCommon.getNearStringMid(pResponseText, "\"user_balance\":", ",", 0);//可用余额
-                ProfitLoss.scaccountData.BankBalance = Convert.ToDouble(BankBalance);
+                this.BankBalance = Class1.smethod_256(pResponseText, "\"user_balance\":", ",", 0);//可用余额
+                Class11.scaccountData_0.BankBalance = Convert.ToDouble(BankBalance);
                 if (Prize == "")
                 {
-                    Prize = plCommon.getNearStringMid(pResponseText, "\"user_percent\":\"", "\"", 0).Replace(",", "");//返点
+                    Prize = Class1.smethod_256(pResponseText, "\"user_percent\":\"", "\"", 0).Replace(",", "");//返点
                 }
             }
             catch
@@ -215,7 +215,7 @@ namespace IntelligentPlanning
             string code = string.Empty;
             if (IsCaptchaNeedVerify(ref captchaId, ref base64))
             {
-                code = EAPI_Vc.tbEapi_Vc.VCMethod("请输入验证码", "", "", false, base64);
+                code = CommFunc.InputBox("请输入验证码", "", "", false, base64);
             }
             if (!InputWeb(pID, pW, "", "", "", captchaId, code, ref pHint))
             {
@@ -240,10 +240,10 @@ namespace IntelligentPlanning
             HttpHelper.GetResponse1(ref pResponseText, GetApiUrl, "POST", pLoginStr, loginLine, 10000, "UTF-8", true, "", false);
             if (pResponseText.Contains("user_id"))
             {
-                PTUserID = plCommon.getNearStringMid(pResponseText, "\"user_id\":", ",", 0);
+                PTUserID = Class1.smethod_256(pResponseText, "\"user_id\":", ",", 0);
                 HttpHelper.BetsTokenKey = "authorization";
-                HttpHelper.BetsTokenValue = plCommon.getNearStringMid(pResponseText, "\"token\":\"", "\"", 0);
-                if (ProfitLoss.ConfigurationStatus.Lottery.Name.Contains("涨跌"))//cg游戏
+                HttpHelper.BetsTokenValue = Class1.smethod_256(pResponseText, "\"token\":\"", "\"", 0);
+                if (Class11.configurationStatus_0.Lottery.Name.Contains("涨跌"))//cg游戏
                 {
                     CgEntranceReq cgEntranceReq = new CgEntranceReq();
                     cgEntranceReq.variables.url_key = "cg2";
@@ -262,19 +262,19 @@ namespace IntelligentPlanning
             }
             else if (pResponseText.Contains("\"error_code\":10297"))
             {
-                string message = plCommon.getNearStringMid(pResponseText, "\"message\":\"", "\"", 0);
-                string code = EAPI_Vc.tbEapi_Vc.VCMethod("请输入谷歌验证码", "", "", false, "");
+                string message = Class1.smethod_256(pResponseText, "\"message\":\"", "\"", 0);
+                string code = CommFunc.InputBox("请输入谷歌验证码", "", "", false, "");
                 return InputWeb(pID, pW, code, "", message, "", "", ref pHint);
             }
             else if (pResponseText.Contains("\"error_code\":10295"))
             {
-                string message = plCommon.getNearStringMid(pResponseText, "\"message\":\"", "\"", 0);
-                string code = EAPI_Vc.tbEapi_Vc.VCMethod("请输入银行卡开户人姓名", "", "", false, "");
+                string message = Class1.smethod_256(pResponseText, "\"message\":\"", "\"", 0);
+                string code = CommFunc.InputBox("请输入银行卡开户人姓名", "", "", false, "");
                 return InputWeb(pID, pW, "", code, message, "", "", ref pHint);
             }
             else
             {
-                pHint = IntelligentToText(plCommon.getNearStringMid(pResponseText, "\"message\":\"", "\"", 0));
+                pHint = IntelligentToText(Class1.smethod_256(pResponseText, "\"message\":\"", "\"", 0));
                 return false;
             }
             return true;
@@ -325,9 +325,9 @@ namespace IntelligentPlanning
             string pResponseText = "";
             List<string> list = new List<string>();
             double money = 0;
-            if (ProfitLoss.ConfigurationStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
+            if (Class11.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
             {
-                return Games.CgHelper.Bet( GetBetsLotteryID(ProfitLoss.ConfigurationStatus.Lottery.Type), Prize, planList, ref pHint);
+                return Games.CgHelper.Bet( GetBetsLotteryID(Class11.configurationStatus_0.Lottery.Type), Prize, planList, ref pHint);
             }
             try
             {
@@ -370,11 +370,11 @@ namespace IntelligentPlanning
                     pHint = "投注成功";
                     return bBetsResult;
                 }
-                needCreateHttpsData = plCommon.GetString(list, ",");
+                needCreateHttpsData = Class1.smethod_95(list, ",");
                 string values = "(\"operationName\":\"AddLotteryOrders\",\"variables\":(\"input\":[{0}]),\"query\":\"mutation AddLotteryOrders【$input: [AddLotteryOrderInputObj]!】 (\n  AddLotteryOrders【orders: $input】 (\n    message\n    order_ids\n    __typename\n  )\n)\n\")";
                 values = string.Format(values, needCreateHttpsData);
                 values = ReplacePostdataChar(values).Replace("【", "(").Replace("】", ")");
-                HttpHelper.GetResponse1(ref pResponseText, sendLine, "POST", values, referString, plPublic.intBetTimeout, "UTF-8", true, "", true);
+                HttpHelper.GetResponse1(ref pResponseText, sendLine, "POST", values, referString, Class11.int_7, "UTF-8", true, "", true);
                 bBetsResult = CheckReturn(pResponseText, true);
                 pHint = GetReturn(pResponseText);
                 return bBetsResult;
@@ -382,16 +382,16 @@ namespace IntelligentPlanning
             catch (Exception e)
             {
                 WebLog.WebLogAgent.Error("投注报错:" + JsonConvert.SerializeObject(list) + " " + e.StackTrace);
-                plPublic.DebugMsg(e.ToString());
+                Class10.smethod_6(e.ToString(), "");
                 return bBetsResult;
             }
         }
         public override string GetNumberList1(List<string> pNumberList, string playName, List<int> pRXWZ = null)
         {
             string pNumber = "";
-            if (ProfitLoss.ConfigurationStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.GPSSC)
+            if (Class11.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPSSC)
             {
-                if (plPublic.IsDanValMethod(playName))
+                if (Class1.smethod_258(playName))
                 {
                     List<string> l11 = new List<string>();
                     for (int w = 0; w < pNumberList.Count; w++)
@@ -408,18 +408,18 @@ namespace IntelligentPlanning
                                 l22.Add(n1);
                             }
                         }
-                        s = plCommon.GetString(l22, ",");
+                        s = Class1.smethod_95(l22, ",");
                         s = "[" + s + "]";
                         l11.Add(s);
                     }
 
-                    pNumber = plCommon.GetString(l11, ",");
+                    pNumber = Class1.smethod_95(l11, ",");
                     pNumber = pNumber.Replace("*", "[]");
                     pNumber = "[" + pNumber + "]";
                 }
                 else if (playName.Contains("定位胆"))
                 {
-                    int currentLocation = plPublic.dicWan[playName[3].ToString()];
+                    int currentLocation = Class11.dictionary_1[playName[3].ToString()];
                     List<string> l11 = new List<string>();
                     for (int w = 0; w < 5; w++)
                     {
@@ -432,28 +432,28 @@ namespace IntelligentPlanning
                                 string n1 = "\\\"" + n + "\\\"";
                                 l22.Add(n1);
                             }
-                            s = plCommon.GetString(l22, ",");
+                            s = Class1.smethod_95(l22, ",");
                             s = "[" + s + "]";
                         }
 
                         l11.Add(s);
                     }
 
-                    pNumber = plCommon.GetString(l11, ",");
+                    pNumber = Class1.smethod_95(l11, ",");
                     pNumber = pNumber.Replace("*", "[]");
                     pNumber = "[" + pNumber + "]";
                 }
-                else if (plPublic.IsDragonMethod(playName))
+                else if (Class1.smethod_266(playName))
                 {
                     List<string> n12 = new List<string>();
                     List<string> tabs = new List<string>() { "dragon", "tiger", "tie" };
                     for (int w = 0; w < pNumberList.Count; w++)
                     {
-                        int index = plPublic.dicLHH[pNumberList[w]];
+                        int index = "龙虎和".IndexOf(pNumberList[w]) + 1;
                         string n1 = "\\\"" + tabs[index - 1] + "\\\"";
                         n12.Add(n1);
                     }
-                    pNumber = plCommon.GetString(n12, ",");
+                    pNumber = Class1.smethod_95(n12, ",");
                     pNumber = "[[" + pNumber + "]]";
                 }
                 else if (playName.Contains("二大小单双"))
@@ -475,7 +475,7 @@ namespace IntelligentPlanning
                     pNumber = pNumber.Replace("双", "double");
                     pNumber = pNumber.Replace("\"", "\\\"");
                 }
-                else if (plPublic.IsSscCompoundMethod(playName) || playName.Contains("组选包胆") || playName.Contains("一帆风顺") || playName.Contains("好事成双"))
+                else if (playName.Contains("不定位") || playName.Contains("组选包胆") || playName.Contains("一帆风顺") || playName.Contains("好事成双"))
                 {
                     List<string> n12 = new List<string>();
                     foreach (string n in pNumberList)
@@ -483,12 +483,12 @@ namespace IntelligentPlanning
                         string n1 = "\\\"" + n + "\\\"";
                         n12.Add(n1);
                     }
-                    pNumber = plCommon.GetString(n12, ",");
+                    pNumber = Class1.smethod_95(n12, ",");
                     pNumber = "[[" + pNumber + "]]";
                 }
-                else if (plPublic.IsSscEquationMethod(playName))
+                else if (CommFunc.CheckPlayIsRX(playName))
                 {
-                    if (playName.Contains("复式") || plPublic.IsGroupSelectMethod(playName))
+                    if (playName.Contains("复式") || playName.Contains("组"))
                     {
                         List<string> n12 = new List<string>();
                         foreach (string n in pNumberList)
@@ -496,15 +496,15 @@ namespace IntelligentPlanning
                             string n1 = "\\\"" + n + "\\\"";
                             n12.Add(n1);
                         }
-                        pNumber = plCommon.GetString(n12, ",");
+                        pNumber = Class1.smethod_95(n12, ",");
                         pNumber = "[[" + pNumber + "]]";
-                        if (plPublic.IsSscPositionMethod(playName))
+                        if (CommFunc.CheckPlayIsRX(playName))
                         {
                             pNumber = GetRXWZString(pRXWZ) + pNumber;
                             pNumber = "[" + pNumber + "]";
                         }
                     }
-                    else if (plPublic.IsSscPositionMethod(playName))
+                    else if (CommFunc.CheckPlayIsRX(playName))
                     {
                         List<string> n12 = new List<string>();
                         for (int w = 0; w < pNumberList.Count; w++)
@@ -517,11 +517,11 @@ namespace IntelligentPlanning
                                 string number = string.Format("\\\"{0}\\\"", s1[q]);
                                 s11.Add(number);
                             }
-                            s = plCommon.GetString(s11, ",");
+                            s = Class1.smethod_95(s11, ",");
                             s = "[" + s + "]";
                             n12.Add(s);
                         }
-                        pNumber = plCommon.GetString(n12, ",");
+                        pNumber = Class1.smethod_95(n12, ",");
                         pNumber = "[" + pNumber + "]";
                         pNumber = GetRXWZString(pRXWZ) + pNumber;
                         pNumber = "[" + pNumber + "]";
@@ -532,10 +532,10 @@ namespace IntelligentPlanning
                         for (int w = 0; w < pNumberList.Count; w++)
                         {
                             string s = pNumberList[w];
-                            List<string> l1 = plCommon.getCharLine(s);
+                            List<string> l1 = Class1.smethod_105(s);
                             n12.Add(l1);
                         }
-                        pNumber = plCommon.GetStringForLList(n12);
+                        pNumber = JsonConvert.SerializeObject(n12).Replace("\"", "\\\"");
                     }
                 }
                 else if (playName.Contains("直选和值") || playName.Contains("组选和值"))
@@ -546,12 +546,12 @@ namespace IntelligentPlanning
                     {
                         l1.Add("\\\"" + number + "\\\"");
                     }
-                    pNumber = plCommon.GetString(l1, ",");
+                    pNumber = Class1.smethod_95(l1, ",");
                     pNumber = "[[" + pNumber + "]]";
                     pNumber = GetRXWZString(pRXWZ) + pNumber;
                     pNumber = "[" + pNumber + "]";
                 }
-                else if (plPublic.IsSscPositionMethod(playName))
+                else if (CommFunc.CheckPlayIsRX(playName))
                 {
                     List<string> n12 = new List<string>();
                     for (int w = 0; w < pNumberList.Count; w++)
@@ -564,11 +564,11 @@ namespace IntelligentPlanning
                             string number = string.Format("\\\"{0}\\\"", s1[q]);
                             s11.Add(number);
                         }
-                        s = plCommon.GetString(s11, ",");
+                        s = Class1.smethod_95(s11, ",");
                         s = string.Format("[{0}]", s);
                         n12.Add(s);
                     }
-                    pNumber = plCommon.GetString(n12, ",");
+                    pNumber = Class1.smethod_95(n12, ",");
                     pNumber = "[" + pNumber + "]";
                     if (playName.Contains("组选和值"))
                     {
@@ -583,26 +583,26 @@ namespace IntelligentPlanning
                     for (int w = 0; w < pNumberList.Count; w++)
                     {
                         string s = pNumberList[w];
-                        List<string> l1 = plCommon.getCharLine(s);
+                        List<string> l1 = Class1.smethod_105(s);
                         n12.Add(l1);
                     }
-                    pNumber = plCommon.GetStringForLList(n12);
+                    pNumber = JsonConvert.SerializeObject(n12).Replace("\"", "\\\"");
                 }
             }
-            else if (ProfitLoss.ConfigurationStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
+            else if (Class11.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
             {
-                if (plPublic.IsX5EquationMethod(playName))
+                if (Class1.smethod_259(playName))
                 {
                     List<List<string>> n12 = new List<List<string>>();
                     for (int w = 0; w < pNumberList.Count; w++)
                     {
                         string s = pNumberList[w];
-                        List<string> l1 = plCommon.getMultiStringMid(s, " ");
+                        List<string> l1 = s.Split(' ').ToList();
                         n12.Add(l1);
                     }
-                    pNumber = plCommon.GetStringForLList(n12);
+                    pNumber = JsonConvert.SerializeObject(n12).Replace("\"", "\\\"");
                 }
-                else if (plPublic.IsDanValMethod(playName))
+                else if (Class1.smethod_258(playName))
                 {
                     List<string> l1 = new List<string>();
                     foreach (string number in pNumberList)
@@ -611,30 +611,30 @@ namespace IntelligentPlanning
                         l1.Add(n1);
                     }
 
-                    pNumber = plCommon.GetString(l1, ",");
+                    pNumber = Class1.smethod_95(l1, ",");
                     pNumber = "[[" + pNumber + "]]";
                 }
             }
-            else if (ProfitLoss.ConfigurationStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
+            else if (Class11.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
             {
-                if (plPublic.IsX5EquationMethod(playName))
+                if (Class1.smethod_259(playName))
                 {
                     List<List<string>> n12 = new List<List<string>>();
                     for (int w = 0; w < pNumberList.Count; w++)
                     {
                         string s = pNumberList[w];
-                        List<string> l1 = plCommon.getMultiStringMid(s, " ");
+                        List<string> l1 = s.Split(' ').ToList();
                         n12.Add(l1);
                     }
-                    pNumber = plCommon.GetStringForLList(n12);
+                    pNumber = JsonConvert.SerializeObject(n12).Replace("\"", "\\\"");
                 }
-                else if (plPublic.IsDanValMethod(playName))
+                else if (Class1.smethod_258(playName))
                 {
                     List<string> l1 = new List<string>();
                     for (int w = 0; w < pNumberList.Count; w++)
                     {
                         string s = pNumberList[w];
-                        List<string> s1 = plCommon.getMultiStringMid(s, " ");
+                        List<string> s1 = s.Split(' ').ToList();
                         List<string> s2 = new List<string>();
                         foreach (string number in s1)
                         {
@@ -644,18 +644,18 @@ namespace IntelligentPlanning
                                 s2.Add(n1);
                             }
                         }
-                        s = plCommon.GetString(s2, ",");
+                        s = Class1.smethod_95(s2, ",");
                         s = "[" + s + "]";
                         l1.Add(s);
                     }
-                    pNumber = plCommon.GetString(l1, ",");
+                    pNumber = Class1.smethod_95(l1, ",");
                     pNumber = pNumber.Replace("*", "[]");
                     pNumber = "[" + pNumber + "]";
                 }
                 else
                 {
                     int index = -1;
-                    index = playName.Contains("冠军") ? 0 : playName.Contains("亚军") ? 1 : plPublic.IntChOfString(playName) - 1;
+                    index = playName.Contains("冠军") ? 0 : playName.Contains("亚军") ? 1 : Class1.smethod_298(playName) - 1;
                     if (index >= 5)
                     {
                         index = index - 5;
@@ -673,29 +673,29 @@ namespace IntelligentPlanning
                                 string n1 = "\\\"" + n + "\\\"";
                                 l11.Add(n1);
                             }
-                            s = plCommon.GetString(l11, ",");
+                            s = Class1.smethod_95(l11, ",");
                             s = "[" + s + "]";
                         }
 
                         l1.Add(s);
                     }
-                    pNumber = plCommon.GetString(l1, ",");
+                    pNumber = Class1.smethod_95(l1, ",");
                     pNumber = pNumber.Replace("*", "[]");
                     pNumber = "[" + pNumber + "]";
                 }
             }
-            else if (ProfitLoss.ConfigurationStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.PK6)
+            else if (Class11.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.PK6)
             {
-                if (plPublic.IsX5EquationMethod(playName))
+                if (Class1.smethod_259(playName))
                 {
                     List<List<string>> n12 = new List<List<string>>();
                     for (int w = 0; w < pNumberList.Count; w++)
                     {
                         string s = pNumberList[w];
-                        List<string> l1 = plCommon.getMultiStringMid(s, " ");
+                        List<string> l1 = s.Split(' ').ToList();
                         n12.Add(l1);
                     }
-                    pNumber = plCommon.GetStringForLList(n12);
+                    pNumber = JsonConvert.SerializeObject(n12).Replace("\"", "\\\"");
                 }
                 else if (playName.Contains("复式") || playName.Equals("定位胆定位胆"))
                 {
@@ -703,7 +703,7 @@ namespace IntelligentPlanning
                     for (int w = 0; w < pNumberList.Count; w++)
                     {
                         string s = pNumberList[w];
-                        List<string> s1 = plCommon.getMultiStringMid(s, " ");
+                        List<string> s1 = s.Split(' ').ToList();
                         List<string> s2 = new List<string>();
                         foreach (string number in s1)
                         {
@@ -717,11 +717,11 @@ namespace IntelligentPlanning
                                 s2.Add(n1);
                             }
                         }
-                        s = plCommon.GetString(s2, ",");
+                        s = Class1.smethod_95(s2, ",");
                         s = "[" + s + "]";
                         l1.Add(s);
                     }
-                    pNumber = plCommon.GetString(l1, ",");
+                    pNumber = Class1.smethod_95(l1, ",");
                     pNumber = pNumber.Replace("*", "[]");
                     pNumber = "[" + pNumber + "]";
                 }
@@ -753,7 +753,7 @@ namespace IntelligentPlanning
                     }
                 }
             }
-            else if (ProfitLoss.ConfigurationStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
+            else if (Class11.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
             {
                 List<string> list = new List<string>();
                 foreach (var item in pNumberList)
@@ -764,10 +764,10 @@ namespace IntelligentPlanning
                     var number = "\\\"" + Changed + "\\\"";
                     list.Add(number);
                 }
-                pNumber = plCommon.GetString(list, ",");
+                pNumber = Class1.smethod_95(list, ",");
                 pNumber = "[[" + pNumber + "]]";
             }
-            else if (ProfitLoss.ConfigurationStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.GP3D)
+            else if (Class11.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP3D)
             {
                 if (playName.Contains("和值过关"))
                 {
@@ -816,14 +816,14 @@ namespace IntelligentPlanning
                     s1 = "\\\"" + s1 + "\\\"";
                     list.Add(s1);
                 }
-                thisNumber = plCommon.GetString(list, ",");
+                thisNumber = Class1.smethod_95(list, ",");
             }
             return "[" + thisNumber + "],";
         }
         public override string GetPlayMethodID(ConfigurationStatus.LotteryType pType, string playName)
         {
             string value = "";
-            if (ProfitLoss.ConfigurationStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.GPSSC)
+            if (Class11.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPSSC)
             {
                 switch (playName)
                 {
@@ -1233,7 +1233,7 @@ namespace IntelligentPlanning
                 }
 
             }
-            else if (ProfitLoss.ConfigurationStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
+            else if (Class11.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
             {
                 switch (playName)
                 {
@@ -1275,7 +1275,7 @@ namespace IntelligentPlanning
                         break;
                 }
             }
-            else if (ProfitLoss.ConfigurationStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
+            else if (Class11.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
             {
                 switch (playName)
                 {
@@ -1309,13 +1309,13 @@ namespace IntelligentPlanning
                     default:
                         if (playName.Contains("定位胆"))
                         {
-                            int location = plPublic.IntChOfString(playName);
+                            int location = Class1.smethod_298(playName);
                             value = location > 5 ? "7" : "6";
                         }
                         break;
                 }
             }
-            else if (ProfitLoss.ConfigurationStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.PK6)
+            else if (Class11.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.PK6)
             {
                 if (playName.Contains("定位胆"))
                 {
@@ -1354,11 +1354,11 @@ namespace IntelligentPlanning
                     value = "4";
                 }
             }
-            else if (ProfitLoss.ConfigurationStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
+            else if (Class11.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
             {
                 value = "1";
             }
-            else if (ProfitLoss.ConfigurationStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.GP3D)
+            else if (Class11.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP3D)
             {
                 switch (playName)
                 {
@@ -1417,7 +1417,7 @@ namespace IntelligentPlanning
         public override string GetBetsLotteryID(ConfigurationStatus.LotteryType pType)
         {
             string pResult;
-            if (ProfitLoss.scaccountData.Configuration.LotteryPlatformMapping.TryGetValue(pType.ToString(), out pResult))
+            if (Class11.scaccountData_0.Configuration.LotteryPlatformMapping.TryGetValue(pType.ToString(), out pResult))
             {
                 return pResult;
             }

@@ -51,7 +51,7 @@ namespace IntelligentPlanning
 				string responseText = "";
 				HttpHelper.GetResponse1(ref responseText, url, "GET", string.Empty, index, 10000, "UTF-8", true, "", false);
 				List<FdylWallet> fdylWalletList = JsonConvert.DeserializeObject<List<FdylWallet>>(responseText);
-				CZShareData.scaccountData.BankBalance = fdylWalletList.FirstOrDefault(t => t.code.Equals("100")).balance;
+				Class11.scaccountData_0.BankBalance = fdylWalletList.FirstOrDefault(t => t.code.Equals("100")).balance;
 			}
 			catch (Exception ex)
 			{
@@ -63,12 +63,12 @@ namespace IntelligentPlanning
 		{
 			int CPStateMax = 1000;
 			int F5Number = 2;
-			if (CZShareData.configurationStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
+			if (Class11.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
 			{
 				Prize = CgHelper.GetCgPrize(this.GetBetsLotteryID(pType));
 				return Prize;
 			}
-			string pt = string.Format("{0}_{1}_{2}", CZShareData.scaccountData.PTID, pType, playName);
+			string pt = string.Format("{0}_{1}_{2}", Class11.scaccountData_0.PTID, pType, playName);
 			string text = string.Empty;
 			string prize = string.Empty;
 			try
@@ -188,7 +188,7 @@ namespace IntelligentPlanning
 			{
 				DebugLog.WriteError(ex.ToString(), "");
 			}
-			if (CZShareData.configurationStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
+			if (Class11.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
 			{
 				prize = string.Empty;
 			}
@@ -263,10 +263,10 @@ namespace IntelligentPlanning
 					Prize = (fdylBonus.bonus.max + int.Parse(fdylLoginResult.commissions.FirstOrDefault().value)).ToString();
 				}
 				catch { }
-				if (CZShareData.configurationStatus.Lottery.Name.Contains("涨跌"))
+				if (Class11.configurationStatus_0.Lottery.Name.Contains("涨跌"))
 				{
 					responseText = string.Empty;
-					HttpHelper.GetResponse1(ref responseText, GetLine() + "/api/v1/3rd-platforms/id=5003/3rd-games/code=" + GetBetsLotteryID(CZShareData.configurationStatus.Lottery.Type) + "/landing", "GET", null, GetLine(), 10000, "UTF-8", true, "", false);
+					HttpHelper.GetResponse1(ref responseText, GetLine() + "/api/v1/3rd-platforms/id=5003/3rd-games/code=" + GetBetsLotteryID(Class11.configurationStatus_0.Lottery.Type) + "/landing", "GET", null, GetLine(), 10000, "UTF-8", true, "", false);
 					FdCgLoginResponse fdCgLoginResponse = JsonConvert.DeserializeObject<FdCgLoginResponse>(responseText);
 					if (!string.IsNullOrEmpty(fdCgLoginResponse?.url))
 					{
@@ -286,7 +286,7 @@ namespace IntelligentPlanning
 		public override string GetBetsHint(string pResponseText)
 		{
 			string text;
-			if (pResponseText.Contains("{") && CZShareData.configurationStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
+			if (pResponseText.Contains("{") && Class11.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
 			{
 				text = CommFunc.UnicodeDecode(CommFunc.GetSubString(pResponseText, "\"message\":\"", "\"", 0));
 			}
@@ -337,9 +337,9 @@ namespace IntelligentPlanning
 		public override bool BetsMain(List<ConfigurationStatus.SCPlan> planList, ref string pHint)
 		{
 			bool result;
-			if (CZShareData.configurationStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
+			if (Class11.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
 			{
-				result = CgHelper.Bet(GetBetsLotteryID(CZShareData.configurationStatus.Lottery.Type), Prize, planList, ref pHint);
+				result = CgHelper.Bet(GetBetsLotteryID(Class11.configurationStatus_0.Lottery.Type), Prize, planList, ref pHint);
 			}
 			else
 			{
@@ -370,7 +370,7 @@ namespace IntelligentPlanning
 								List<string> numberList = item.GetPTNumberList(iPDictionary2[key]);
 								item.FNNumber(key);
 								string rXWZString = GetRXWZString(item.RXWZ);
-								if (CZShareData.configurationStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.GPSSC && item.Play.StartsWith("龙虎"))
+								if (Class11.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPSSC && item.Play.StartsWith("龙虎"))
 								{
 									var ltstr = item.Play.Replace("龙虎", string.Empty).ToArray();
 									rXWZString = string.Join(",", ltstr.Select(t => t.ToString()).ToArray());
@@ -406,7 +406,7 @@ namespace IntelligentPlanning
 					"POST",
 					str,
 					iD,
-					CZShareData.BetsTimeout,
+					Class11.int_7,
 					"UTF-8",
 					true,
 					"",
@@ -434,7 +434,7 @@ namespace IntelligentPlanning
 		public override string GetNumberList1(List<string> pNumberList, string playName, List<int> pRXWZ = null)
 		{
 			string empty = "";
-			if (CZShareData.configurationStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.GPSSC)
+			if (Class11.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPSSC)
 			{
 				if (CommFunc.CheckPlayIsFS(playName))
 				{
@@ -465,7 +465,7 @@ namespace IntelligentPlanning
 				}
 				else
 				{
-					int num = CZShareData.PositionIndexes[playName[3].ToString()];
+					int num = Class11.dictionary_1[playName[3].ToString()];
 					List<string> list2 = new List<string>();
 					for (int i = 0; i < 5; i++)
 					{
@@ -480,7 +480,7 @@ namespace IntelligentPlanning
 					empty = empty.Replace("*", "");
 				}
 			}
-			else if (CZShareData.configurationStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
+			else if (Class11.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
 			{
 				if (CommFunc.CheckPlayIsDS(playName))
 				{
@@ -491,7 +491,7 @@ namespace IntelligentPlanning
 					empty = CommFunc.ListToString(pNumberList, " ");
 				}
 			}
-			else if (CZShareData.configurationStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
+			else if (Class11.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
 			{
 				if (CommFunc.CheckPlayIsDS(playName))
 				{
@@ -549,7 +549,7 @@ namespace IntelligentPlanning
 		public override string GetBetsLotteryID(ConfigurationStatus.LotteryType pType)
 		{
 			string value = string.Empty;
-			if (CZShareData.scaccountData.Configuration.LotteryPlatformMapping.TryGetValue(pType.ToString(), out value))
+			if (Class11.scaccountData_0.Configuration.LotteryPlatformMapping.TryGetValue(pType.ToString(), out value))
 			{
 				return value;
 			}
@@ -709,7 +709,7 @@ namespace IntelligentPlanning
 		public override string GetPlayMethodID(ConfigurationStatus.LotteryType pType, string playName)
 		{
 			string result = "";
-			switch (CZShareData.configurationStatus.Lottery.Group)
+			switch (Class11.configurationStatus_0.Lottery.Group)
 			{
 				case ConfigurationStatus.LotteryGroup.GPSSC:
 					switch (playName)

@@ -51,7 +51,7 @@ namespace IntelligentPlanning
 
 		private CheckBox Ckb_DeleteFN;
 
-		private Egv Egv_FNNameList;
+		private welteno.CustomDataGridView Egv_FNNameList;
 
 		private Label Lbl_ZJHint;
 
@@ -268,7 +268,7 @@ namespace IntelligentPlanning
 			DataGridViewCellStyle dataGridViewCellStyle2 = new DataGridViewCellStyle();
 			DataGridViewCellStyle dataGridViewCellStyle3 = new DataGridViewCellStyle();
 			Grp_Input = new GroupBox();
-			Egv_FNNameList = new Egv(components);
+			Egv_FNNameList = new welteno.CustomDataGridView(components);
 			Pnl_Right = new Panel();
 			Lbl_ZJ = new Label();
 			Lbl_ZJHint = new Label();

@@ -17,7 +17,7 @@ namespace IntelligentPlanning
         private Panel Pnl_Info2;
         private Label Lbl_Series;
         private ComboBox Cbb_Series;
-        private ExDataGridView Egv_QSGainList;
+        private welteno.CustomDataGridView Egv_QSGainList;
         private Panel Pnl_QSGainList;
         private Panel Pnl_Info1;
         private Label Lbl_LotteryKey;
@@ -86,7 +86,7 @@ namespace IntelligentPlanning
             this.Cbb_Series = new ComboBox();
             this.Pnl_Top = new Panel();
             this.Pnl_QSGainList = new Panel();
-            this.Egv_QSGainList = new ExDataGridView(this.components);
+            this.Egv_QSGainList = new welteno.CustomDataGridView(this.components);
             this.Pnl_Info1 = new Panel();
             this.Ckb_RefreshFilte = new CheckBox();
             this.Ckb_FilteExpect = new CheckBox();

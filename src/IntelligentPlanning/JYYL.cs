@@ -15,7 +15,7 @@ namespace IntelligentPlanning
         public override string GetBetsLotteryID(ConfigurationStatus.LotteryType pType)
         {
             string ret;
-            if (Sys.scaccountData_0.Configuration.LotteryPlatformMapping.TryGetValue(pType.ToString(), out ret))
+            if (Class11.scaccountData_0.Configuration.LotteryPlatformMapping.TryGetValue(pType.ToString(), out ret))
             {
                 return ret;
             }

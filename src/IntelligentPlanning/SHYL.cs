@@ -26,7 +26,7 @@ namespace IntelligentPlanning
             // The per-account mapping is checked first, so an entry there replaces the built-in
             // number even for listed types. Keys are enum names, e.g. "TXFFC" for
             // LotteryType.TXFFC.
-            if (AppGlobal.AccountData.Configuration.LotteryPlatformMapping.TryGetValue(pType.ToString(), out result))
+            if (Class11.scaccountData_0.Configuration.LotteryPlatformMapping.TryGetValue(pType.ToString(), out result))
             {
                 return result;
             }

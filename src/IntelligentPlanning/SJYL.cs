@@ -21,7 +21,7 @@ namespace IntelligentPlanning
             string result = string.Empty;
             // The account mapping wins over the table below. The look-up key is the enum name, so
             // renaming a LotteryType member leaves its mapped entry unmatched.
-            if (AppGlobal.AccountData.Configuration.LotteryPlatformMapping.TryGetValue(pType.ToString(), out result))
+            if (Class11.scaccountData_0.Configuration.LotteryPlatformMapping.TryGetValue(pType.ToString(), out result))
             {
                 return result;
             }

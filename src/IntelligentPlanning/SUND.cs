@@ -156,7 +156,7 @@ namespace IntelligentPlanning
         {           
             try
             {
-                string kay = $"{Storage.scaccountData.PTID}_{pType}_{playName}";
+                string kay = $"{Class11.scaccountData_0.PTID}_{pType}_{playName}";
 
                 if (PrizeStorage.TryGetValue(kay, out string pray))
                 {
@@ -198,7 +198,7 @@ namespace IntelligentPlanning
                 HttpHelper.GetResponse1(ref gamresponText, gamurl, "POST", gamdata, gamreferer, 10000, "UTF-8", true);
 
                 string gamMoney = Regex1.GetRegex(gamresponText, "\"data\":", ",", "", 0);
-                Storage.scaccountData.BankBalance = Convert.ToDouble(gamMoney);
+                Class11.scaccountData_0.BankBalance = Convert.ToDouble(gamMoney);
             }
             catch { }
         }
@@ -390,14 +390,14 @@ namespace IntelligentPlanning
                     }
                 };
 
-                HttpHelper.GetResponse1(ref response, pBetsLine, "POST", JsonConvert.SerializeObject(jsondata), referer, Storage.betsTimeout, "UTF-8", true, "", true);
+                HttpHelper.GetResponse1(ref response, pBetsLine, "POST", JsonConvert.SerializeObject(jsondata), referer, Class11.int_7, "UTF-8", true, "", true);
 
                 rResult = this.CheckReturn(response, true);
 
                 if (rResult)
                 {
                     string _Money = Regex1.GetRegex(response, "\"data\":", ",", "", 0);
-                    Storage.scaccountData.BankBalance = Convert.ToDouble(_Money);
+                    Class11.scaccountData_0.BankBalance = Convert.ToDouble(_Money);
 
                 }
 
@@ -422,7 +422,7 @@ namespace IntelligentPlanning
             {
                 #region VR
 
-                if (Storage.configurationStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.GPSSC) //VR时时彩
+                if (Class11.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPSSC) //VR时时彩
                 {
                     if (Method.CheckPlayNameIs定单式(playName))
                     {
@@ -444,7 +444,7 @@ namespace IntelligentPlanning
                         }
                         else
                         {
-                            int iindex = Storage.positionIndexDictionary[playName[3].ToString()];
+                            int iindex = Class11.dictionary_1[playName[3].ToString()];
                             List<string> wlist = new List<string>();
                             for (int i = 0; i < 5; i++)
                             {
@@ -461,7 +461,7 @@ namespace IntelligentPlanning
                         }
                     }
                 }
-                else if (Storage.configurationStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5) //VR 11选5
+                else if (Class11.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5) //VR 11选5
                 {
                     if (Method.CheckPlayNameIs前三一码(playName))
                     {
@@ -472,7 +472,7 @@ namespace IntelligentPlanning
                         rResult = String.Join(" ", pNumberList);
                     }
                 }
-                else if (Storage.configurationStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10) //VR赛车
+                else if (Class11.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10) //VR赛车
                 {
                     if (Method.CheckPlayNameIs前三一码(playName))
                     {
@@ -510,7 +510,7 @@ namespace IntelligentPlanning
             {
                 #region Normal
 
-                if (Storage.configurationStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.GPSSC) //时时彩
+                if (Class11.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPSSC) //时时彩
                 {
                     if (Method.CheckPlayNameIs定单式(playName))
                     {
@@ -534,7 +534,7 @@ namespace IntelligentPlanning
                         }
                         else
                         {
-                            int iindex = Storage.positionIndexDictionary[playName[3].ToString()];
+                            int iindex = Class11.dictionary_1[playName[3].ToString()];
                             List<string> wlist = new List<string>();
                             for (int i = 0; i < 5; i++)
                             {
@@ -551,7 +551,7 @@ namespace IntelligentPlanning
                         }
                     }
                 }
-                else if (Storage.configurationStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)// 11选5
+                else if (Class11.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)// 11选5
                 {
                     if (Method.CheckPlayNameIs前三一码(playName))
                     {
@@ -562,7 +562,7 @@ namespace IntelligentPlanning
                         rResult = String.Join(",", pNumberList);
                     }
                 }
-                else if (Storage.configurationStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10) // 赛车
+                else if (Class11.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10) // 赛车
                 {
                     if (Method.CheckPlayNameIs前三一码(playName))
                     {
@@ -626,7 +626,7 @@ namespace IntelligentPlanning
                     List<string> l = new List<string>();
                     for (int i = 0; i < pRXWZ.Count; i++)
                     {
-                        string p = Storage.positionNameDictionary[pRXWZ[i]];
+                        string p = Class11.dictionary_2[pRXWZ[i]];
                         l.Add(p);
                     }
 
@@ -641,7 +641,7 @@ namespace IntelligentPlanning
         public override string GetPlayMethodID(LotteryType pType, string playName)
         {
             string text = "";
-            if (Storage.configurationStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.GPSSC) //时时彩玩法
+            if (Class11.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPSSC) //时时彩玩法
             {
                 switch (playName)
                 {
@@ -854,7 +854,7 @@ namespace IntelligentPlanning
                         break;
                 }
             }
-            else if (Storage.configurationStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)//11选5玩法
+            else if (Class11.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)//11选5玩法
             {
                 switch (playName)
                 {
@@ -896,7 +896,7 @@ namespace IntelligentPlanning
                         break;
                 }
             }
-            else if (Storage.configurationStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10) // 赛车
+            else if (Class11.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10) // 赛车
             {
                 switch (playName)
                 {
@@ -942,7 +942,7 @@ namespace IntelligentPlanning
         public override string GetPlayString(string playName)
         {
             string text = "";
-            if (Storage.configurationStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.GPSSC) //时时彩玩法
+            if (Class11.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPSSC) //时时彩玩法
             {
                 switch (playName)
                 {
@@ -1062,7 +1062,7 @@ namespace IntelligentPlanning
                         break;
                 }
             }
-            else if (Storage.configurationStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)//11选5玩法
+            else if (Class11.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)//11选5玩法
             {
                 switch (playName)
                 {
@@ -1104,7 +1104,7 @@ namespace IntelligentPlanning
                         break;
                 }
             }
-            else if (Storage.configurationStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10) // 赛车
+            else if (Class11.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10) // 赛车
             {
                 switch (playName)
                 {
@@ -1151,7 +1151,7 @@ namespace IntelligentPlanning
         {
             string rResult = string.Empty;
 
-            if (Storage.scaccountData.Configuration.LotteryPlatformMapping.TryGetValue(pType.ToString(), out rResult))
+            if (Class11.scaccountData_0.Configuration.LotteryPlatformMapping.TryGetValue(pType.ToString(), out rResult))
             {
                 return rResult;
             }
@@ -1278,7 +1278,7 @@ namespace IntelligentPlanning
 
         public override string GetBetsExpect(string pExpect, string pInfo = "")
         {
-            string rLottery = Storage.configurationStatus.Lottery.ID;
+            string rLottery = Class11.configurationStatus_0.Lottery.ID;
 
             string rResult = Method.FormatExpect(pExpect, rLottery, false);
 
@@ -1301,7 +1301,7 @@ namespace IntelligentPlanning
                     break;
             }
 
-            return this.GetAppExpect(Storage.configurationStatus.Lottery.Type, rResult, true);
+            return this.GetAppExpect(Class11.configurationStatus_0.Lottery.Type, rResult, true);
         }
 
         // 取相应彩种在APP上显示期号

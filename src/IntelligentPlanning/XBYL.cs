@@ -26,7 +26,7 @@ namespace IntelligentPlanning
 
         /// <summary>
         /// Any failure is swallowed, including a null data field, and the balance then stays as it
-        /// was. The result goes to Sys.scaccountData_0, not pInfo.
+        /// was. The result goes to Class11.scaccountData_0, not pInfo.
         /// </summary>
         public override void GetAccountsMem(ConfigurationStatus.LotteryType pType, ConfigurationStatus.SCAccountData pInfo)
         {
@@ -38,7 +38,7 @@ namespace IntelligentPlanning
                 string para = "";
                 HttpHelper.GetResponse1(ref text, par, "POST", para, head, 10000, "UTF-8", true, "", false);
                 XbylMoneyResponse xbylMoneyResponse = JsonConvert.DeserializeObject<XbylMoneyResponse>(text);
-                Sys.scaccountData_0.BankBalance = xbylMoneyResponse.data.money;
+                Class11.scaccountData_0.BankBalance = xbylMoneyResponse.data.money;
             }
             catch
             {
@@ -51,7 +51,7 @@ namespace IntelligentPlanning
         public override string GetBetsLotteryID(ConfigurationStatus.LotteryType pType)
         {
             string ret;
-            if (Sys.scaccountData_0.Configuration.LotteryPlatformMapping.TryGetValue(pType.ToString(), out ret))
+            if (Class11.scaccountData_0.Configuration.LotteryPlatformMapping.TryGetValue(pType.ToString(), out ret))
             {
                 return ret;
             }

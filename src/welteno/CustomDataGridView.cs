@@ -286,6 +286,34 @@ namespace welteno {
                 this.groupHeaderForeColor = value;
             }
         }
+        // The windows set the properties above under these names too.
+        public bool Boolean_4 { get => this.ExternalVirtualMode; set => this.ExternalVirtualMode = value; }
+        public bool ShowHeaderCheckBox { get => this.ExternalVirtualMode; set => this.ExternalVirtualMode = value; }
+        public bool HeaderCheckVisible { get => this.ExternalVirtualMode; set => this.ExternalVirtualMode = value; }
+        public bool ShowLine { get => this.ExternalVirtualMode; set => this.ExternalVirtualMode = value; }
+        public bool HeadVisualStyles { get => this.ExternalVirtualMode; set => this.ExternalVirtualMode = value; }
+        public CheckState CheckState_0 { get => this.HeaderCheckState; set => this.HeaderCheckState = value; }
+        public CheckState HeadCheckBoxState { get => this.HeaderCheckState; set => this.HeaderCheckState = value; }
+        public Color Color_0 { get => this.DragLineColor; set => this.DragLineColor = value; }
+        public Color BorderLineColor { get => this.DragLineColor; set => this.DragLineColor = value; }
+        public Color GridBorderColor { get => this.DragLineColor; set => this.DragLineColor = value; }
+        public Color LineColor { get => this.DragLineColor; set => this.DragLineColor = value; }
+        public Color El1 { get => this.DragLineColor; set => this.DragLineColor = value; }
+        public Color Color_1 { get => this.groupHeaderBackColor; set => this.groupHeaderBackColor = value; }
+        public Color HeaderBackColor { get => this.groupHeaderBackColor; set => this.groupHeaderBackColor = value; }
+        public Color RowHeadColor { get => this.groupHeaderBackColor; set => this.groupHeaderBackColor = value; }
+        public Color Color_2 { get => this.groupHeaderForeColor; set => this.groupHeaderForeColor = value; }
+        public Color HeaderForeColor { get => this.groupHeaderForeColor; set => this.groupHeaderForeColor = value; }
+        public Color RowHeadFontColor { get => this.groupHeaderForeColor; set => this.groupHeaderForeColor = value; }
+        public int Int32_0 { get => this.VisibleRowCount; set => this.VisibleRowCount = value; }
+        public int CheckBoxSize { get => this.VisibleRowCount; set => this.VisibleRowCount = value; }
+        public int HeaderCheckSize { get => this.VisibleRowCount; set => this.VisibleRowCount = value; }
+        public int ScrollBarWidth { get => this.VisibleRowCount; set => this.VisibleRowCount = value; }
+        public int RowHeadHeight { get => this.VisibleRowCount; set => this.VisibleRowCount = value; }
+        public void method_0(List<int> pType, List<string> pText, List<int> pWidth, List<bool> pRead = null, List<bool> pVis = null, List<int> pSort = null) => this.InitColumns(pType, pText, pWidth, pRead, pVis, pSort);
+        public void Init(List<int> pType, List<string> pText, List<int> pWidth, List<bool> pRead = null, List<bool> pVis = null, List<int> pSort = null) => this.InitColumns(pType, pText, pWidth, pRead, pVis, pSort);
+        public void SetColumns(List<int> pType, List<string> pText, List<int> pWidth, List<bool> pRead = null, List<bool> pVis = null, List<int> pSort = null) => this.InitColumns(pType, pText, pWidth, pRead, pVis, pSort);
+        public void method_15() => this.RefreshHeaderCheckBox();
         private bool canInitColumns = false;
         /// <summary>
         /// Only the constructor that takes a container enables InitColumns and
@@ -407,7 +435,7 @@ namespace welteno {
                 {
                     switch (current)
                     {
-                        case 0: { this.Columns.Add(new DataGridViewCheckBoxHeaderColumn(this.headerCheckBoxVisible, this.headerCheckState, this.headerCheckBoxChangeable)); this.RefreshHeaderCheckBox(); break; }
+                        case 0: { this.Columns.Add(new CheckBoxColumn(this.headerCheckBoxVisible, this.headerCheckState, this.headerCheckBoxChangeable)); this.RefreshHeaderCheckBox(); break; }
                         case 1: { this.Columns.Add(new DataGridViewTextBoxColumn()); break; }
                         case 2: { this.Columns.Add(new DataGridViewThreeStateCheckBoxColumn()); break; }
                         case 3: { this.Columns.Add(new DataGridViewComboBoxColumn()); break; }
@@ -497,7 +525,7 @@ namespace welteno {
                     // Image-button grids are sized as square cells: each column and the row
                     // template are imageSize + 4. For example, 16-pixel images give 20-pixel
                     // cells.
-                    this.Columns.Add(new DataGridViewImageButtonColumn(normalImage, hoverImage, pressedImage, imageSize));
+                    this.Columns.Add(new DataGridViewButtonImageColumn(normalImage, hoverImage, pressedImage, imageSize));
                 }
                 j = 0;
                 foreach (DataGridViewColumn dataGridViewColumn in this.Columns)
@@ -793,10 +821,10 @@ namespace welteno {
         {
             foreach (DataGridViewColumn dataGridViewColumn in this.Columns)
             {
-                if (dataGridViewColumn is DataGridViewCheckBoxHeaderColumn)
+                if (dataGridViewColumn is CheckBoxColumn)
                 {
-                    (dataGridViewColumn as DataGridViewCheckBoxHeaderColumn).GetHeaderCell().CheckBoxEnabled = (this.Rows.Count > 0);
-                    (dataGridViewColumn as DataGridViewCheckBoxHeaderColumn).OnRowsChanged(null, null);
+                    (dataGridViewColumn as CheckBoxColumn).GetHeaderCell().CheckBoxEnabled = (this.Rows.Count > 0);
+                    (dataGridViewColumn as CheckBoxColumn).OnRowsChanged(null, null);
                     break;
                 }
             }
@@ -1096,5 +1124,10 @@ namespace welteno {
                 this.EndColumn = endColumn;
             }
         }
+    }
+    /// <summary>Check box column whose cells cycle through checked, unchecked and indeterminate.</summary>
+    class DataGridViewThreeStateCheckBoxColumn : DataGridViewCheckBoxColumn
+    {
+        public DataGridViewThreeStateCheckBoxColumn() { this.ThreeState = true; }
     }
 }

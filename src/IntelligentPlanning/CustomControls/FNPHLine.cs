@@ -32,7 +32,7 @@ namespace IntelligentPlanning.CustomControls
         private Panel Pnl_FNPHList2;
         private Panel Pnl_FNPHList1;
         private Label Lbl_FNPHHint;
-        private Class19 Egv_FNPHList;
+        private welteno.CustomDataGridView Egv_FNPHList;
         private Label Lbl_RefreshFNPHKey;
         private Label Lbl_RefreshFNPHValue;
         private CheckBox Ckb_LSFNPH;
@@ -137,7 +137,7 @@ namespace IntelligentPlanning.CustomControls
             DataGridViewCellStyle style3 = new DataGridViewCellStyle();
             this.Pnl_Main = new Panel();
             this.Pnl_FNPHList2 = new Panel();
-            this.Egv_FNPHList = new Class19(this.components);
+            this.Egv_FNPHList = new welteno.CustomDataGridView(this.components);
             this.Piw_Main = new PictureSwitch();
             this.Pnl_FNPHList1 = new Panel();
             this.Lbl_FNPHHint = new Label();

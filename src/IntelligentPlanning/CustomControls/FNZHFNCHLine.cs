@@ -59,7 +59,7 @@ namespace IntelligentPlanning.CustomControls
 		private System.Windows.Forms.CheckBox Ckb_More;
 		private System.Windows.Forms.Label Lbl_ZHFNCHZJ;
 		private IntelligentPlanning.CustomControls.NumTextBox Txt_ZHFNCHZJ;
-		private IntelligentPlanning.CustomControls.PlanEditDataGridView Egv_ZHFNCHList;
+		private welteno.CustomDataGridView Egv_ZHFNCHList;
 		private System.Windows.Forms.Label Lbl_ZHFNCHZJHint;
 
 		public string Hint
@@ -131,7 +131,7 @@ namespace IntelligentPlanning.CustomControls
 			this.Lbl_MoreHint = new System.Windows.Forms.Label();
 			this.Err_Hint = new System.Windows.Forms.ErrorProvider(this.components);
 			this.Pnl_ZHFNLTCH = new System.Windows.Forms.Panel();
-			this.Egv_ZHFNCHList = new IntelligentPlanning.CustomControls.PlanEditDataGridView(this.components);
+			this.Egv_ZHFNCHList = new welteno.CustomDataGridView(this.components);
 			this.Pnl_ZHFNCHBottom = new System.Windows.Forms.Panel();
 			this.Ckb_AddZHFNCH = new System.Windows.Forms.CheckBox();
 			this.Ckb_EditZHFNCH = new System.Windows.Forms.CheckBox();

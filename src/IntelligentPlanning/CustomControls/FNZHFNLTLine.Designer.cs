@@ -48,7 +48,7 @@ namespace IntelligentPlanning.CustomControls
         private System.Windows.Forms.CheckBox Ckb_BTCount;
         private System.Windows.Forms.CheckBox Ckb_BTFN;
         private System.Windows.Forms.CheckBox Ckb_More;
-        private ExpandGridView Egv_ZHFNLTList;
+        private welteno.CustomDataGridView Egv_ZHFNLTList;
 
 
 
@@ -126,7 +126,7 @@ namespace IntelligentPlanning.CustomControls
             this.Lbl_MoreHint = new System.Windows.Forms.Label();
             this.Err_Hint = new System.Windows.Forms.ErrorProvider(this.components);
             this.Pnl_ZHFNLT = new System.Windows.Forms.Panel();
-            this.Egv_ZHFNLTList = new ExpandGridView(this.components);
+            this.Egv_ZHFNLTList = new welteno.CustomDataGridView(this.components);
             this.Pnl_ZHFNLTBottom = new System.Windows.Forms.Panel();
             this.Ckb_AddZHFNLT = new System.Windows.Forms.CheckBox();
             this.Ckb_EditZHFNLT = new System.Windows.Forms.CheckBox();

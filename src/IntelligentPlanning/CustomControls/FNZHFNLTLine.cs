@@ -249,7 +249,7 @@ namespace IntelligentPlanning.CustomControls
             foreach (ConfigurationStatus.ZHFNLT _ZHFNLT in Egv_ZHFNLTValueList)
             {
                 // The dialog receives the union of plan names already used across all groups.
-                _FNList = CommFunc.GetListUnion(_FNList, _ZHFNLT.FNList);
+                _FNList = CommFunc.GetListUnion(_FNList, _ZHFNLT.FNNameList);
             }
             return _FNList;
         }
@@ -283,7 +283,7 @@ namespace IntelligentPlanning.CustomControls
             // the chosen mode.
             Rdb_BTPlan.Checked = pInfo.BTType == ConfigurationStatus.SCTimesType.Plan;
             Rdb_BTFN.Checked = pInfo.BTType == ConfigurationStatus.SCTimesType.FN;
-            Txt_BTPlan.Text = CommFunc.ConvertListToString(pInfo.BTPlanList, ",");
+            Txt_BTPlan.Text = CommFunc.ConvertListToString(pInfo.list_0, ",");
             CommFunc.SelectedFNNum(Cbb_BTFN, pInfo.BTFNName);
             IsVisisbleMore = pInfo.VisibleMore;
             // The pairing is not in numeric order: MN1 maps to ZSBetsSelect1, MN3 to
@@ -300,10 +300,10 @@ namespace IntelligentPlanning.CustomControls
 
 
             //跳转界面
-            Ckb_YLHT.Checked = pInfo.YLHTSelect;
-            Ckb_KSHT.Checked = pInfo.KSHTSelect;
-            Txt_YLHT.Text = pInfo.YLHTMoney;
-            Txt_KSHT.Text = pInfo.KSHTMoney;
+            Ckb_YLHT.Checked = pInfo.bool_0;
+            Ckb_KSHT.Checked = pInfo.bool_1;
+            Txt_YLHT.Text = pInfo.string_4;
+            Txt_KSHT.Text = pInfo.string_5;
             // NumericUpDown.Value throws if the value lies outside Minimum..Maximum. Those bounds
             // are not set in the designer.
             Nm_YLHT.Value = pInfo.YLHTID;
@@ -311,8 +311,8 @@ namespace IntelligentPlanning.CustomControls
             //止损界面
             Ckb_YLStopBets.Checked = pInfo.YLStopSelect;
             Ckb_KSStopBets.Checked = pInfo.KSStopSelect;
-            Txt_YLStopBets.Text = pInfo.YLStopMoney;
-            Txt_KSStopBets.Text = pInfo.KSStopMoney;
+            Txt_YLStopBets.Text = pInfo.string_6;
+            Txt_KSStopBets.Text = pInfo.string_7;
 
             BT_Time.SetControlValue(pInfo);
 
@@ -383,16 +383,16 @@ namespace IntelligentPlanning.CustomControls
             _FNZHFLT.BTType = GetBTType();
             // Full-width commas are turned into ASCII commas before splitting, so "1，2,3" becomes
             // "1,2,3".
-            _FNZHFLT.BTPlanList = CommFunc.SplitStringNoBlank(this.Txt_BTPlan.Text.Replace("，", ","), ",", -1);
+            _FNZHFLT.list_0 = CommFunc.SplitStringNoBlank(this.Txt_BTPlan.Text.Replace("，", ","), ",", -1);
             // An empty stake series is an error only when straight doubling is selected. Each
             // entry is still checked as a number in either mode.
-            if (Rdb_BTPlan.Checked && _FNZHFLT.BTPlanList.Count == 0)
+            if (Rdb_BTPlan.Checked && _FNZHFLT.list_0.Count == 0)
             {
                 pError = "至少要输入一个直线倍投！";
                 this.Txt_BTPlan.Focus();
                 return null;
             }
-            foreach (var _BTPLAN in _FNZHFLT.BTPlanList)
+            foreach (var _BTPLAN in _FNZHFLT.list_0)
             {
                 if (!CommFunc.IsDigit(_BTPLAN, ref pError))
                 {
@@ -415,17 +415,17 @@ namespace IntelligentPlanning.CustomControls
 
             // These fields are written through _Info, which is the same object as _FNZHFLT once
             // the cast has succeeded.
-            _Info.YLHTSelect = Ckb_YLHT.Checked;
-            _Info.KSHTSelect = Ckb_KSHT.Checked;
-            _Info.YLHTMoney = Txt_YLHT.Text;
-            _Info.KSHTMoney = Txt_KSHT.Text;
+            _Info.bool_0 = Ckb_YLHT.Checked;
+            _Info.bool_1 = Ckb_KSHT.Checked;
+            _Info.string_4 = Txt_YLHT.Text;
+            _Info.string_5 = Txt_KSHT.Text;
             // Converts the decimal spinner values to int IDs.
             _Info.YLHTID = Convert.ToInt32(Nm_YLHT.Value);
             _Info.KSHTID = Convert.ToInt32(Nm_KSHT.Value);
             _FNZHFLT.YLStopSelect = Ckb_YLStopBets.Checked;
             _FNZHFLT.KSStopSelect = Ckb_KSStopBets.Checked;
-            _FNZHFLT.YLStopMoney = Txt_YLStopBets.Text;
-            _FNZHFLT.KSStopMoney = Txt_KSStopBets.Text;
+            _FNZHFLT.string_6 = Txt_YLStopBets.Text;
+            _FNZHFLT.string_7 = Txt_KSStopBets.Text;
 
 
 
@@ -471,15 +471,15 @@ namespace IntelligentPlanning.CustomControls
         }
         private void Ckb_BTCount_Click(object sender, EventArgs e)
         {
-            // Program.MainForm must be an AutoBetsWindow, or the cast throws.
+            // App.MainForm must be an AutoBetsWindow, or the cast throws.
             string _BTPlan = Txt_BTPlan.Text;
-            ((AutoBetsWindow)Program.MainForm).ShowBTCount(_BTPlan);
+            ((AutoBetsWindow)App.MainForm).ShowBTCount(_BTPlan);
         }
 
         private void Ckb_BTFN_Click(object sender, EventArgs e)
         {
             string _FNName = Cbb_BTFN.Text;
-            ((AutoBetsWindow)Program.MainForm).QHBTFN(_FNName);
+            ((AutoBetsWindow)App.MainForm).QHBTFN(_FNName);
         }
 
         #endregion
@@ -520,7 +520,7 @@ namespace IntelligentPlanning.CustomControls
             }
             else if (e.ColumnIndex == 2)
             {
-                e.Value = _ZHFNLT.FNList.Count.ToString();
+                e.Value = _ZHFNLT.FNNameList.Count.ToString();
             }
             else if (e.ColumnIndex == 3)
             {

@@ -72,7 +72,7 @@ namespace IntelligentPlanning.CustomControls
         {
             // The key ends in the control's Name as it is at load time, so two panels with the
             // same Name share stored choices.
-            regPath = "software\\GARVERIA\\CXGGJ\\DlgConfig\\" + Software.AppCnName + "\\" + Name;
+            regPath = "software\\GARVERIA\\CXGGJ\\DlgConfig\\" + Class11.AppCnName + "\\" + Name;
             // The panel itself goes first, ahead of the 28 sum boxes.
             regControls1 = new List<Control> { this };
             regControls2 = new List<Control>();

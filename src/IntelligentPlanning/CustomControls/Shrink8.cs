@@ -28,7 +28,7 @@ namespace IntelligentPlanning.CustomControls
             // These have AutoCheck off, so clicking never toggles them.
             StandardList = new List<CheckBox>() { Ckb_Select, Ckb_UnSelect };
             //配置控件批量监控参数关键字
-            Utility.SetMonitorProperties(StandardList);
+            Class1.smethod_375(StandardList);
             //从注册表中获取控件参数
             SetControlInfoByReg();
         }
@@ -51,8 +51,8 @@ namespace IntelligentPlanning.CustomControls
                 ControlList.Add(item);
             }
 
-            Utility.SetControlInfoByReg(ControlList, _RegPath);
-            Utility.SetMonitorPropertyByReg(AppendControlList, _RegPath);
+            Class1.smethod_1(ControlList, _RegPath);
+            Class1.smethod_3(AppendControlList, _RegPath);
         }
 
         /// <summary>
@@ -62,8 +62,8 @@ namespace IntelligentPlanning.CustomControls
         {
             // ControlList and _RegPath are only set by SetControlInfoByReg, so save only after
             // that has run.
-            Utility.SaveControlInfoByReg(ControlList, _RegPath);
-            Utility.SaveMonitorPropertyByReg(AppendControlList, _RegPath);
+            Class1.smethod_0(ControlList, _RegPath);
+            Class1.smethod_2(AppendControlList, _RegPath);
         }
 
         #region 取值
@@ -78,7 +78,7 @@ namespace IntelligentPlanning.CustomControls
             {
                 // The digit comes from the box's Text, not its position: Ckb_Range1 shows "0", so
                 // Ckb_RangeN yields N-1. Every box's text is parsed, even for unticked boxes.
-                int statisticsCode = Convert.ToInt32(Utility.GetNumFromSting(RangeList[i].Text));
+                int statisticsCode = Convert.ToInt32(Class1.smethod_80(RangeList[i].Text));
                 if (RangeList[i].Checked)
                 {
                     rangeList.Add(statisticsCode);

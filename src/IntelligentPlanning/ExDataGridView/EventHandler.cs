@@ -40,4 +40,11 @@ namespace IntelligentPlanning.ExDataGridView
     public delegate void TreeGridNodeEventHandler(Object sender, TreeGridNodeEventBase e);
 
     #endregion
+
+    // Arguments of the delegates above: the collapsing/expanding ones can be cancelled.
+    public class CollapsingEventArgs : System.ComponentModel.CancelEventArgs { }
+    public class CollapsedEventArgs : EventArgs { }
+    public class ExpandingEventArgs : System.ComponentModel.CancelEventArgs { }
+    public class ExpandedEventArgs : EventArgs { }
+    public class TreeGridNodeEventBase : EventArgs { }
 }
