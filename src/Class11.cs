@@ -229,12 +229,12 @@ internal static class Class11
 	}
 }
 
-/// <summary>The expects a simulated replay (模拟验证) steps through.</summary>
+/// <summary>The expects a simulated replay (模拟验证) steps through, oldest first.</summary>
 internal class MNYZ
 {
 	private readonly List<string> list_0;
 
-	public int CurrentIndex;
+	private int int_0;
 
 	public MNYZ(List<string> pExpectList)
 	{
@@ -243,15 +243,18 @@ internal class MNYZ
 
 	public int Count => list_0.Count;
 
-	public string CurrentExpect => list_0[CurrentIndex];
+	public string CurrentExpect => list_0[int_0];
 
 	public string EndExpect => list_0[list_0.Count - 1];
 
+	/// <summary>Index in Class11.list_0 (newest first) of the latest draw before CurrentExpect.</summary>
+	public int CurrentIndex => Class11.list_0.FindIndex(t => t.Expect == CurrentExpect) + 1;
+
 	public void CountNextExpect()
 	{
-		if (CurrentIndex < list_0.Count - 1)
+		if (int_0 < list_0.Count - 1)
 		{
-			CurrentIndex++;
+			int_0++;
 		}
 	}
 }

@@ -2,6 +2,8 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("IntelligentPlanning.Tests")]
+
 /// <summary>The draw store of the open-data mode: one file per lottery key, lines "issue\tcode" in issue order.</summary>
 internal static class Class22
 {

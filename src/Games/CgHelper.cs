@@ -209,7 +209,7 @@ namespace Games
             }
             catch (Exception ex)
             {
-                LogHelper.WriteLog(ex.ToString(), "");
+                Class10.smethod_6(ex.ToString(), "");
             }
 
             return isSuccess;

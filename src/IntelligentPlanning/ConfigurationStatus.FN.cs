@@ -790,8 +790,8 @@ namespace IntelligentPlanning
                     BetsMoneyRange = ranges.Min(t => t.BetsMoney) + "-" + ranges.Max(t => t.BetsMoney);
                 }
                 List<SCPlan> list = autoBets.PlanList.Where(t => !t.CheckPlanIsWait() && !t.IsCancel).ToList();
-                List<SCPlan> real = list.Where(t => !t.IsMNBets).ToList();
-                List<SCPlan> mn = list.Where(t => t.IsMNBets).ToList();
+                List<SCPlan> real = list.Where(t => !t.CheckMN("", true)).ToList();
+                List<SCPlan> mn = list.Where(t => t.CheckMN("", true)).ToList();
                 BetsGain = real.Sum(t => t.Gain).ToString("0.###");
                 BetsMoney = real.Sum(t => t.TotalMoney).ToString("0.###");
                 string_0 = mn.Sum(t => t.Gain).ToString("0.###");

@@ -68,7 +68,7 @@ namespace IntelligentPlanning
 
 		public enum ZJCHType { Normal, Even, Odd }
 
-		public enum CombinaType { ZX }
+		public enum CombinaType { ZX, ZX3, ZX6 }
 
 		public enum BetsYKZS { AppGain }
 
@@ -106,7 +106,7 @@ namespace IntelligentPlanning
 				string[] info = GetLotteryInfo(pType);
 				Name = info[0];
 				Group = (LotteryGroup)Enum.Parse(typeof(LotteryGroup), info[1]);
-				OpenInterval = Convert.ToDouble(info[2]);
+				OpenInterval = Convert.ToDouble(info[2], System.Globalization.CultureInfo.InvariantCulture);
 				// A refresh bringing a day's draws or more reloads the list; a month is kept (LS looks back 31 days).
 				int dayCount = (int)(1440.0 / OpenInterval);
 				RefreshExpect = dayCount;

@@ -554,7 +554,7 @@ namespace IntelligentPlanning
             }
             catch (Exception ex)
             {
-                ErrorLog.Write(ex.ToString(), "");
+                Class10.smethod_6(ex.ToString(), "");
                 //實際投注錯誤，需存紀錄
                 WebLog.WebLogAgent.Error("投注报错: " + ex.Message + " " + ex.StackTrace);
                 pHint = ex.Message;

@@ -488,7 +488,7 @@ namespace IntelligentPlanning
                 }
                 else if (CommFunc.CheckPlayIsRX(playName))
                 {
-                    if (playName.Contains("复式") || playName.Contains("组"))
+                    if (playName.Contains("复式") || Class1.smethod_273(playName))
                     {
                         List<string> n12 = new List<string>();
                         foreach (string n in pNumberList)

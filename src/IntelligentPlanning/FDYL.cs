@@ -186,7 +186,7 @@ namespace IntelligentPlanning
 			}
 			catch (Exception ex)
 			{
-				DebugLog.WriteError(ex.ToString(), "");
+				Class10.smethod_6(ex.ToString(), "");
 			}
 			if (Class11.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
 			{
@@ -424,7 +424,7 @@ namespace IntelligentPlanning
 				catch (Exception ex)
 				{
 					WebLog.WebLogAgent.Error("投注报错:" + JsonConvert.SerializeObject(betsList) + " " + ex.StackTrace);
-					DebugLog.WriteError(ex.ToString(), "");
+					Class10.smethod_6(ex.ToString(), "");
 					result = flag;
 				}
 			}

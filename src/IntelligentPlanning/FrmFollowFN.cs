@@ -198,7 +198,7 @@ namespace IntelligentPlanning
         {
             // string_0 must already hold the config path here. The constructor sets it before the
             // form can be shown and raise Load.
-            this.Txt_SharePaste.Text =Common.GetValue(string_0, "ShareCode", "");
+            this.Txt_SharePaste.Text =Class1.smethod_10(string_0, "ShareCode", "");
             this.ActiveControl = Txt_SharePaste;
             // Selecting the loaded code lets a paste or typed value replace it instead of being
             // appended.
@@ -214,7 +214,7 @@ namespace IntelligentPlanning
         {
             // Trim drops spaces and line breaks that come along with pasted text. Whitespace-only
             // input is stored as an empty string, overwriting any earlier code.
-            Common.SetVlue(this.string_0, "ShareCode", Txt_SharePaste.Text.Trim());
+            Class1.smethod_13(this.string_0, "ShareCode", Txt_SharePaste.Text.Trim());
             this.DialogResult = System.Windows.Forms.DialogResult.Yes;
         }
         /// <summary>
@@ -240,7 +240,7 @@ namespace IntelligentPlanning
         /// </summary>
         private void Ckb_SharePaste_Click(object sender, EventArgs e)
         {
-            Common.PasteText(Txt_SharePaste);
+            Class1.smethod_180(Txt_SharePaste);
         }
 
     }

@@ -65,7 +65,7 @@ namespace IntelligentPlanning
 		{
 			get
 			{
-				return Methods.CopyList(_FNNameList);
+				return Class1.smethod_70(_FNNameList);
 			}
 		}
 
@@ -98,7 +98,7 @@ namespace IntelligentPlanning
 			}
 			// An empty ZJ means every scheme in the group must win; digits with ',' and '-' are
 			// allowed, as in the default "1-10".
-			Lbl_ZJHint.ForeColor = AppColors.GetHintColor();
+			Lbl_ZJHint.ForeColor = Class11.smethod_4();
 			base.Text = ((pIsAdd ? "添加方案组" : "修改方案组"));
 			CheckBoxList = new List<CheckBox> {
                     this.Ckb_AddFN,
@@ -126,9 +126,9 @@ namespace IntelligentPlanning
 				_FNNameList.Add(fNName);
 				// Sorting moves the new name, so the row is found again by its text instead of by
 				// its index.
-				Methods.Sort(_FNNameList);
+				Class1.smethod_329(_FNNameList);
 				InitEgv_FNNameList();
-				Methods.Egv_JumpToRow(Egv_FNNameList, fNName, 0);
+				Class1.smethod_387(Egv_FNNameList, fNName, 0);
 			}
 		}
 
@@ -184,7 +184,7 @@ namespace IntelligentPlanning
 		{
 			if (_FNNameList.Count == 0)
 			{
-				Methods.MyMessageBox("至少要有一个方案！", true, MessageBoxIcon.Asterisk);
+				Class1.smethod_55("至少要有一个方案！", true, MessageBoxIcon.Asterisk);
 				return;
 			}
 			OutValue = new ConfigurationStatus.ZHFNLT
@@ -194,12 +194,12 @@ namespace IntelligentPlanning
 			// A null IDList skips the duplicate round check.
 			if (IDList != null && IDList.Contains(OutValue.ID))
 			{
-				Methods.MyMessageBox(string.Format("局数【{0}】已经存在，请重新输入！", OutValue.ID), true, MessageBoxIcon.Asterisk);
+				Class1.smethod_55(string.Format("局数【{0}】已经存在，请重新输入！", OutValue.ID), true, MessageBoxIcon.Asterisk);
 				return;
 			}
-			Methods.Sort(_FNNameList);
+			Class1.smethod_329(_FNNameList);
 			// Names are stored sorted and comma-joined, e.g. "A,B,C".
-			OutValue.FNName = Methods.GetStr(_FNNameList, ",");
+			OutValue.FNName = Class1.smethod_95(_FNNameList, ",");
 			OutValue.ZJ = Txt_ZJ.Text;
 			OutValue.YesAfter = Convert.ToInt32(Nm_YesAfter.Value);
 			OutValue.NoAfter = Convert.ToInt32(Nm_NoAfter.Value);
@@ -218,7 +218,7 @@ namespace IntelligentPlanning
 			// In virtual mode the grid holds no values. Cells are pulled from _FNNameList by row
 			// index, so the row count must always match the list count.
 			Egv_FNNameList.VirtualMode = true;
-			Methods.SetCellPading2(Egv_FNNameList, 9);
+			Class1.smethod_395(Egv_FNNameList, 9);
 			Egv_FNNameList.Columns[0].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
 			Egv_FNNameList.CellValueNeeded += Egv_FNNameList_CellValueNeeded;
 			for (int i = 0; i < Egv_FNNameList.ColumnCount; i++)
@@ -244,7 +244,7 @@ namespace IntelligentPlanning
 		private void InitEgv_FNNameList()
 		{
 			int count = _FNNameList.Count;
-			Methods.SetEgvRowCount(Egv_FNNameList, count);
+			Class1.smethod_397(Egv_FNNameList, count);
 			CheckBox ckb_EditFN = Ckb_EditFN;
 			// Edit and Delete are enabled only while there is at least one name.
 			bool flag2 = Ckb_DeleteFN.Enabled = count > 0;

@@ -128,11 +128,11 @@ namespace IntelligentPlanning
                 return "投注成功";
             }
 
-            text = Regex1.GetRegex(pResponseText, "\"message\":\"", "\"");
+            text = Class1.smethod_256(pResponseText, "\"message\":\"", "\"");
 
             if (text == "")
             {
-                text = Regex1.GetRegex(pResponseText, "\"ErrorMessage\":\"", "\"");
+                text = Class1.smethod_256(pResponseText, "\"ErrorMessage\":\"", "\"");
             }
 
             return text.Replace("<br />", "").Replace("<br/>", "");
@@ -171,7 +171,7 @@ namespace IntelligentPlanning
                 HttpHelper.GetResponse1(ref rayrespongText, rayurl, "POST", raydata, rayreferer, 10000, "UTF-8", true);
                 if (rayrespongText.Contains("奖金或赔率"))
                 {
-                    string rData = Regex1.GetRegex(rayrespongText, "\"data\":", ",", "", 0);
+                    string rData = Class1.smethod_256(rayrespongText, "\"data\":", ",", 0);
                     PrizeStorage.Add(kay, rData);
                     
                     return rData;
@@ -197,7 +197,7 @@ namespace IntelligentPlanning
 
                 HttpHelper.GetResponse1(ref gamresponText, gamurl, "POST", gamdata, gamreferer, 10000, "UTF-8", true);
 
-                string gamMoney = Regex1.GetRegex(gamresponText, "\"data\":", ",", "", 0);
+                string gamMoney = Class1.smethod_256(gamresponText, "\"data\":", ",", 0);
                 Class11.scaccountData_0.BankBalance = Convert.ToDouble(gamMoney);
             }
             catch { }
@@ -230,7 +230,7 @@ namespace IntelligentPlanning
 
             if (!(rResult = lodresponText.Contains("\"success\":true")))
             {
-                pHint = Regex1.GetRegex(lodresponText, "\"message\":\"", "\"", "", 0);
+                pHint = Class1.smethod_256(lodresponText, "\"message\":\"", "\"", 0);
 
                 if (pHint.Contains("不正确的数据") || pHint.Contains("值不能为 null") || pHint.Contains("Unexpected character encountered while parsing value")) //回传是html格式
                 {
@@ -283,7 +283,7 @@ namespace IntelligentPlanning
             bool rResult;
             if (rResult = responseText.Contains("data="))
             {
-                pVRData = Regex1.GetRegex(responseText, "data=", "\"");
+                pVRData = Class1.smethod_256(responseText, "data=", "\"");
             }
 
             return rResult;
@@ -301,7 +301,7 @@ namespace IntelligentPlanning
             bool rResult;
             if (rResult = responseText.Contains("竞速娱乐 VR") || responseText == "")
             {
-                this.Token = Regex1.GetRegex(responseText, "value=\"", "\"", responseText.IndexOf("__RequestVerificationToken"));
+                this.Token = Class1.smethod_256(responseText, "value=\"", "\"", responseText.IndexOf("__RequestVerificationToken"));
             }
 
             return rResult;
@@ -396,7 +396,7 @@ namespace IntelligentPlanning
 
                 if (rResult)
                 {
-                    string _Money = Regex1.GetRegex(response, "\"data\":", ",", "", 0);
+                    string _Money = Class1.smethod_256(response, "\"data\":", ",", 0);
                     Class11.scaccountData_0.BankBalance = Convert.ToDouble(_Money);
 
                 }
@@ -409,7 +409,7 @@ namespace IntelligentPlanning
             {
                 WebLogAgent.Error("投注报错:" + JsonConvert.SerializeObject(ContentList) + " " + e.StackTrace);
                 
-                Method.SaveErrorLog(e.ToString());
+                Class10.smethod_6(e.ToString(), "");
                 return rResult;
             }
         }
@@ -424,7 +424,7 @@ namespace IntelligentPlanning
 
                 if (Class11.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPSSC) //VR时时彩
                 {
-                    if (Method.CheckPlayNameIs定单式(playName))
+                    if (Class1.smethod_258(playName))
                     {
                         List<string> wlist = new List<string>();
                         for (int i = 0; i < pNumberList.Count; i++)
@@ -440,7 +440,7 @@ namespace IntelligentPlanning
                     {
                         if (!playName.Contains("定位胆"))
                         {
-                            rResult = !Method.CheckPlayNameIs区分大小写(playName) ? String.Join(",", pNumberList) : playName.Contains("复式") ? Method.JoinNumberChars(pNumberList) : String.Join(",", pNumberList);
+                            rResult = !Class1.smethod_273(playName) ? String.Join(",", pNumberList) : playName.Contains("复式") ? Class1.rbriGeXpnX(pNumberList) : String.Join(",", pNumberList);
                         }
                         else
                         {
@@ -451,7 +451,7 @@ namespace IntelligentPlanning
                                 string w = "*";
                                 if (i == iindex)
                                 {
-                                    w = Method.JoinNumberChars(pNumberList);
+                                    w = Class1.rbriGeXpnX(pNumberList);
                                 }
                                 wlist.Add(w);
                             }
@@ -463,22 +463,22 @@ namespace IntelligentPlanning
                 }
                 else if (Class11.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5) //VR 11选5
                 {
-                    if (Method.CheckPlayNameIs前三一码(playName))
+                    if (Class1.smethod_259(playName))
                     {
                         rResult = String.Join(",", pNumberList);
                     }
-                    else if (Method.CheckPlayNameIs定单式(playName))
+                    else if (Class1.smethod_258(playName))
                     {
                         rResult = String.Join(" ", pNumberList);
                     }
                 }
                 else if (Class11.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10) //VR赛车
                 {
-                    if (Method.CheckPlayNameIs前三一码(playName))
+                    if (Class1.smethod_259(playName))
                     {
                         rResult = String.Join(",", pNumberList);
                     }
-                    else if (Method.CheckPlayNameIs定单式(playName))
+                    else if (Class1.smethod_258(playName))
                     {
                         rResult = String.Join(",", pNumberList);
                         rResult = rResult.Replace("*", "");
@@ -486,7 +486,7 @@ namespace IntelligentPlanning
                     else
                     {
                         int worlindex = -1;
-                        worlindex = playName.Contains("冠军") ? 0 : playName.Contains("亚军") ? 1 : Method.GetPlayNamePK10NameIndex(playName) - 1;
+                        worlindex = playName.Contains("冠军") ? 0 : playName.Contains("亚军") ? 1 : Class1.smethod_298(playName) - 1;
 
                         List<string> wlist = new List<string>();
                         for (int w = playName == "猜冠军猜冠军" ? 1 : 10, i = 0; i < w; i++)
@@ -512,7 +512,7 @@ namespace IntelligentPlanning
 
                 if (Class11.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPSSC) //时时彩
                 {
-                    if (Method.CheckPlayNameIs定单式(playName))
+                    if (Class1.smethod_258(playName))
                     {
                         rResult = String.Join(",", pNumberList);
                         rResult = rResult.Replace("*", "");
@@ -530,7 +530,7 @@ namespace IntelligentPlanning
                     {
                         if (!playName.Contains("定位胆"))
                         {
-                            rResult = !Method.CheckPlayNameIs区分大小写(playName) ? String.Join(",", pNumberList) : playName.Contains("复式") ? String.Join(",", pNumberList) : String.Join(",", pNumberList);
+                            rResult = !Class1.smethod_273(playName) ? String.Join(",", pNumberList) : playName.Contains("复式") ? String.Join(",", pNumberList) : String.Join(",", pNumberList);
                         }
                         else
                         {
@@ -541,7 +541,7 @@ namespace IntelligentPlanning
                                 string w = "*";
                                 if (i == iindex)
                                 {
-                                    w = Method.JoinNumberChars(pNumberList);
+                                    w = Class1.rbriGeXpnX(pNumberList);
                                 }
                                 wlist.Add(w);
                             }
@@ -553,22 +553,22 @@ namespace IntelligentPlanning
                 }
                 else if (Class11.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)// 11选5
                 {
-                    if (Method.CheckPlayNameIs前三一码(playName))
+                    if (Class1.smethod_259(playName))
                     {
                         rResult = String.Join(",", pNumberList);
                     }
-                    else if (Method.CheckPlayNameIs定单式(playName))
+                    else if (Class1.smethod_258(playName))
                     {
                         rResult = String.Join(",", pNumberList);
                     }
                 }
                 else if (Class11.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10) // 赛车
                 {
-                    if (Method.CheckPlayNameIs前三一码(playName))
+                    if (Class1.smethod_259(playName))
                     {
                         rResult = String.Join(",", pNumberList);
                     }
-                    else if (Method.CheckPlayNameIs定单式(playName))
+                    else if (Class1.smethod_258(playName))
                     {
                         rResult = String.Join(",", pNumberList);
                         rResult = rResult.Replace("*", "");
@@ -576,7 +576,7 @@ namespace IntelligentPlanning
                     else
                     {
                         int worlindex = -1;
-                        worlindex = playName.Contains("冠军") ? 0 : playName.Contains("亚军") ? 1 : Method.GetPlayNamePK10NameIndex(playName) - 1;
+                        worlindex = playName.Contains("冠军") ? 0 : playName.Contains("亚军") ? 1 : Class1.smethod_298(playName) - 1;
 
                         List<string> wlist = new List<string>();
                         for (int w = playName == "猜冠军猜冠军" ? 1 : 10, i = 0; i < w; i++)

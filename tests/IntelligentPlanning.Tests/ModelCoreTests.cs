@@ -72,8 +72,10 @@ public class ModelCoreTests
 	[Fact]
 	public void OpenData_TimeWithoutOneFollowsIssueNumber()
 	{
-		ConfigurationStatus saved = Class11.configurationStatus_0;
-		Class11.configurationStatus_0 = new ConfigurationStatus(new List<string> { "CQSSC" });
+		// Class11 is internal: its current lottery is set through reflection.
+		System.Reflection.FieldInfo field = typeof(ConfigurationStatus).Assembly.GetType("Class11").GetField("configurationStatus_0");
+		object saved = field.GetValue(null);
+		field.SetValue(null, new ConfigurationStatus(new List<string> { "CQSSC" }));
 		try
 		{
 			// Issue 3 of a 20-minute lottery: one hour after midnight.
@@ -81,7 +83,7 @@ public class ModelCoreTests
 		}
 		finally
 		{
-			Class11.configurationStatus_0 = saved;
+			field.SetValue(null, saved);
 		}
 	}
 

@@ -17,14 +17,39 @@ namespace IntelligentPlanning.CustomControls
 			AddButtons();
 		}
 
+		/// <summary>A scheme's own times plan ("1,2,4") to show instead of a worked-out list, once.</summary>
+		private string plan = "";
+
 		public void RefreshBTList()
 		{
+			CountMoneyMain();
+		}
+
+		/// <summary>Shows the money of each step of a times plan.</summary>
+		public void CountMoneyMain(string pPlan)
+		{
+			plan = pPlan ?? "";
 			CountMoneyMain();
 		}
 
 		protected override string CountTimes()
 		{
 			double total = 0.0;
+			string[] planTimes = plan.Split(new[] { ',', '，', ' ' }, StringSplitOptions.RemoveEmptyEntries);
+			plan = "";
+			if (planTimes.Length > 0)
+			{
+				foreach (string text in planTimes)
+				{
+					if (!double.TryParse(text, out double times))
+					{
+						TimesList.Clear();
+						return "倍投计划【" + text + "】不是数字！";
+					}
+					total = AddRow(times, total).TotalMoney;
+				}
+				return "";
+			}
 			double rate = (double)Nm_MinRate.Value / 100.0;
 			double gain = (double)Nm_MinGain.Value;
 			double unit = UnitMoney;

@@ -64,7 +64,7 @@ namespace IntelligentPlanning.CustomControls
         private void Shrink10_Load(object sender, EventArgs e)
         {
             StandardList = new List<CheckBox> { Ckb_Select, Ckb_UnSelect };
-            Trace.SetButtonStyle(StandardList);
+            Class1.smethod_375(StandardList);
             SetControlInfoByReg();
         }
 
@@ -80,8 +80,8 @@ namespace IntelligentPlanning.CustomControls
             {
                 regControls1.Add(item);
             }
-            Trace.SetRegInfoByFormControl1(regControls1, regPath);
-            Trace.SetRegInfoByFormControl2(regControls2, regPath);
+            Class1.smethod_1(regControls1, regPath);
+            Class1.smethod_3(regControls2, regPath);
         }
 
         /// <summary>
@@ -90,8 +90,8 @@ namespace IntelligentPlanning.CustomControls
         /// </summary>
         public void SaveControlInfoByReg()
         {
-            Trace.SaveRegInfoByFormControl1(regControls1, regPath);
-            Trace.SaveRegInfoByFormControl2(regControls2, regPath);
+            Class1.smethod_0(regControls1, regPath);
+            Class1.smethod_2(regControls2, regPath);
         }
 
         public List<int> GetSelectRange()
@@ -104,7 +104,7 @@ namespace IntelligentPlanning.CustomControls
                 // Ckb_RangeN is labelled N-1, so the value comes from the label text and not the
                 // index: Ckb_Range1 gives 0 and Ckb_Range28 gives 27. Every label is parsed,
                 // ticked or not.
-                int item = Convert.ToInt32(Trace.ExtractNumber(RangeList[i].Text));
+                int item = Convert.ToInt32(Class1.smethod_80(RangeList[i].Text));
                 if (RangeList[i].Checked)
                 {
                     list.Add(item);

@@ -45,7 +45,7 @@ namespace IntelligentPlanning.CustomControls
         private void Shrink4_Load(object sender, EventArgs e)
         {
             StandardList = new System.Collections.Generic.List<CheckBox>() { Ckb_Select,Ckb_UnSelect};
-            IntelligentPlanning.CustomControls.ToolFun.setCheckbox_Style(StandardList);
+            Class1.smethod_375(StandardList);
             SetControlInfoByReg();
         }
 
@@ -69,8 +69,8 @@ namespace IntelligentPlanning.CustomControls
                 this.ValueControls.Add(item);
             }
 
-            IntelligentPlanning.CustomControls.ToolFun.Read_ValueControlInfoByReg(ValueControls, RegPath);
-            IntelligentPlanning.CustomControls.ToolFun.Read_SelectControlInfoByReg(SelectControls, RegPath);
+            Class1.smethod_1(ValueControls, RegPath);
+            Class1.smethod_3(SelectControls, RegPath);
         }
 
         /// <summary>
@@ -80,8 +80,8 @@ namespace IntelligentPlanning.CustomControls
         {
             // Relies on RegPath and both lists set by SetControlInfoByReg, which runs from the
             // Load handler.
-            IntelligentPlanning.CustomControls.ToolFun.Write_ValueControlInfoByReg(ValueControls, RegPath);
-            IntelligentPlanning.CustomControls.ToolFun.Write_SelectControlInfoByReg(SelectControls, RegPath);
+            Class1.smethod_0(ValueControls, RegPath);
+            Class1.smethod_2(SelectControls, RegPath);
         }
 
         #endregion
