@@ -139,7 +139,8 @@ namespace IntelligentPlanning
 			Match m = Regex.Match(a ?? "", @"^(\D*)(\d+)$"), m2 = Regex.Match(b ?? "", @"^(\D*)(\d+)$");
 			if (m.Success && m2.Success && m.Groups[1].Value == m2.Groups[1].Value)
 			{
-				return decimal.Parse(m.Groups[2].Value).CompareTo(decimal.Parse(m2.Groups[2].Value));
+				string x = m.Groups[2].Value.TrimStart('0'), y = m2.Groups[2].Value.TrimStart('0');
+				return x.Length != y.Length ? x.Length.CompareTo(y.Length) : string.CompareOrdinal(x, y);
 			}
 			return string.CompareOrdinal(a, b);
 		}
@@ -765,7 +766,7 @@ namespace IntelligentPlanning
 
 		public static void smethod_385(ComboBox pComboBox, string pText)
 		{
-			int num = pComboBox.Items.IndexOf(pText);
+			int num = pComboBox.FindStringExact(pText);
 			if (num >= 0)
 			{
 				pComboBox.SelectedIndex = num;
@@ -804,7 +805,7 @@ namespace IntelligentPlanning
 		/// <summary>Selects the row whose cell pColumn shows pValue.</summary>
 		public static void smethod_387(DataGridView pGrid, string pValue, int pColumn)
 		{
-			for (int i = 0; i < pGrid.RowCount; i++)
+			for (int i = 0; i < pGrid.RowCount && pColumn < pGrid.ColumnCount; i++)
 			{
 				if (pGrid.Rows[i].Cells[pColumn].FormattedValue?.ToString() == pValue)
 				{
@@ -826,9 +827,10 @@ namespace IntelligentPlanning
 
 		public static void smethod_397(DataGridView pGrid, int pCount)
 		{
-			if (pGrid.RowCount != pCount)
+			int num = Math.Max(0, pCount) + (pGrid.AllowUserToAddRows ? 1 : 0);
+			if (pGrid.RowCount != num)
 			{
-				pGrid.RowCount = Math.Max(0, pCount);
+				pGrid.RowCount = num;
 			}
 			pGrid.Invalidate();
 		}
@@ -904,7 +906,7 @@ namespace IntelligentPlanning
 
 		/// <summary>
 		/// The issue after pExpect of lottery pID ("" the current one). A date issue ("yyyyMMdd" then a number) counts up to the
-		/// day's draws (24h / draw interval), then goes on with 1 of the next day; any other issue counts up by one.
+		/// day's draws (one each interval from 00:00), then goes on with 1 of the next day; any other issue counts up by one.
 		/// </summary>
 		public static string smethod_285(string pExpect, string pID)
 		{
@@ -917,7 +919,7 @@ namespace IntelligentPlanning
 			{
 				string text2 = text.Substring(8);
 				LotteryConfig lotteryConfig = pID == "" ? Class11.configurationStatus_0?.Lottery : (Enum.TryParse(pID, out LotteryType type) ? new LotteryConfig(type) : null);
-				int num = lotteryConfig == null ? int.MaxValue : (int)Math.Round(1440.0 / lotteryConfig.OpenInterval);
+				int num = lotteryConfig == null ? int.MaxValue : (int)Math.Floor((1440.0 - 1e-6) / lotteryConfig.OpenInterval) + 1;
 				int num2 = int.Parse(text2) + 1;
 				if (num2 > num)
 				{

@@ -37,7 +37,7 @@ internal static class Class11
 	public static Icon icon_0;
 	public static Icon icon_1;
 	public static string string_3647 = "";
-	public static string string_3648 = "";
+	public static string string_3648 = AppInfo.SettingUrl;
 	public static string AppCnName = "";
 	public static string AppVer = "";
 	public static ConfigurationStatus.AppType appType_0 = ConfigurationStatus.AppType.CXGGJ;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 
 namespace IntelligentPlanning
 {
@@ -130,13 +131,13 @@ namespace IntelligentPlanning
             string html = "";
             var login = new { LoginId = pID, Password = pW, AuthCode = Class1.GetMD5(pID.ToLower() + pW + GetKey(url)) };
             HttpHelper.GetResponse1(ref html, url, "POST", JsonConvert.SerializeObject(login), GetLoginLine(), 10000, "UTF-8", true, "", false);
-            if (!html.Contains("\"Success\":true"))
+            if (!CheckReturn(html, false))
             {
                 pHint = GetReturn(html);
                 return false;
             }
             HttpHelper.BetsTokenKey = "Authorization";
-            HttpHelper.BetsTokenValue = "Bearer " + Class1.smethod_256(html, "\"Token\":\"", "\"", 0);
+            HttpHelper.BetsTokenValue = "Bearer " + (string)ParseResult(html)["Token"];
             return true;
         }
 
@@ -151,9 +152,10 @@ namespace IntelligentPlanning
                     bool_0 = true;
                     return;
                 }
-                BankBalance = Class1.smethod_256(html, "\"Balance\":", ",", 0);
+                var info = JObject.Parse(html);
+                BankBalance = (string)info["Balance"];
                 Class11.scaccountData_0.BankBalance = Convert.ToDouble(BankBalance);
-                Rebate = Class1.smethod_256(html, "\"UserReturnPoint\":", "}", 0);
+                Rebate = (string)info["UserReturnPoint"];
             }
             catch
             {
@@ -180,15 +182,27 @@ namespace IntelligentPlanning
             return IsLoginVR;
         }
 
+        private static JObject ParseResult(string pResponseText)
+        {
+            try
+            {
+                return JObject.Parse(pResponseText);
+            }
+            catch
+            {
+                return null;
+            }
+        }
+
         public override bool CheckReturn(string pResponseText, bool pIsChange)
         {
-            return pResponseText.Contains("\"Success\":true") || pResponseText == "投注成功";
+            return pResponseText == "投注成功" || (bool?)ParseResult(pResponseText)?["Success"] == true;
         }
 
         public override string GetReturn(string pResponseText)
         {
-            string text = Class1.smethod_256(pResponseText, "\"Message\":\"", "\"", 0);
-            return text == "" ? pResponseText : text;
+            string text = (string)ParseResult(pResponseText)?["Message"];
+            return string.IsNullOrEmpty(text) ? pResponseText : text;
         }
 
         public override bool BetsMain(ConfigurationStatus.SCPlan plan, ref string pHint)

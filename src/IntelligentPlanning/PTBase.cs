@@ -78,11 +78,7 @@ namespace IntelligentPlanning
             {
                 return LoginUrl;
             }
-            if (LineIndex < 0 || LineIndex >= LineList.Count)
-            {
-                LineIndex = 0;
-            }
-            return LineList[LineIndex];
+            return LineList[LineIndex >= 0 && LineIndex < LineList.Count ? LineIndex : 0];
         }
 
         public string GetHostLine()
@@ -112,25 +108,9 @@ namespace IntelligentPlanning
 
         public bool SpeedLineMain(string pLine)
         {
-            try
-            {
-                var request = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(pLine);
-                request.Method = "GET";
-                request.Timeout = Class11.int_9;
-                request.AllowAutoRedirect = false;
-                using (var response = (System.Net.HttpWebResponse)request.GetResponse())
-                {
-                    return (int)response.StatusCode < 500;
-                }
-            }
-            catch (System.Net.WebException ex)
-            {
-                return ex.Response is System.Net.HttpWebResponse r && (int)r.StatusCode < 500;
-            }
-            catch
-            {
-                return false;
-            }
+            string text = "";
+            int status = (int)HttpHelper.GetResponse(ref text, pLine, "GET", string.Empty, pLine, Class11.int_9, "UTF-8", false);
+            return status > 0 && status < 500;
         }
 
         public void DefaultOption()

@@ -20,7 +20,6 @@ namespace Models
 
 	public class CgOpenCodeDrawResultHistory
 	{
-		public string cycle_id { get; set; }
 		public string cycle_issue { get; set; }
 		public List<string> draw_result { get; set; } = new List<string>();
 	}
@@ -45,7 +44,5 @@ namespace Models
 	{
 		public string cycle_id { get; set; }
 		public string cycle_issue { get; set; }
-		public int countdown { get; set; }
-		public bool is_allowed_bet_time { get; set; }
 	}
 }

@@ -15,8 +15,6 @@ namespace Models
 
 	public class FbaoLotteryGame
 	{
-		public string game_id { get; set; }
-		public string game_value { get; set; }
 		public lottery_cycle_now lottery_cycle_now { get; set; }
 		public List<lottery_result_history> lottery_result_history { get; set; } = new List<lottery_result_history>();
 	}
@@ -25,8 +23,6 @@ namespace Models
 	{
 		public string now_cycle_id { get; set; }
 		public string now_cycle_value { get; set; }
-		public string now_cycle_count_down { get; set; }
-		public string last_cycle_value { get; set; }
 		public List<string> last_cycle_game_result { get; set; }
 	}
 
@@ -34,6 +30,5 @@ namespace Models
 	{
 		public string cycle_value { get; set; }
 		public List<string> game_result { get; set; }
-		public string open_time { get; set; }
 	}
 }

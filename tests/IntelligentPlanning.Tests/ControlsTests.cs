@@ -71,6 +71,7 @@ public class ControlsTests
 		ShrinkEX shrink = new ShrinkEX();
 		Shrink1 danMa = (Shrink1)typeof(ShrinkEX).GetField("SK_DM", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(shrink);
 		Assert.Equal(100, shrink.CreateNumbers().Count);
+		danMa.Ckb_UnSelect_Click(null, null);
 		danMa.RangeList[7].Checked = true;
 		List<string> numbers = shrink.CreateNumbers();
 		Assert.Equal(19, numbers.Count);

@@ -18,7 +18,6 @@ public class ModelBetsTests
 	[Fact]
 	public void PlanMoneyIsUnitByTimesByBets_GainIsOddsByTimesLessMoney()
 	{
-		Class11.int_10 = -1;
 		SCPlan plan = Plan();
 		Assert.Equal(2.0, plan.AutoTimes("0", true));
 		Assert.Equal(1.2, plan.AutoTotalMoney(), 6);

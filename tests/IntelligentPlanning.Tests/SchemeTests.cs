@@ -91,6 +91,32 @@ public class SchemeTests
 		Assert.Equal("2", Numbers(fn, scheme, 1));
 	}
 
+	private static void AddWWPlay()
+	{
+		lock (Class11.dictionary_14)
+		{
+			Class11.dictionary_14["定位胆"] = new List<PlayBase> { new PlayBase { PlayType = "定位胆", PlayName = "万位", CodeCount = 1, IndexList = { 0 } } };
+		}
+	}
+
+	[Fact]
+	public void CJKMTM_BetsWhenTheNewestDrawHitsTheOpenedNumbers()
+	{
+		AddWWPlay();
+		FNCJKMTM fn = WW(new FNCJKMTM { cjkmtm_0 = { CJKMTMKCPlayType = "定位胆", CJKMTMKCPlayName = "万位", CJKMTMKCValue = "1,2", CJKMTMBetsValue = "6,5" } });
+		Assert.Equal("5,6", Numbers(fn));
+		Assert.Equal("-", Numbers(fn, null, 1));
+	}
+
+	[Fact]
+	public void Monitoring_BetsOnlyAfterTheResultsMatchThePattern()
+	{
+		AddWWPlay();
+		// 万位 "1" missed the draw at index 1 and hit the one at index 0.
+		Assert.Equal("1", Numbers(WW(new FNGDQM { GDQMValue = "1", BetsJKSelect = true, string_3 = "01" })));
+		Assert.Equal("-", Numbers(WW(new FNGDQM { GDQMValue = "1", BetsJKSelect = true, string_3 = "10" })));
+	}
+
 	[Fact]
 	public void ZHFNLT_GroupMovesByItsChildrensWins()
 	{
