@@ -188,7 +188,7 @@ namespace IntelligentPlanning
 			[JsonIgnore]
 			public string ViewPlay => (fnbase_0 == null) ? "" : fnbase_0.ViewPlay;
 
-			/// <summary>The scheme as file text: JSON, or with pIsView false encrypted by the FN key. pIsShare leaves Selected off.</summary>
+			/// <summary>The scheme as file text: JSON, or with pIsView false encrypted by the FN key when there is one. pIsShare leaves Selected off.</summary>
 			public string GetFileValue(bool pIsView, bool pIsShare)
 			{
 				bool selected = Selected;
@@ -198,7 +198,8 @@ namespace IntelligentPlanning
 				}
 				string text = JsonConvert.SerializeObject(this, Class_Bets.Settings);
 				Selected = selected;
-				return pIsView ? text : Class1.smethod_208(text, Class11.scaccountData_0.Configuration.FNEncryptKey);
+				string key = Class11.scaccountData_0.Configuration.FNEncryptKey;
+				return (pIsView || string.IsNullOrEmpty(key)) ? text : Class1.smethod_208(text, key);
 			}
 
 			/// <summary>Reads GetFileValue's text (plain or encrypted); null when it is no scheme.</summary>
