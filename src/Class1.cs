@@ -189,9 +189,9 @@ namespace IntelligentPlanning
 			}
 		}
 
-		public static string smethod_208(string pText, string pKey) => Encrypt(pText, pKey);
+		public static string smethod_208(string pText, string pKey) => string.IsNullOrEmpty(pKey) ? pText : Encrypt(pText, pKey);
 
-		public static string smethod_209(string pText, string pKey) => Decrypt(pText, pKey);
+		public static string smethod_209(string pText, string pKey) => string.IsNullOrEmpty(pKey) ? pText : Decrypt(pText, pKey);
 
 		/// <summary>Open data sent encrypted with pKey; plain text is passed through.</summary>
 		public static string smethod_201(string pText, string pKey)
@@ -373,6 +373,7 @@ namespace IntelligentPlanning
 			File.WriteAllText(pFile, pText ?? "", Encoding.UTF8);
 		}
 
+		// Files only: the one caller copies the flat scheme root into its own group subfolder.
 		public static void smethod_143(string pSource, string pTarget)
 		{
 			if (!Directory.Exists(pSource))
@@ -383,10 +384,6 @@ namespace IntelligentPlanning
 			foreach (string text in Directory.GetFiles(pSource))
 			{
 				File.Copy(text, Path.Combine(pTarget, Path.GetFileName(text)), true);
-			}
-			foreach (string text2 in Directory.GetDirectories(pSource))
-			{
-				smethod_143(text2, Path.Combine(pTarget, Path.GetFileName(text2)));
 			}
 		}
 
@@ -777,6 +774,10 @@ namespace IntelligentPlanning
 		{
 			pComboBox.Items.Clear();
 			pComboBox.Items.AddRange(pList.Cast<object>().ToArray());
+			if (pComboBox.Items.Count > 0)
+			{
+				pComboBox.SelectedIndex = 0;
+			}
 		}
 
 		/// <summary>Unit and mode boxes as lists whose first item is chosen when none is.</summary>

@@ -461,7 +461,7 @@ internal class Class21
             string text2 = "";
             var postdata = new
             {
-                UserID = Class11.scaccountData_0.ID,
+                UserID = Class11.scaccountData_0.SendUserID,
                 AppName = Class11.scaccountData_0.AppName,
                 Biaoshi = AppInfo.Biaoshi,
                 FollowList = cjEncrypFollowList,

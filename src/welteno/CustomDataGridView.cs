@@ -437,7 +437,7 @@ namespace welteno {
                     {
                         case 0: { this.Columns.Add(new CheckBoxColumn(this.headerCheckBoxVisible, this.headerCheckState, this.headerCheckBoxChangeable)); this.RefreshHeaderCheckBox(); break; }
                         case 1: { this.Columns.Add(new DataGridViewTextBoxColumn()); break; }
-                        case 2: { this.Columns.Add(new DataGridViewThreeStateCheckBoxColumn()); break; }
+                        case 2: { this.Columns.Add(new Class17()); break; }
                         case 3: { this.Columns.Add(new DataGridViewComboBoxColumn()); break; }
                         case 4: { this.Columns.Add(new DataGridViewImageColumn()); break; }
                     }
@@ -1124,10 +1124,5 @@ namespace welteno {
                 this.EndColumn = endColumn;
             }
         }
-    }
-    /// <summary>Check box column whose cells cycle through checked, unchecked and indeterminate.</summary>
-    class DataGridViewThreeStateCheckBoxColumn : DataGridViewCheckBoxColumn
-    {
-        public DataGridViewThreeStateCheckBoxColumn() { this.ThreeState = true; }
     }
 }

@@ -177,14 +177,14 @@ namespace DevExpress.XtraCharts
                     g.FillRectangle(Brushes.WhiteSmoke, r.Left, yy - r.Height / (float)ticks, r.Width, r.Height / (float)ticks);
                 }
                 g.DrawLine(Pens.Gainsboro, r.Left, yy, r.Right, yy);
-                g.DrawString(v.ToString("0.##"), Font, Brushes.Black, new RectangleF(0, yy - 8, r.Left - 4, 16), new StringFormat { Alignment = StringAlignment.Far });
+                g.DrawString(v.ToString("0.##"), Font, Brushes.Black, new RectangleF(18, yy - 8, r.Left - 22, 16), new StringFormat { Alignment = StringAlignment.Far });
                 double xv = xr.MinValueInternal + (xr.MaxValueInternal - xr.MinValueInternal) * i / ticks;
                 float xx = r.Left + r.Width * i / (float)ticks;
                 g.DrawString(Math.Round(xv).ToString(), Font, Brushes.Black, xx - 15, r.Bottom + 3);
             }
             g.DrawRectangle(Pens.Gray, r);
             DrawTitle(g, XY.AxisX.Title, new RectangleF(r.Left, r.Bottom + 20, r.Width, 20), false);
-            DrawTitle(g, XY.AxisY.Title, new RectangleF(0, r.Top, 20, r.Height), true);
+            DrawTitle(g, XY.AxisY.Title, new RectangleF(-r.Bottom, 0, r.Height, 20), true);
             g.SmoothingMode = SmoothingMode.AntiAlias;
             g.SetClip(r);
             foreach (Series s in Series.Where(s => s.Visible))
@@ -209,9 +209,10 @@ namespace DevExpress.XtraCharts
         private void DrawTitle(Graphics g, AxisTitle t, RectangleF rect, bool vertical)
         {
             if (!t.Visible || string.IsNullOrEmpty(t.Text)) { return; }
-            StringFormat f = new StringFormat { Alignment = t.Alignment, LineAlignment = StringAlignment.Center };
-            if (vertical) { f.FormatFlags = StringFormatFlags.DirectionVertical; }
-            g.DrawString(t.Text, t.Font, Brushes.Black, rect, f);
+            // The Y title is drawn turned a quarter to the left; its rectangle is given in the turned space.
+            if (vertical) { g.RotateTransform(-90); }
+            g.DrawString(t.Text, t.Font, Brushes.Black, rect, new StringFormat { Alignment = t.Alignment, LineAlignment = StringAlignment.Center });
+            g.ResetTransform();
         }
 
         /// <summary>Whether p lies in the plot, and the nearest point of a visible series within a few pixels.</summary>

@@ -10,7 +10,14 @@ namespace Hosts
 		/// <summary>appSettings key of a port → the stand-in served there (the platform stand-ins add theirs).</summary>
 		internal static readonly Dictionary<string, Func<int, HttpHost>> Factories = new Dictionary<string, Func<int, HttpHost>>
 		{
-			["ServerPort"] = port => new ServerHost(port)
+			["ServerPort"] = port => new ServerHost(port),
+			["FDYLPort"] = port => new FdylHost(port),
+			["DDYLPort"] = port => new DdylHost(port),
+			["QIYIPort"] = port => new DdylHost(port),
+			["GDYLPort"] = port => new GdylHost(port),
+			["FBAOPort"] = port => new FbaoHost(port),
+			["CGPort"] = port => new CgHost(port),
+			["SUNDPort"] = port => new SundHost(port),
 		};
 
 		private static void Main()

@@ -13,12 +13,12 @@ namespace IntelligentPlanning.CustomControls
         private readonly ComboBox Cbb_TimeType = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(3, 5), Size = new Size(75, 25) };
         private readonly CheckBox Ckb_FWBegin = new CheckBox { Text = "开始", AutoSize = true, Location = new Point(85, 7) };
         private readonly DateTimePicker Dtp_FWBegin = NewTimePicker(new Point(137, 5));
-        private readonly CheckBox Ckb_FWEnd = new CheckBox { Text = "结束", AutoSize = true, Location = new Point(205, 7) };
-        private readonly DateTimePicker Dtp_FWEnd = NewTimePicker(new Point(257, 5));
-        private readonly ComboBox Cbb_EndType = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(325, 5), Size = new Size(100, 25) };
+        private readonly CheckBox Ckb_FWEnd = new CheckBox { Text = "结束", AutoSize = true, Location = new Point(207, 7) };
+        private readonly DateTimePicker Dtp_FWEnd = NewTimePicker(new Point(259, 5));
+        private readonly ComboBox Cbb_EndType = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(329, 5), Size = new Size(100, 25) };
         private readonly CheckBox Ckb_DJS = new CheckBox { Text = "投注", AutoSize = true, Location = new Point(85, 7) };
         private readonly DateTimePicker Dtp_DJS = NewTimePicker(new Point(137, 5));
-        private readonly Label Lbl_DJS = new Label { Text = "(时:分)后停止", AutoSize = true, Location = new Point(205, 9) };
+        private readonly Label Lbl_DJS = new Label { Text = "(时:分)后停止", AutoSize = true, Location = new Point(207, 9) };
 
         public BetsTimeLine()
         {
@@ -37,7 +37,7 @@ namespace IntelligentPlanning.CustomControls
 
         private static DateTimePicker NewTimePicker(Point pLocation)
         {
-            return new DateTimePicker { Format = DateTimePickerFormat.Custom, CustomFormat = "HH:mm", ShowUpDown = true, Location = pLocation, Size = new Size(70, 25) };
+            return new DateTimePicker { Format = DateTimePickerFormat.Custom, CustomFormat = "HH:mm", ShowUpDown = true, Location = pLocation, Size = new Size(64, 25) };
         }
 
         private void RefreshEnabled()

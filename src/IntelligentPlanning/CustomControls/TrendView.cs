@@ -47,13 +47,14 @@ namespace IntelligentPlanning.CustomControls
             int min = codes.SelectMany(c => c).Where(n => n >= 0).DefaultIfEmpty(0).Min() > 0 ? 1 : 0;
             int width = Math.Max(20, (this.Pnl_Chart.ClientSize.Width - ExpectWidth) / (max - min + 1));
             Graphics g = e.Graphics;
+            g.TranslateTransform(this.Pnl_Chart.AutoScrollPosition.X, this.Pnl_Chart.AutoScrollPosition.Y);
             g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
             StringFormat center = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center };
             for (int n = min; n <= max; n++)
             {
                 g.DrawString(n.ToString(), this.Font, Brushes.Black, new Rectangle(ExpectWidth + (n - min) * width, 0, width, CellHeight), center);
             }
-            List<PointF> line = new List<PointF>();
+            List<Rectangle> cells = new List<Rectangle>();
             for (int r = 0; r < data.Count; r++)
             {
                 int y = (r + 1) * CellHeight;
@@ -63,12 +64,15 @@ namespace IntelligentPlanning.CustomControls
                 if (pos < codes[r].Count && codes[r][pos] >= min)
                 {
                     Rectangle cell = new Rectangle(ExpectWidth + (codes[r][pos] - min) * width + (width - CellHeight + 2) / 2, y + 1, CellHeight - 2, CellHeight - 2);
-                    line.Add(new PointF(cell.X + cell.Width / 2f, cell.Y + cell.Height / 2f));
-                    g.FillEllipse(Brushes.OrangeRed, cell);
-                    g.DrawString(codes[r][pos].ToString(), this.Font, Brushes.White, cell, center);
+                    cells.Add(cell);
                 }
             }
-            if (line.Count > 1) { g.DrawLines(Pens.SteelBlue, line.ToArray()); }
+            if (cells.Count > 1) { g.DrawLines(Pens.SteelBlue, cells.Select(c => new PointF(c.X + c.Width / 2f, c.Y + c.Height / 2f)).ToArray()); }
+            foreach (Rectangle cell in cells)
+            {
+                g.FillEllipse(Brushes.OrangeRed, cell);
+                g.DrawString(((cell.X - ExpectWidth) / width + min).ToString(), this.Font, Brushes.White, cell, center);
+            }
             this.Pnl_Chart.AutoScrollMinSize = new Size(0, (data.Count + 1) * CellHeight);
         }
 

@@ -1,0 +1,76 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using Hosts;
+using IntelligentPlanning;
+using Xunit;
+using static IntelligentPlanning.ConfigurationStatus;
+
+// The platform classes against their stand-ins, started in-process on a free port, set up as the window does.
+[Collection("Platform")]
+public class PlatformDdylTests
+{
+	private static readonly HttpHost Host = Start(port => new DdylHost(port));
+
+	internal static HttpHost Start(Func<int, HttpHost> host)
+	{
+		TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+		probe.Start();
+		int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+		probe.Stop();
+		return host(port).Start();
+	}
+
+	internal static PTBase SetUp(PTBase pt, string ptID, HttpHost host, LotteryType type)
+	{
+		Class11.ptbase_0 = pt;
+		pt.DefaultOption();
+		pt.PTID = ptID;
+		pt.LineList = new List<string> { host.BaseUrl };
+		Class11.configurationStatus_0 = new ConfigurationStatus(new List<string> { type.ToString() });
+		Class11.scaccountData_0.PTID = "test01";
+		Class11.scaccountData_0.PTPW = "abc123";
+		return pt;
+	}
+
+	/// <summary>A 1-yuan-unit (2 元) plan of the window's kind for the current issue, times 1.</summary>
+	internal static SCPlan Plan(string playType, string playName, params string[] codes)
+	{
+		SCPlan plan = new SCPlan { PlayType = playType, PlayName = playName, UnitType = SCUnitType.Yuan, Money = 2, BeginExpect = Class11.ptbase_0.Expect };
+		plan.ZuKeyDic["0"] = new BetsCode(codes.ToList());
+		plan.TimesDic["0"] = new List<double> { 1 };
+		return plan;
+	}
+
+	/// <summary>Login, balance, prize, draws (Class14 worker), a bet moving the balance, and a refused password.</summary>
+	internal static void Run(PTBase pt, LotteryType type, string play, string prize, string wrongHint)
+	{
+		string hint = "";
+		Assert.False(pt.WebLoginMain("test01", "wrong", ref hint));
+		Assert.Equal(wrongHint, hint);
+		Assert.True(pt.WebLoginMain("test01", "abc123", ref hint), hint);
+		pt.PTLoginStatus = true;
+		pt.GetAccountsMem(type, Class11.scaccountData_0);
+		double balance = Class11.scaccountData_0.BankBalance;
+		Assert.True(balance > 0);
+		Assert.Equal(prize, pt.GetPrize(type, "定位胆" + play));
+
+		Class14 worker = new Class14(null, type, pt, 1, 0);
+		Assert.True(worker.method_3());
+		Tuple<string, string, DateTime> last = Draws.Recent(type.ToString(), 1)[0];
+		Assert.Equal(last.Item1 + "\t" + last.Item2.Replace(",", ""), worker.list_0[0]);
+		Assert.Equal(Draws.Next(type.ToString()).Item1, pt.Expect);
+
+		Assert.True(pt.BetsMain(Plan("定位胆", play, "1", "3", "5"), ref hint), hint);
+		pt.GetAccountsMem(type, Class11.scaccountData_0);
+		Assert.Equal(balance - 6, Class11.scaccountData_0.BankBalance);
+	}
+
+	[Fact]
+	public void DdylLogsInReadsPrizeAndDrawsAndBets()
+	{
+		Run(SetUp(Class11.ddyl_0, "DDYL", Host, LotteryType.CQSSC), LotteryType.CQSSC, "万位", "19", "账号或者密码错误");
+	}
+}

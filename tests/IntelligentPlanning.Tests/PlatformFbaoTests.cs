@@ -1,0 +1,127 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using Hosts;
+using IntelligentPlanning;
+using Xunit;
+using static IntelligentPlanning.ConfigurationStatus;
+
+// The FBAO family and its CG up/down games through the program's own platform code, against the stand-ins started in-process.
+[Collection("Platform")]
+public class PlatformFbaoTests
+{
+	internal static int FreePort()
+	{
+		TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+		probe.Start();
+		int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+		probe.Stop();
+		return port;
+	}
+
+	/// <summary>As the window does before logging in: platform, its line, lottery, account and the server's lottery mapping.</summary>
+	internal static PTBase SetUp(PTBase platform, string line, string lottery)
+	{
+		Class11.ptbase_0 = platform;
+		platform.DefaultOption();
+		platform.LineList = new List<string> { line };
+		platform.LineIndex = 0;
+		platform.LoginUrl = platform.GetLine();
+		Class11.configurationStatus_0 = new ConfigurationStatus(new List<string> { lottery });
+		Class11.scaccountData_0.PTID = platform.UserID = "test01";
+		Class11.scaccountData_0.PTPW = "abc123";
+		Class11.scaccountData_0.Configuration.LotteryPlatformMapping[lottery] = (1000 + Draws.Minutes.Keys.ToList().IndexOf(lottery)).ToString();
+		return platform;
+	}
+
+	internal static SCPlan Plan(PTBase platform, string lottery, string playType, string playName, double money, params string[] codes)
+	{
+		SCPlan plan = new SCPlan { LotteryName = lottery, LotteryID = lottery, PlayType = playType, PlayName = playName, BeginExpect = platform.Expect, EndExpect = platform.Expect, CurrentExpectId = platform.ExpectID, UnitType = SCUnitType.Yuan, Money = money, State = SCPlan.WaitLotteryString };
+		plan.ZuKeyDic["0"] = new BetsCode { CodeList = codes.ToList() };
+		plan.TimesDic["0"] = new List<double> { 2 };
+		return plan;
+	}
+
+	/// <summary>The Class14 worker reading the platform's draws (private, as the timer calls it).</summary>
+	internal static Class14 ReadDraws(PTBase platform, LotteryType type, string method, params object[] args)
+	{
+		Class14 worker = new Class14(null, type, platform, 10, 100);
+		Assert.True((bool)typeof(Class14).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(worker, args.Length == 0 ? null : args));
+		return worker;
+	}
+
+	[Fact]
+	public void FbaoLogsInBetsAndReadsDraws()
+	{
+		FbaoHost host = (FbaoHost)new FbaoHost(FreePort()).Start();
+		try
+		{
+			PTBase fbao = SetUp(Class11.fbao_0, host.BaseUrl, "CQSSC");
+			string hint = "";
+			Assert.False(fbao.WebLoginMain("test01", "wrong", ref hint));
+			Assert.Equal("账号或密码错误", hint);
+			Assert.True(fbao.WebLoginMain("test01", "abc123", ref hint), hint);
+			fbao.GetAccountsMem(LotteryType.CQSSC, Class11.scaccountData_0);
+			Assert.Equal(10000.0, Class11.scaccountData_0.BankBalance);
+			Assert.Equal("19.6", fbao.GetPrize(LotteryType.CQSSC, "定位胆万位"));
+
+			Class14 worker = ReadDraws(fbao, LotteryType.CQSSC, "fbao_opencode", 0);
+			Tuple<string, string, System.DateTime> last = Draws.Recent("CQSSC", 1)[0];
+			Assert.Contains(last.Item1 + "\t" + last.Item2.Replace(",", ""), worker.list_0);
+			Assert.Equal(Draws.Next("CQSSC").Item1, fbao.Expect);
+
+			// 3 numbers x 2 times x 1 yuan
+			Assert.True(fbao.BetsMain(Plan(fbao, "CQSSC", "定位胆", "万位", 1, "1", "3", "5"), ref hint), hint);
+			fbao.GetAccountsMem(LotteryType.CQSSC, Class11.scaccountData_0);
+			Assert.Equal(9994.0, Class11.scaccountData_0.BankBalance);
+			Assert.Equal(new[] { "1", "3", "5" }, host.Account.Bets.Single().Positions[0]);
+		}
+		finally
+		{
+			host.Stop();
+		}
+	}
+
+	[Fact]
+	public void CgUpDownOpensThroughTheFbaoLoginAndBetsOnTheSameAccount()
+	{
+		FbaoHost host = (FbaoHost)new FbaoHost(FreePort()).Start();
+		CgHost cg = (CgHost)new CgHost(FreePort()).Start();
+		// a one-minute game: keep clear of the turn of the minute
+		while (DateTime.Now.Second >= 57)
+		{
+			System.Threading.Thread.Sleep(500);
+		}
+		try
+		{
+			PTBase fbao = SetUp(Class11.fbao_0, host.BaseUrl, "BNBTCUPDOWN");
+			// CG's own id of 币安比特币涨跌
+			Class11.scaccountData_0.Configuration.LotteryPlatformMapping["BNBTCUPDOWN"] = "1";
+			string hint = "";
+			Assert.True(fbao.WebLoginMain("test01", "abc123", ref hint), hint);
+			Assert.Equal(cg.BaseUrl, HttpHelper.CgUrl);
+			fbao.GetAccountsMem(LotteryType.BNBTCUPDOWN, Class11.scaccountData_0);
+			Assert.Equal("1.95:1.95", fbao.GetPrize(LotteryType.BNBTCUPDOWN, "涨跌涨跌"));
+
+			Class14 worker = ReadDraws(fbao, LotteryType.BNBTCUPDOWN, "CgCrawl");
+			Assert.Equal(Draws.Next("TXFFC").Item1, fbao.Expect);
+			// the change's sign: first number 5-9 up
+			string code = Draws.Recent("TXFFC", 1)[0].Item2;
+			Assert.Contains(worker.list_0, t => t.StartsWith(Draws.Recent("TXFFC", 1)[0].Item1 + "\t" + (code[0] >= '5' ? "涨 +" : "跌 -")));
+
+			// 涨 at 1 yuan x 2 times, paid from the platform's balance
+			Assert.True(fbao.BetsMain(Plan(fbao, "BNBTCUPDOWN", "涨跌", "涨跌", 1, "涨"), ref hint), hint);
+			fbao.GetAccountsMem(LotteryType.BNBTCUPDOWN, Class11.scaccountData_0);
+			Assert.Equal(9998.0, Class11.scaccountData_0.BankBalance);
+			Assert.Equal("56789", string.Concat(host.Account.Bets.Single().Positions[0]));
+		}
+		finally
+		{
+			host.Stop();
+			cg.Stop();
+		}
+	}
+}

@@ -1,0 +1,71 @@
+using System.Collections.Generic;
+using System.Net;
+using System.Net.Sockets;
+using System.Runtime.Serialization;
+using Hosts;
+using IntelligentPlanning;
+using Xunit;
+using static IntelligentPlanning.ConfigurationStatus;
+
+// What the platform tests share: a stand-in on a free port, the program set up as the window does, a plan, the draw worker.
+internal static class Platform
+{
+	public static T Start<T>(System.Func<int, T> create, PTBase pt, string lottery) where T : HttpHost
+	{
+		TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+		probe.Start();
+		int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+		probe.Stop();
+		T host = (T)create(port).Start();
+		Class11.configurationStatus_0 = new ConfigurationStatus(new List<string> { lottery });
+		Class11.ptbase_0 = pt;
+		pt.DefaultOption();
+		pt.LineList = new List<string> { host.BaseUrl };
+		Class11.scaccountData_0.PTID = HttpHost.Setting("PlatformUser", "test01");
+		Class11.scaccountData_0.PTPW = HttpHost.Setting("PlatformPassword", "abc123");
+		return host;
+	}
+
+	/// <summary>Reads the draw history through the family's Class14 worker; list_0 holds "issue\tcode" lines.</summary>
+	public static Class14 ReadDraws(PTBase pt, LotteryType type)
+	{
+		pt.PTLoginStatus = true;
+		Class14 worker = new Class14((Class24)FormatterServices.GetUninitializedObject(typeof(Class24)), type, pt, 1, 100);
+		Assert.True(worker.method_3());
+		return worker;
+	}
+
+	public static SCPlan Plan(string lottery, string playType, string playName, string expect, params string[] codes) => new SCPlan
+	{
+		LotteryID = lottery, LotteryName = Class11.configurationStatus_0.Lottery.Name, FNName = "方案1", PlayType = playType, PlayName = playName,
+		BeginExpect = expect, UnitType = SCUnitType.Yuan, Money = 2, ZuKeyDic = { ["0"] = new BetsCode(new List<string>(codes)) }, TimesDic = { ["0"] = new List<double> { 1 } }
+	};
+}
+
+public class PlatformFdylTests
+{
+	[Fact]
+	public void FdylLogsInReadsOddsBetsAndDraws()
+	{
+		FDYL pt = Class11.fdyl;
+		FdylHost host = Platform.Start(port => new FdylHost(port), pt, "CQSSC");
+		string hint = "";
+		Assert.False(pt.WebLoginMain(host.Account.User, "wrong", ref hint));
+		Assert.Equal("用户名或密码错误", hint);
+		Assert.True(pt.WebLoginMain(host.Account.User, host.Account.Password, ref hint), hint);
+		Assert.Equal("1956", pt.Prize);
+		pt.GetAccountsMem(LotteryType.CQSSC, Class11.scaccountData_0);
+		Assert.Equal(10000, Class11.scaccountData_0.BankBalance);
+		Assert.Equal(19.56, double.Parse(pt.GetPrize(LotteryType.CQSSC, "定位胆万位")));
+
+		Class14 worker = Platform.ReadDraws(pt, LotteryType.CQSSC);
+		Assert.Equal(Draws.Recent("CQSSC", 1)[0].Item1 + "\t" + Draws.Recent("CQSSC", 1)[0].Item2.Replace(",", ""), worker.list_0[0]);
+		Assert.Equal(Draws.Next("CQSSC").Item1, pt.Expect);
+
+		Assert.True(pt.BetsMain(Platform.Plan("CQSSC", "定位胆", "万位", pt.Expect, "1", "3"), ref hint), hint);
+		Assert.Equal("投注成功", hint);
+		pt.GetAccountsMem(LotteryType.CQSSC, Class11.scaccountData_0);
+		Assert.Equal(9996, Class11.scaccountData_0.BankBalance);
+		Assert.Equal(19.56m / 2 / 2, host.Account.Bets[0].Odds);
+	}
+}
