@@ -109,7 +109,7 @@ namespace IntelligentPlanning
 
 		public static List<string> smethod_187<T>(Dictionary<string, T> pDic) => pDic.Keys.ToList();
 
-		public static bool smethod_107(string pText, string pChars) => pText != "" && pText.All(c => pChars.IndexOf(c) >= 0);
+		public static bool smethod_107(string pText, string pChars) => pText.All(c => pChars.IndexOf(c) >= 0);
 
 		public static bool smethod_182(string pText) => double.TryParse(pText, out double _);
 
@@ -912,6 +912,11 @@ namespace IntelligentPlanning
 		public static string smethod_285(string pExpect, string pID)
 		{
 			string text = (pExpect ?? "").Trim();
+			// "yyyyMMdd-NNN" steps as "yyyyMMddNNN" and keeps its dash.
+			if (Regex.IsMatch(text, @"^\d+-\d+$"))
+			{
+				return smethod_285(text.Replace("-", ""), pID).Insert(text.IndexOf('-'), "-");
+			}
 			if (!Regex.IsMatch(text, @"^\d+$"))
 			{
 				return text;

@@ -74,7 +74,7 @@ internal static class Class11
 	public static ConfigurationStatus configurationStatus_0;
 	public static ConfigurationStatus.SCAccountData scaccountData_0 = new ConfigurationStatus.SCAccountData();
 	public static Class24 class24_0;
-	public static FrmQSGain frmQSGain_0;
+	public static FrmQSGain frmQSGain_0 { get => AppInfo.QSGainForm; set => AppInfo.QSGainForm = value; } // FrmQSGain clears it on closing
 	public static MNYZ mnyz_0;
 	public static DateTime dateTime_0;
 
@@ -97,7 +97,7 @@ internal static class Class11
 	public static Dictionary<string, string> dictionary_9 = new Dictionary<string, string>();
 	public static Dictionary<string, int> dictionary_10 = new Dictionary<string, int>();
 	public static Dictionary<string, int> dictionary_11 = new Dictionary<string, int>();
-	public static Dictionary<string, ConfigurationStatus.QSGain> dictionary_13 = new Dictionary<string, ConfigurationStatus.QSGain>();
+	public static Dictionary<string, ConfigurationStatus.QSGain> dictionary_13 = AppInfo.QSGainDict; // FrmQSGain reads it as AppInfo.QSGainDict
 	public static Dictionary<string, List<ConfigurationStatus.PlayBase>> dictionary_14 = new Dictionary<string, List<ConfigurationStatus.PlayBase>>();
 	public static Dictionary<string, ConfigurationStatus.GJBTScheme> dictionary_15 = new Dictionary<string, ConfigurationStatus.GJBTScheme>();
 	public static Dictionary<string, int> dictionary_16 = new Dictionary<string, int>();

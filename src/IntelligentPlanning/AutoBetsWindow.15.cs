@@ -116,7 +116,7 @@ namespace IntelligentPlanning
 		{
 			bool flag = !this.Btn_TJRefresh.Enabled;
 			bool flag2 = !flag;
-			if (!flag2)
+			if (flag2)
 			{
 				try
 				{

@@ -384,7 +384,19 @@ namespace IntelligentPlanning
 		{
 			plan.Gain = plan.ZuKeyDic.Keys.Where((string t) => pZuKey == null || t == pZuKey).Sum((string t) => plan.GetFNAutoGain(t));
 			plan.State = plan.AlreadLottery;
-			list.Add(plan);
+			// One row per group (ZuKey), as the TJ grid reads them (ValueDic[ZuKey]); a plan without groups stays one row.
+			foreach (string key in plan.ZuKeyDic.Keys.Where((string t) => pZuKey == null || t == pZuKey))
+			{
+				ConfigurationStatus.SCPlan row = new ConfigurationStatus.SCPlan { LoadPlanListData = plan.LoadPlanListData, SchemeInfo = plan.SchemeInfo };
+				row.ZuKey = key;
+				row.ZuKeyDic = new Dictionary<string, ConfigurationStatus.BetsCode> { [key] = plan.ZuKeyDic[key] };
+				row.Gain = plan.GetFNAutoGain(key);
+				list.Add(row);
+			}
+			if (plan.ZuKeyDic.Count == 0)
+			{
+				list.Add(plan);
+			}
 		}
 
 		/// <summary>
@@ -394,7 +406,7 @@ namespace IntelligentPlanning
 		{
 			SetShowTapSelected(Tap_BTCount.Tag.ToString(), true);
 			Class1.smethod_403(Tab_Main, Tap_BTCount.Text);
-			BT_Main.CountMoneyMain();
+			BT_Main.CountMoneyMain(pPlan);
 		}
 
 		public void method_39(string pPlan)

@@ -518,6 +518,7 @@ namespace IntelligentPlanning
             this.Cbb_LoginPT.Name = "Cbb_LoginPT";
             this.Cbb_LoginPT.Size = new Size(0xd1, 0x18);
             this.Cbb_LoginPT.TabIndex = 1;
+            this.Cbb_LoginPT.SelectionChangeCommitted += new EventHandler(this.Cbb_LoginPT_SelectionChangeCommitted);
             this.Lbl_LoginHint.AutoSize = true;
             this.Lbl_LoginHint.Location = new Point(7, 0xd3);
             this.Lbl_LoginHint.Name = "Lbl_LoginHint";

@@ -243,6 +243,12 @@ namespace IntelligentPlanning
             Class1.smethod_49(str, result);
         }
 
+        // A platform picked by the user: its lines, saved ID/password and lotteries are loaded.
+        private void Cbb_LoginPT_SelectionChangeCommitted(object sender, EventArgs e)
+        {
+            method_59(Cbb_LoginPT.Text);
+        }
+
         private void Ckb_RrfreshPTLine_Click(object sender, EventArgs e)
         {
             method_61(true);
@@ -300,7 +306,7 @@ namespace IntelligentPlanning
                 }
 
                 var uri = (new Uri(text));
-                text = uri.Scheme + "://" + uri.Host;
+                text = uri.Scheme + "://" + uri.Authority;
                 // Asks again until the line is new. An empty answer cancels.
                 if (!Class11.ptbase_0.LineList.Contains(text))
                 {

@@ -107,9 +107,10 @@ namespace IntelligentPlanning
 				Name = info[0];
 				Group = (LotteryGroup)Enum.Parse(typeof(LotteryGroup), info[1]);
 				OpenInterval = Convert.ToDouble(info[2], System.Globalization.CultureInfo.InvariantCulture);
-				// A refresh bringing a day's draws or more reloads the list; a month is kept (LS looks back 31 days).
+				// A refresh bringing this many unknown draws reloads the list (at most 10: platforms send 20-30 a read, and an
+				// empty list fills only this way); a month is kept (LS looks back 31 days).
 				int dayCount = (int)(1440.0 / OpenInterval);
-				RefreshExpect = dayCount;
+				RefreshExpect = Math.Min(dayCount, 10);
 				SaveExpect = Math.Min(dayCount * 31, 20000);
 			}
 

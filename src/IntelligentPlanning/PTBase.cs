@@ -21,7 +21,7 @@ namespace IntelligentPlanning
         public string Expect = "";
         public string ExpectID = "";
         public string Prize = "";
-        public string Rebate = "";
+        public string Rebate = "0";
         public string BankBalance = "";
         public string VRUrl = "";
         public string Bonus = "";
@@ -126,7 +126,7 @@ namespace IntelligentPlanning
             Expect = "";
             ExpectID = "";
             Prize = "";
-            Rebate = "";
+            Rebate = "0";
             Token = "";
             PrizeStorage.Clear();
             HttpHelper.BetsTokenKey = HttpHelper.BetsTokenValue = "";

@@ -951,7 +951,7 @@ namespace IntelligentPlanning
                 HttpHelper.GetResponse1(ref text, loginLine, "POST", pJson, loginLine, 10000, "UTF-8", true, "", false);
                 if (!(result = text.Contains("\"success\":true")))
                 {
-                    pHint = Class1.smethod_256(text, "\"errorCode\":", "}", 0);
+                    pHint = Class1.smethod_256(text, "\"errorCode\":\"", "\"", 0);
                     if (pHint == "not.exists.user") pHint = "账号或者密码错误";
                 }
                 else

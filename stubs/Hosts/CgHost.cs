@@ -17,25 +17,22 @@ namespace Hosts
 		// entrance tokens and session tokens → the platform account they stand for (CG bets move the platform's balance)
 		private static readonly Dictionary<string, Account> Entrances = new Dictionary<string, Account>(), Sessions = new Dictionary<string, Account>();
 
-		private static CgHost current;
-
 		private readonly string tableAt = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
 
 		public CgHost(int port) : base(port)
 		{
-			current = this;
 			Map("/graphql", GraphQL);
 		}
 
-		/// <summary>The entrance URL a platform hands to a logged-in account: &lt;CG&gt;/tokenLogin/&lt;one-time token&gt;.</summary>
-		public static string Entrance(Account account)
+		/// <summary>The entrance URL a platform hands to a logged-in account: &lt;CG&gt;/tokenLogin/&lt;one-time token&gt; (CG = the CGPort setting unless named).</summary>
+		public static string Entrance(Account account, string cgUrl = null)
 		{
 			string token = Guid.NewGuid().ToString("N");
 			lock (Entrances)
 			{
 				Entrances[token] = account;
 			}
-			return (current?.BaseUrl ?? "http://127.0.0.1:" + PortOf("CG")) + "/tokenLogin/" + token;
+			return (cgUrl ?? "http://127.0.0.1:" + PortOf("CG")) + "/tokenLogin/" + token;
 		}
 
 		/// <summary>Draws behind a CG lottery: its own when Draws knows it, else those of TXFFC / TX5FC by its interval.</summary>

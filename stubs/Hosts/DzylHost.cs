@@ -10,7 +10,7 @@ namespace Hosts
 	public class DzylHost : HttpHost
 	{
 		// game ids: the program reads them from Configuration.LotteryPlatformMapping (1000 + index in Draws)
-		private static readonly Dictionary<string, string> Ids = Slips.Table("1000:" + Draws.Minutes.Keys.First());
+		private static readonly Dictionary<string, string> Ids = Slips.Table("");
 
 		// rule id → positions of its notes (null: 定位胆, each field of bet_number is its position)
 		private static readonly Dictionary<string, int[]> Rules = new Dictionary<string, int[]>
@@ -25,7 +25,7 @@ namespace Hosts
 
 		private static readonly Dictionary<string, decimal> Prices = new Dictionary<string, decimal> { ["1"] = 1m, ["11"] = 0.5m, ["15"] = 0.14m };
 
-		private const int Mode = 1960;
+		private const int Mode = 1966; // ZTYL takes 1966 without asking
 
 		public readonly Account Account = new Account();
 
@@ -56,11 +56,11 @@ namespace Hosts
 			}));
 			Map("/app/tokens_price", r => Authorized(r, () => Prices));
 			Map("/game/open_logs", r => Game(r, (lottery, id) => Draws.Recent(lottery, Math.Max(1, Math.Min(500, int.TryParse(r["nums"], out int nums) ? nums : 30)))
-				.Select(t => new { bet_no = t.Item1, bet_open_number = t.Item2, open_time = t.Item3.ToString("yyyy-MM-dd HH:mm:ss"), create_time = t.Item3.ToString("yyyy-MM-dd HH:mm:ss") })));
+				.Select(t => new { bet_no = Slips.Plain(t.Item1), bet_open_number = t.Item2, open_time = t.Item3.ToString("yyyy-MM-dd HH:mm:ss"), create_time = t.Item3.ToString("yyyy-MM-dd HH:mm:ss") })));
 			Map("/game/open_time", r => Game(r, (lottery, id) =>
 			{
 				Tuple<string, DateTime> next = Draws.Next(lottery);
-				return new { bet_no = next.Item1, next_time = next.Item2.ToString("yyyy-MM-dd HH:mm:ss"), after_bet_no = new[] { Draws.Next(lottery, next.Item2.AddSeconds(1)).Item1 }, nums = 1, ratio = "1" };
+				return new { bet_no = Slips.Plain(next.Item1), next_time = next.Item2.ToString("yyyy-MM-dd HH:mm:ss"), after_bet_no = new[] { Slips.Plain(Draws.Next(lottery, next.Item2.AddSeconds(1)).Item1) }, nums = 1, ratio = "1" };
 			}));
 			Map("/bet/add", r => Game(r, (lottery, id) => Bets(lottery, r)));
 		}
@@ -72,7 +72,12 @@ namespace Hosts
 		private string Authorized(Request r, Func<object> data)
 		{
 			r.ContentType = "application/json; charset=utf-8";
-			return Account.IsLoggedIn(r.Context.Request.Headers["Authorization"]) ? Reply(200, "success", data()) : Reply(401, "请先登录", null);
+			if (!Account.IsLoggedIn(r.Context.Request.Headers["Authorization"]))
+			{
+				return Reply(401, "请先登录", null);
+			}
+			object value = data();
+			return value is Exception failure ? Reply(400, failure.Message, null) : Reply(200, "success", value);
 		}
 
 		/// <summary>A request naming a game (game_id, or id for open_time).</summary>
@@ -93,20 +98,20 @@ namespace Hosts
 			}) } } } }
 		};
 
-		/// <summary>bet_numbers as DZYL.GetNumberList1 writes them; money_unit x multiple is a note's money in the token of token_id.</summary>
+		/// <summary>bet_numbers as DZYL.GetNumberList1 writes them; money_unit x multiple is a note's money in the token of token_id. An Exception is a refusal.</summary>
 		private object Bets(string lottery, Request r)
 		{
 			string token = r["token_id"] == "" || r["token_id"] == "0" ? "1" : r["token_id"];
 			if (!Prices.ContainsKey(token))
 			{
-				return "币种错误";
+				return new Exception("币种错误");
 			}
 			List<Bet> bets = new List<Bet>();
 			foreach (JObject item in JArray.Parse(r["bet_numbers"] == "" ? "[]" : r["bet_numbers"]))
 			{
 				if (!Rules.TryGetValue((string)item["rule_id"], out int[] positions))
 				{
-					return "不支持的玩法: " + item["rule_id"];
+					return new Exception("不支持的玩法: " + item["rule_id"]);
 				}
 				string[] fields = ((string)item["bet_number"] ?? "").Split(',');
 				decimal noteMoney = (decimal)item["money_unit"] * (int)item["multiple"] * Prices[token];
@@ -116,11 +121,12 @@ namespace Hosts
 					: fields.Length == positions.Length ? new List<Bet> { Slips.Make(lottery, r["bet_no"], positions.Select((p, i) => new { p, i }).ToDictionary(t => t.p, t => Slips.Numbers(lottery, fields[t.i])), noteMoney, noteOdds) } : new List<Bet>();
 				if (list.Sum(t => t.Money) != noteMoney * (int)item["zhushu"] || (string)item["bet_no"] != r["bet_no"])
 				{
-					return "注数或金额错误";
+					return new Exception("注数或金额错误");
 				}
 				bets.AddRange(list);
 			}
-			return Account.Place(bets) ?? "投注成功";
+			string error = Account.Place(bets);
+			return error == null ? "投注成功" : (object)new Exception(error);
 		}
 	}
 }

@@ -16,13 +16,16 @@ namespace Hosts
 			"SUNDCA5:312,SUNDMLT5:314,SUNDUS4:306,SUNDSL5:307,SUNDGR5:308,SUNDMXG:309,SUNDKT4:310,BALFC:343,HBLFC:345,BA5FC:344,HB5FC:346,BAETHLFC:347,BABTCLFC:349,BAETH5FC:348," +
 			"BABTC5FC:350,VR1FC:288,VR5FC:287,VR1F3D:289,VR5F3D:293,VR1F11X5:291,VR5F11X5:295,VR1FPK10:292,VR5FPK10:296,SHYLFFC:20,SHYL3FC:22,SHYL3FPK10:149,SHYLFF11X5:25,SHYL5F11X5:28";
 
-		// SSC/PK10 play id: D = one list per position (定位胆), F = one list per position of a run (直选复式), S = one code per list (直选单式); then first position and positions
+		// play id (P before a PK10 one): kind (see BetsOf), first place, places
 		private static readonly Dictionary<string, string> Plays = ("65:D0.5;1:F0.5;14:F1.4;99:F0.4;21:F2.3;35:F0.3;106:F1.3;49:F3.2;57:F0.2;" +
-			"2:S0.5;15:S1.4;100:S0.4;22:S2.3;36:S0.3;107:S1.3;50:S3.2;58:S0.2;6:D0.5;7:D5.5").Split(';').ToDictionary(t => t.Split(':')[0], t => t.Split(':')[1]);
+			"2:S0.5;15:S1.4;100:S0.4;22:S2.3;36:S0.3;107:S1.3;50:S3.2;58:S0.2;P6:D0.5;P7:D5.5;P1:D0.1;P2:F0.2;P4:F0.3;P19:F0.4;P21:F0.5").Split(';').ToDictionary(t => t.Split(':')[0], t => t.Split(':')[1]);
 
 		private static readonly Dictionary<string, decimal> Units = new Dictionary<string, decimal> { ["OneYuan"] = 1m, ["OneJiao"] = 0.1m, ["OneFen"] = 0.01m, ["OneLi"] = 0.001m, ["OneHao"] = 0.0001m };
 
 		public readonly Account Account = new Account();
+
+		/// <summary>Where the CG games' stand-in listens (null: the CGPort setting).</summary>
+		public string CgUrl;
 
 		private readonly HashSet<string> loggedOut = new HashSet<string>();
 
@@ -83,7 +86,8 @@ namespace Hosts
 					}
 				case "getGameBonus":
 					{
-						decimal prize = Prize((string)variables["game_type_id"]);
+						string id = DrawsId((string)variables["game_id"], Lotteries);
+						decimal prize = Prize(PlayOf(id, (string)variables["game_type_id"]), id?.Contains("PK10") == true);
 						var list = prize == 0 ? new object[0] : new object[] { new { min_bonus = prize, max_bonus = prize, name = "", original_bonus = prize } };
 						return JsonConvert.SerializeObject(new { data = new { User = new { id = UserId, lottery_game_bonus_v2 = new { user_percent = 0, user_max_bonus = prize, user_min_bonus = prize, lottery_bonus_list = list } } } });
 					}
@@ -92,13 +96,42 @@ namespace Hosts
 				case "AddLotteryOrders":
 					return AddOrders((JArray)variables["input"]);
 				case "getThirdpartEntrance":
-					return JsonConvert.SerializeObject(new { data = new { User = new { thirdpart_entrance = CgHost.Entrance(Account) } } });
+					return JsonConvert.SerializeObject(new { data = new { User = new { thirdpart_entrance = CgHost.Entrance(Account, CgUrl) } } });
 			}
 			return Error("未知的请求：" + r["operationName"]);
 		}
 
-		/// <summary>Prize of a 2-yuan bet: 98% of a fair one (one in 10 per position named).</summary>
-		private static decimal Prize(string playId) => Plays.TryGetValue(playId ?? "", out string play) ? 196m * (decimal)Math.Pow(10, play[0] == 'D' ? 1 : int.Parse(play.Split('.')[1])) / 100 : 0m;
+		private static string PlayOf(string lottery, string playId) => Plays.TryGetValue((lottery != null && lottery.Contains("PK10") ? "P" : "") + playId, out string play) ? play : null;
+
+		/// <summary>Prize of a 2-yuan bet of a play (a table entry such as "F0.3"): 98% of a fair one; PK10 runs of places draw without repeats.</summary>
+		public static decimal Prize(string play, bool pk10)
+		{
+			decimal ways = 1;
+			for (int i = 0; play != null && i < (play[0] == 'D' ? 1 : int.Parse(play.Split('.')[1])); i++)
+			{
+				ways *= pk10 && play[0] != 'D' ? 10 - i : 10;
+			}
+			return play == null ? 0m : 196m * ways / 100;
+		}
+
+		/// <summary>
+		/// A bet's numbers by part → Bets: D = a part per place (定位胆, a ticket a place), F = a part per place of a run (直选复式, one ticket),
+		/// S = a part per code (单式, a ticket a code). A ticket wins when every place is hit and pays its money / combinations x prize / 2. Null when the parts do not fit.
+		/// </summary>
+		public static List<Bet> BetsOf(string lottery, string issue, string play, List<List<string>> parts, decimal single)
+		{
+			int first = int.Parse(play.Substring(1).Split('.')[0]), count = int.Parse(play.Split('.')[1]);
+			List<Dictionary<int, List<string>>> tickets = play[0] == 'S'
+				? parts.Select(t => t.Select((n, i) => new { n, i }).ToDictionary(x => first + x.i, x => new List<string> { x.n })).ToList()
+				: play[0] == 'D' ? parts.Select((t, i) => new { t, i }).Where(x => x.t.Count > 0).Select(x => new Dictionary<int, List<string>> { [first + x.i] = x.t }).ToList()
+				: new List<Dictionary<int, List<string>>> { parts.Select((t, i) => new { t, i }).ToDictionary(x => first + x.i, x => x.t) };
+			if (single <= 0 || tickets.Count == 0 || tickets.Any(t => t.Count != (play[0] == 'D' ? 1 : count) || t.Keys.Any(k => k >= first + count) || t.Values.Any(v => v.Count == 0 || v.Any(n => !int.TryParse(n, out _)))))
+			{
+				return null;
+			}
+			return tickets.Select(t => new { t, c = t.Values.Aggregate(1, (s, v) => s * v.Count) })
+				.Select(x => new Bet { Lottery = lottery, Issue = issue, Positions = x.t, Money = single * x.c, Odds = Prize(play, lottery.Contains("PK10")) / 2 / x.c }).ToList();
+		}
 
 		private string Cycle(string gameId, int rows)
 		{
@@ -130,26 +163,14 @@ namespace Hosts
 			List<Bet> bets = new List<Bet>();
 			foreach (JObject order in orders ?? new JArray())
 			{
-				string id = DrawsId((string)order["game_id"], Lotteries), playId = (string)order["game_type_id"];
-				if (id == null || !Plays.TryGetValue(playId, out string play) || !Units.TryGetValue((string)order["bet_mode"] ?? "", out decimal unit) || (int)order["bet_multiple"] <= 0)
+				string id = DrawsId((string)order["game_id"], Lotteries), play = PlayOf(id, (string)order["game_type_id"]);
+				List<Bet> list = id == null || play == null || !Units.TryGetValue((string)order["bet_mode"] ?? "", out decimal unit) ? null
+					: BetsOf(id, IssueOf((string)order["game_cycle_id"]), play, JsonConvert.DeserializeObject<List<List<string>>>((string)order["bet_info"]), unit * (int)order["bet_multiple"]);
+				if (list == null)
 				{
-					return Error("彩种、玩法或投注模式错误");
+					return Error("彩种、玩法或投注内容错误");
 				}
-				List<List<string>> lists = JsonConvert.DeserializeObject<List<List<string>>>((string)order["bet_info"]);
-				int first = int.Parse(play.Substring(1).Split('.')[0]), count = int.Parse(play.Split('.')[1]);
-				List<Dictionary<int, List<string>>> tickets = play[0] == 'S'
-					? lists.Select(t => t.Select((n, i) => new { n, i }).ToDictionary(x => first + x.i, x => new List<string> { x.n })).ToList()
-					: play[0] == 'D' ? lists.Select((t, i) => new { t, i }).Where(x => x.t.Count > 0).Select(x => new Dictionary<int, List<string>> { [first + x.i] = x.t }).ToList()
-					: new List<Dictionary<int, List<string>>> { lists.Select((t, i) => new { t, i }).ToDictionary(x => first + x.i, x => x.t) };
-				if (tickets.Count == 0 || tickets.Any(t => t.Count != (play[0] == 'D' ? 1 : count) || t.Values.Any(v => v.Count == 0 || v.Any(n => !int.TryParse(n, out _)))))
-				{
-					return Error("投注内容错误");
-				}
-				foreach (Dictionary<int, List<string>> ticket in tickets)
-				{
-					int combinations = ticket.Values.Aggregate(1, (s, v) => s * v.Count);
-					bets.Add(new Bet { Lottery = id, Issue = IssueOf((string)order["game_cycle_id"]), Positions = ticket, Money = unit * (int)order["bet_multiple"] * combinations, Odds = Prize(playId) / 2 / combinations });
-				}
+				bets.AddRange(list);
 			}
 			string error = Account.Place(bets);
 			return error != null ? Error(error) : "{\"data\":{\"AddLotteryOrders\":{\"message\":\"\\u6295\\u6ce8\\u6210\\u529f!\",\"order_ids\":[" + string.Join(",", bets.Select(t => Account.Bets.IndexOf(t) + 1)) + "]}}}";

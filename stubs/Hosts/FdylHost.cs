@@ -15,7 +15,7 @@ namespace Hosts
 		public static Dictionary<string, string> Table(string text)
 		{
 			Dictionary<string, string> table = Draws.Minutes.Keys.Select((t, i) => new { t, i }).ToDictionary(t => (1000 + t.i).ToString(), t => t.t);
-			foreach (string[] pair in text.Split(',').Select(t => t.Split(':')))
+			foreach (string[] pair in text.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(t => t.Split(':')))
 			{
 				table[pair[0]] = pair[1];
 			}
@@ -24,7 +24,9 @@ namespace Hosts
 
 		public static string GenericId(string lottery) => (1000 + Draws.Minutes.Keys.ToList().IndexOf(lottery)).ToString();
 
-		/// <summary>The Draws form of an issue ("20261214-001"), whether sent with the dash or without.</summary>
+		/// <summary>Issues are served as the program writes them, without the dash ("20261214001"); Issue gives back the Draws form.</summary>
+		public static string Plain(string issue) => issue.Replace("-", "");
+
 		public static string Issue(string issue) => issue.Contains("-") || issue.Length < 9 ? issue : issue.Insert(8, "-");
 
 		public static bool TwoDigits(string lottery) => lottery.Contains("11X5") || lottery.Contains("PK10");
@@ -89,7 +91,7 @@ namespace Hosts
 				return new[] { new { userId = "1", username = Account.User, name = "主钱包", type = "main", code = "100", balance = (double)Account.Balance, isUsed = "true" } };
 			}));
 			Map("/api/v1/lotteries/", Lotteries);
-			Map("/api/v1/3rd-platforms/", r => Authorized(r, () => new { url = "http://127.0.0.1:" + PortOf("CG") + "/tokenLogin/" + Token(r) + "?game_id=" + Regex.Match(r.Path, "code=([^/]+)").Groups[1].Value }));
+			Map("/api/v1/3rd-platforms/", r => Authorized(r, () => new { url = CgHost.Entrance(Account) + "?game_id=" + Regex.Match(r.Path, "code=([^/]+)").Groups[1].Value }));
 		}
 
 		private static string Token(Request r) => Regex.Match(r.Context.Request.Headers["Cookie"] ?? "", "fdsid=(\\w+)").Groups[1].Value;
@@ -123,7 +125,7 @@ namespace Hosts
 		}
 
 		private static object Drawing(string id, string lottery, Tuple<string, string, DateTime> draw, string next) =>
-			new { lotteryId = id, issue = draw.Item1, index = draw.Item1.Substring(9), opencode = draw.Item2, openedAt = draw.Item3, status = 1, next = new { issue = next } };
+			new { lotteryId = id, issue = Slips.Plain(draw.Item1), index = draw.Item1.Substring(9), opencode = draw.Item2, openedAt = draw.Item3, status = 1, next = new { issue = Slips.Plain(next) } };
 
 		private string Lotteries(Request r)
 		{

@@ -50,7 +50,7 @@ namespace Hosts
 				{
 					lotteryAwardDetail = BetTypes(Lottery(r["lotteryGameId"])).GroupBy(t => t.Item2).Select((g, i) => new
 					{
-						CategoryFloorOdds = FloorOdds,
+						CategoryFloorOdds = (int)FloorOdds,
 						CategoryName = g.Key,
 						CategoryID = i + 1,
 						PrizeDiscount = 0,
@@ -59,7 +59,7 @@ namespace Hosts
 					})
 				}
 			})));
-			// LGZX's form of the same odds: categories with their games, then one game's awards
+			// LGZX's form of the same odds: categories with their games ("<lottery>_<bet type>"), then one game's awards
 			Map("/Lottery/GetAwardsInfo", r => Authorized(r, () => Lottery(r["lotteryGameId"]) == null ? NotFound(r) : JsonConvert.SerializeObject(new
 			{
 				Categories = BetTypes(Lottery(r["lotteryGameId"])).GroupBy(t => t.Item2).Select(g => new
@@ -135,7 +135,7 @@ namespace Hosts
 			List<Bet> bets = new List<Bet>();
 			foreach (JObject item in JArray.Parse(r["bets"] == "" ? "[]" : r["bets"]))
 			{
-				Tuple<string, string, string, string> type = BetTypes(id).FirstOrDefault(t => t.Item1 == (string)item["betTypeId"]);
+				Tuple<string, string, string, string> type = BetTypes(id).FirstOrDefault(t => t.Item1 == ((string)item["betTypeId"]).Split('_').Last());
 				string number = (string)item["number"] ?? "";
 				List<List<string>> parts = type == null ? null : type.Item4.StartsWith("D") ? new List<List<string>> { number.Split(',').Where(t => t != "").ToList() }
 					: number.Split(',').Select(t => t.Contains(" ") ? t.Split(' ').Where(n => n != "").ToList() : twoDigits ? Enumerable.Range(0, t.Length / 2).Select(i => t.Substring(i * 2, 2)).ToList() : t.Select(c => c.ToString()).ToList()).ToList();

@@ -41,7 +41,10 @@ namespace Hosts
 
 		public string BaseUrl => "http://127.0.0.1:" + Port;
 
-		public static string Setting(string key, string defaultValue) => ConfigurationManager.AppSettings[key] ?? defaultValue;
+		/// <summary>Settings set in-process (tests give each stand-in a free port); they win over App.config.</summary>
+		public static readonly Dictionary<string, string> Settings = new Dictionary<string, string>();
+
+		public static string Setting(string key, string defaultValue) => Settings.TryGetValue(key, out string value) ? value : ConfigurationManager.AppSettings[key] ?? defaultValue;
 
 		/// <summary>Port of a platform family's stand-in ("FBAO", ...; "Server" for the program's own server).</summary>
 		public static int PortOf(string family) => int.Parse(Setting(family + "Port", (family == "Server" ? 18080 : 18081 + Array.IndexOf(Families, family)).ToString()));

@@ -12,6 +12,8 @@ namespace Hosts
 		{
 			["ServerPort"] = port => new ServerHost(port),
 			["FDYLPort"] = port => new FdylHost(port),
+			["DZYLPort"] = port => new DzylHost(port),
+			["TMYLPort"] = port => new TmylHost(port),
 			["DDYLPort"] = port => new DdylHost(port),
 			["QIYIPort"] = port => new DdylHost(port),
 			["GDYLPort"] = port => new GdylHost(port),

@@ -22,7 +22,7 @@ namespace Hosts
 			"NDYL 示例十八娱乐 FBAO;XHUI 示例十九娱乐 DDYL;LGZX 示例二十在线 GDYL;TMYL 示例二十一娱乐 TMYL;LLYL 示例二十二娱乐 TMYL;" +
 			"DZYL 示例二十三娱乐 DZYL;ZTYL 示例二十四娱乐 DZYL;XBYL 示例二十五娱乐 DZYL;YXYL 示例二十六娱乐 GDYL";
 
-		private const int PageSize = 100, HistoryCount = 2000, MaxSharePlanCount = 200;
+		private const int PageSize = 1000, HistoryCount = 2000, MaxSharePlanCount = 200;
 
 		private class SharePlan
 		{
@@ -165,7 +165,9 @@ namespace Hosts
 				["MaxSharePlanCount"] = MaxSharePlanCount,
 				["bool_5"] = true,
 				["LotteryList"] = new JArray(ids),
-				["LotteryMapping"] = new JObject(ids.Select(t => new JProperty(t, t.ToLower())))
+				["LotteryMapping"] = new JObject(ids.Select(t => new JProperty(t, t.ToLower()))),
+				// platform game ids of the families that read them from here (their stand-ins map 1000 + i back to Draws)
+				["LotteryPlatformMapping"] = new JObject(ids.Select((t, i) => new JProperty(t, (1000 + i).ToString())))
 			}.ToString(Formatting.None);
 		}
 

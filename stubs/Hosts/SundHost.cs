@@ -14,9 +14,9 @@ namespace Hosts
 			"SUNDSGFFC:94,GD11X5:103,SD11X5:101,JX11X5:102,JS11X5:106,SH11X5:107,XYFTPK10:306,SUND5FPK10:305,SUNDCA5:85,SUNDMLT5:86,SUNDUS4:87,SUNDSL5:88,SUNDGR5:89," +
 			"SUNDMXG:90,SUNDKT4:98,BAETHLFC:82,BABTCLFC:80,BAETH5FC:83,BABTC5FC:81,VR1FC:21,VR5FC:97,VR1F11X5:108,VR5F11X5:109";
 
-		// play code: D = one part per position (定位胆), F = one part per position of a run (直选复式), S = one code per part (直选单式); then first position and positions
+		// play code: kind (see FbaoHost.BetsOf), first place, places
 		private static readonly Dictionary<string, string> Plays = ("79:D0.5;601:D0.10;1:F0.5;14:F1.4;120:F0.4;21:F2.3;49:F0.3;35:F1.3;63:F3.2;71:F0.2;" +
-			"2:S0.5;15:S1.4;121:S0.4;22:S2.3;50:S0.3;36:S1.3;64:S3.2;72:S0.2").Split(';').ToDictionary(t => t.Split(':')[0], t => t.Split(':')[1]);
+			"2:S0.5;15:S1.4;121:S0.4;22:S2.3;50:S0.3;36:S1.3;64:S3.2;72:S0.2;603:F0.2;605:F0.3;607:F0.4;609:F0.5").Split(';').ToDictionary(t => t.Split(':')[0], t => t.Split(':')[1]);
 
 		public readonly Account Account = new Account();
 
@@ -37,7 +37,8 @@ namespace Hosts
 			Map("/api/openapi/getBonus", r => Reply(r, () =>
 			{
 				string[] parts = r["data"].Split('-');
-				decimal prize = parts.Length == 2 && DrawsId(parts[0]) != null ? Prize(parts[1]) : 0m;
+				string id = DrawsId(parts[0]);
+				decimal prize = parts.Length == 2 && id != null && Plays.TryGetValue(parts[1], out string play) ? FbaoHost.Prize(play, id.Contains("PK10")) : 0m;
 				return prize == 0 ? Answer(false, null, "玩法不存在") : Answer(true, prize, "奖金或赔率");
 			}));
 			Map("/api/openapi/getLotNum", r => Reply(r, () =>
@@ -55,9 +56,6 @@ namespace Hosts
 		/// <summary>Every call carries the account's API token; a wrong one is asked to log in again.</summary>
 		private string Reply(Request r, Func<string> handler) => r.Context.Request.Headers["token"] == Account.Password ? handler() : Answer(false, null, "挂机令牌不正确，请立即登录");
 
-		/// <summary>Prize of a 2-yuan bet: 98% of a fair one (one in 10 per position named).</summary>
-		private static decimal Prize(string playCode) => Plays.TryGetValue(playCode ?? "", out string play) ? 196m * (decimal)Math.Pow(10, play[0] == 'D' ? 1 : int.Parse(play.Split('.')[1])) / 100 : 0m;
-
 		/// <summary>Numbers of one part of a code: space-separated, or fixed width (2 for 11X5/PK10, else 1).</summary>
 		private static List<string> Numbers(string part, int width)
 		{
@@ -65,7 +63,7 @@ namespace Hosts
 			return part.Contains(" ") ? part.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).ToList() : Enumerable.Range(0, part.Length / width).Select(i => part.Substring(i * width, width)).ToList();
 		}
 
-		/// <summary>Rows → Bets: every ticket (positions with their numbers) pays its money / combinations x prize / 2 when every position is hit.</summary>
+		/// <summary>Rows → Bets (FbaoHost.BetsOf); a bet's money is odds_id (the unit's 2 yuan) x stakes.</summary>
 		private string StartBet(JObject data)
 		{
 			string id = DrawsId((string)data["lot_code"]), issue = ((string)data["issue"] ?? "").Replace("-", "");
@@ -87,27 +85,18 @@ namespace Hosts
 				{
 					return Answer(false, null, "玩法不存在");
 				}
-				int first = int.Parse(play.Substring(1).Split('.')[0]), count = int.Parse(play.Split('.')[1]);
-				string[] parts = ((string)row["code"] ?? "").Split(',');
-				List<Dictionary<int, List<string>>> tickets = play[0] == 'S'
-					? parts.Select(t => Numbers(t, width).Select((x, i) => new { x, i }).ToDictionary(x => first + x.i, x => new List<string> { x.x })).ToList()
-					: play[0] == 'D' ? parts.Select((t, i) => new { t = Numbers(t, width), i }).Where(x => x.t.Count > 0).Select(x => new Dictionary<int, List<string>> { [first + x.i] = x.t }).ToList()
-					: new List<Dictionary<int, List<string>>> { parts.Select((t, i) => new { t = Numbers(t, width), i }).ToDictionary(x => first + x.i, x => x.t) };
 				decimal single = (decimal)row["odds_id"] * (int)row["stakes"];
-				int total = tickets.Sum(t => t.Values.Aggregate(1, (s, v) => s * v.Count));
-				if (tickets.Count == 0 || tickets.Any(t => (play[0] != 'D' && t.Count != count) || t.Values.Any(v => v.Count == 0 || v.Any(x => !int.TryParse(x, out _)))))
+				List<Bet> list = FbaoHost.BetsOf(id, next, play, ((string)row["code"] ?? "").Split(',').Select(t => Numbers(t, width)).ToList(), single);
+				if (list == null)
 				{
 					return Answer(false, null, "投注号码错误");
 				}
-				if (single <= 0 || total != (int)row["position"] || Math.Abs(single * total - (decimal)row["money"]) > 0.0001m)
+				// the row's bet count and money must be what its numbers make
+				if (list.Sum(t => t.Money) != single * (int)row["position"] || Math.Abs(list.Sum(t => t.Money) - (decimal)row["money"]) > 0.0001m)
 				{
 					return Answer(false, null, "投注注数或金额错误");
 				}
-				foreach (Dictionary<int, List<string>> ticket in tickets)
-				{
-					int combinations = ticket.Values.Aggregate(1, (s, v) => s * v.Count);
-					bets.Add(new Bet { Lottery = id, Issue = next, Positions = ticket, Money = single * combinations, Odds = Prize((string)row["play_code"]) / 2 / combinations });
-				}
+				bets.AddRange(list);
 			}
 			string error = Account.Place(bets);
 			return error != null ? Answer(false, null, error) : Answer(true, Account.Balance, "投注成功！");

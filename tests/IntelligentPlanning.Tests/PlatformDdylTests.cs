@@ -35,17 +35,17 @@ public class PlatformDdylTests
 		return pt;
 	}
 
-	/// <summary>A 1-yuan-unit (2 元) plan of the window's kind for the current issue, times 1.</summary>
+	/// <summary>A 元-unit plan as the window builds it (2 a bet, 1 where the platform bets by 1 元) for the current issue, times 1.</summary>
 	internal static SCPlan Plan(string playType, string playName, params string[] codes)
 	{
-		SCPlan plan = new SCPlan { PlayType = playType, PlayName = playName, UnitType = SCUnitType.Yuan, Money = 2, BeginExpect = Class11.ptbase_0.Expect };
+		SCPlan plan = new SCPlan { PlayType = playType, PlayName = playName, UnitType = SCUnitType.Yuan, Money = Class11.ptbase_0.IsBetsMoney1(SCUnitType.Yuan) ? 1 : 2, BeginExpect = Class11.ptbase_0.Expect };
 		plan.ZuKeyDic["0"] = new BetsCode(codes.ToList());
 		plan.TimesDic["0"] = new List<double> { 1 };
 		return plan;
 	}
 
 	/// <summary>Login, balance, prize, draws (Class14 worker), a bet moving the balance, and a refused password.</summary>
-	internal static void Run(PTBase pt, LotteryType type, string play, string prize, string wrongHint)
+	internal static void Run(PTBase pt, LotteryType type, string play, double prize, string wrongHint)
 	{
 		string hint = "";
 		Assert.False(pt.WebLoginMain("test01", "wrong", ref hint));
@@ -55,22 +55,24 @@ public class PlatformDdylTests
 		pt.GetAccountsMem(type, Class11.scaccountData_0);
 		double balance = Class11.scaccountData_0.BankBalance;
 		Assert.True(balance > 0);
-		Assert.Equal(prize, pt.GetPrize(type, "定位胆" + play));
+		Assert.Equal(prize, Convert.ToDouble(pt.GetPrize(type, "定位胆" + play)));
 
 		Class14 worker = new Class14(null, type, pt, 1, 0);
 		Assert.True(worker.method_3());
 		Tuple<string, string, DateTime> last = Draws.Recent(type.ToString(), 1)[0];
-		Assert.Equal(last.Item1 + "\t" + last.Item2.Replace(",", ""), worker.list_0[0]);
-		Assert.Equal(Draws.Next(type.ToString()).Item1, pt.Expect);
+		// LGZX keeps issues without their "-"
+		Assert.Equal(last.Item1 + "\t" + last.Item2.Replace(",", ""), worker.list_0[0].Replace("-", "").Insert(8, "-"));
+		Assert.Equal(Draws.Next(type.ToString()).Item1.Replace("-", ""), pt.Expect.Replace("-", ""));
 
-		Assert.True(pt.BetsMain(Plan("定位胆", play, "1", "3", "5"), ref hint), hint);
+		SCPlan plan = Plan("定位胆", play, "1", "3", "5");
+		Assert.True(pt.BetsMain(plan, ref hint), hint);
 		pt.GetAccountsMem(type, Class11.scaccountData_0);
-		Assert.Equal(balance - 6, Class11.scaccountData_0.BankBalance);
+		Assert.Equal(balance - plan.Money * 3, Class11.scaccountData_0.BankBalance);
 	}
 
 	[Fact]
 	public void DdylLogsInReadsPrizeAndDrawsAndBets()
 	{
-		Run(SetUp(Class11.ddyl_0, "DDYL", Host, LotteryType.CQSSC), LotteryType.CQSSC, "万位", "19", "账号或者密码错误");
+		Run(SetUp(Class11.ddyl_0, "DDYL", Host, LotteryType.CQSSC), LotteryType.CQSSC, "万位", 19, "账号或者密码错误");
 	}
 }

@@ -78,6 +78,10 @@ public class PlatformFbaoTests
 			fbao.GetAccountsMem(LotteryType.CQSSC, Class11.scaccountData_0);
 			Assert.Equal(9994.0, Class11.scaccountData_0.BankBalance);
 			Assert.Equal(new[] { "1", "3", "5" }, host.Account.Bets.Single().Positions[0]);
+			// after logging out the platform's answer marks the session as dropped
+			fbao.QuitPT();
+			fbao.GetAccountsMem(LotteryType.CQSSC, Class11.scaccountData_0);
+			Assert.True(fbao.bool_0);
 		}
 		finally
 		{
@@ -90,6 +94,7 @@ public class PlatformFbaoTests
 	{
 		FbaoHost host = (FbaoHost)new FbaoHost(FreePort()).Start();
 		CgHost cg = (CgHost)new CgHost(FreePort()).Start();
+		host.CgUrl = cg.BaseUrl;
 		// a one-minute game: keep clear of the turn of the minute
 		while (DateTime.Now.Second >= 57)
 		{

@@ -8,7 +8,7 @@ using Xunit;
 using static IntelligentPlanning.ConfigurationStatus;
 
 // What the platform tests share: a stand-in on a free port, the program set up as the window does, a plan, the draw worker.
-internal static class Platform
+internal static class PlatformSetup
 {
 	public static T Start<T>(System.Func<int, T> create, PTBase pt, string lottery) where T : HttpHost
 	{
@@ -42,13 +42,14 @@ internal static class Platform
 	};
 }
 
+[Collection("Platform")]
 public class PlatformFdylTests
 {
 	[Fact]
 	public void FdylLogsInReadsOddsBetsAndDraws()
 	{
 		FDYL pt = Class11.fdyl;
-		FdylHost host = Platform.Start(port => new FdylHost(port), pt, "CQSSC");
+		FdylHost host = PlatformSetup.Start(port => new FdylHost(port), pt, "CQSSC");
 		string hint = "";
 		Assert.False(pt.WebLoginMain(host.Account.User, "wrong", ref hint));
 		Assert.Equal("用户名或密码错误", hint);
@@ -58,11 +59,11 @@ public class PlatformFdylTests
 		Assert.Equal(10000, Class11.scaccountData_0.BankBalance);
 		Assert.Equal(19.56, double.Parse(pt.GetPrize(LotteryType.CQSSC, "定位胆万位")));
 
-		Class14 worker = Platform.ReadDraws(pt, LotteryType.CQSSC);
-		Assert.Equal(Draws.Recent("CQSSC", 1)[0].Item1 + "\t" + Draws.Recent("CQSSC", 1)[0].Item2.Replace(",", ""), worker.list_0[0]);
-		Assert.Equal(Draws.Next("CQSSC").Item1, pt.Expect);
+		Class14 worker = PlatformSetup.ReadDraws(pt, LotteryType.CQSSC);
+		Assert.Equal(Draws.Recent("CQSSC", 1)[0].Item1.Replace("-", "") + "\t" + Draws.Recent("CQSSC", 1)[0].Item2.Replace(",", ""), worker.list_0[0]);
+		Assert.Equal(Draws.Next("CQSSC").Item1.Replace("-", ""), pt.Expect);
 
-		Assert.True(pt.BetsMain(Platform.Plan("CQSSC", "定位胆", "万位", pt.Expect, "1", "3"), ref hint), hint);
+		Assert.True(pt.BetsMain(PlatformSetup.Plan("CQSSC", "定位胆", "万位", pt.Expect, "1", "3"), ref hint), hint);
 		Assert.Equal("投注成功", hint);
 		pt.GetAccountsMem(LotteryType.CQSSC, Class11.scaccountData_0);
 		Assert.Equal(9996, Class11.scaccountData_0.BankBalance);

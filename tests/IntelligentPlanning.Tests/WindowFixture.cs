@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
-using System.Collections.Specialized;
-using System.Configuration;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -20,7 +18,7 @@ public class WindowCollection : ICollectionFixture<WindowFixture>
 
 /// <summary>The real AutoBetsWindow on a pumping STA thread, with the server and platform stand-ins on free ports.
 /// Load is never run (its licence check refuses); RunAfterLicenceCheck runs the steps Load runs after it.
-/// Message boxes are answered by Answer (default: closed, i.e. OK/Cancel/No) and kept in Messages.</summary>
+/// Message boxes are answered by Answer (default Cancel/No) and kept in Messages; other modal dialogs go to Dialog.</summary>
 public class WindowFixture : IDisposable
 {
 	private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
@@ -32,13 +30,16 @@ public class WindowFixture : IDisposable
 
 	public static Func<string, DialogResult> Answer = text => DialogResult.Cancel;
 
+	/// <summary>Fills and closes any other modal dialog (on its UI thread); default: cancel.</summary>
+	public static Action<Form> Dialog = form => form.DialogResult = DialogResult.Cancel;
+
 	public AutoBetsWindow Window;
 
 	private Thread ui;
 
 	public WindowFixture()
 	{
-		new Thread(CloseMessageBoxes) { IsBackground = true }.Start();
+		StartWatcher();
 		Window = Build(out ui);
 		System.IO.File.Delete(Class11.smethod_20()); // a list cached by an earlier run names other ports
 	}
@@ -55,14 +56,12 @@ public class WindowFixture : IDisposable
 	private static Dictionary<string, HttpHost> StartHosts()
 	{
 		// The platform list names each family's port by its setting: give every stand-in a free port (tests run beside others).
-		NameValueCollection settings = ConfigurationManager.AppSettings;
-		typeof(NameObjectCollectionBase).GetProperty("IsReadOnly", Any).SetValue(settings, false);
 		var factories = (Dictionary<string, Func<int, HttpHost>>)typeof(HttpHost).Assembly.GetType("Hosts.Program").GetField("Factories", Any).GetValue(null);
 		Dictionary<string, HttpHost> hosts = new Dictionary<string, HttpHost>();
 		foreach (KeyValuePair<string, Func<int, HttpHost>> pair in factories)
 		{
 			int port = FreePort();
-			settings[pair.Key] = port.ToString();
+			HttpHost.Settings[pair.Key] = port.ToString();
 			hosts[pair.Key] = pair.Value(port).Start();
 		}
 		AppInfo.SettingUrl = Class11.string_3648 = hosts["ServerPort"].BaseUrl + "/GJ/";
@@ -106,6 +105,17 @@ public class WindowFixture : IDisposable
 		return window;
 	}
 
+	private static Thread watcher;
+
+	/// <summary>Starts the thread that answers message boxes (and, on first use in an AppDomain, the stand-ins).</summary>
+	public static void StartWatcher()
+	{
+		if (watcher == null && Hosts != null)
+		{
+			(watcher = new Thread(CloseMessageBoxes) { IsBackground = true }).Start();
+		}
+	}
+
 	private static void CloseMessageBoxes()
 	{
 		HashSet<Form> seen = new HashSet<Form>();
@@ -114,8 +124,13 @@ public class WindowFixture : IDisposable
 			Thread.Sleep(100);
 			try
 			{
-				foreach (Form form in Application.OpenForms.Cast<Form>().ToList().Where(t => t.GetType().Name.Contains("MessageBox") && t.IsHandleCreated && seen.Add(t)))
+				foreach (Form form in Application.OpenForms.Cast<Form>().ToList().Where(t => t.Modal && t.IsHandleCreated && seen.Add(t)))
 				{
+					if (!form.GetType().Name.Contains("MessageBox"))
+					{
+						form.BeginInvoke((Action)(() => Dialog(form)));
+						continue;
+					}
 					string text = form.GetType().GetField("msgbox_text", Any)?.GetValue(form) as string ?? form.Text;
 					Messages.Enqueue(text);
 					form.BeginInvoke((Action)(() => form.DialogResult = Answer(text)));
@@ -163,9 +178,16 @@ public class WindowFixture : IDisposable
 		throw new MissingFieldException(nameof(AutoBetsWindow), name);
 	}
 
-	/// <summary>What AutoBetsWindow_Load runs after Class1.IsCanUse (AutoBetsWindow.7.cs), in its order, on the UI thread.</summary>
+	private bool started;
+
+	/// <summary>What AutoBetsWindow_Load runs after Class1.IsCanUse (AutoBetsWindow.7.cs), in its order, on the UI thread (once).</summary>
 	public void RunAfterLicenceCheck()
 	{
+		if (started)
+		{
+			return;
+		}
+		started = true;
 		OnUi(() =>
 		{
 			Assert.True(Class1.CheckVER(), "CheckVER");
@@ -190,6 +212,15 @@ public class WindowFixture : IDisposable
 		Call("method_22", Get<TabPage>("Tap_ZDBets").Text);
 		Set("bool_0", true);
 		OnUi(() => Class11.bool_12 = true);
+		// As after Load: the window counts as created (Mono runs Load when a form is first created visible), its controls are created.
+		OnUi(() =>
+		{
+			typeof(Control).GetField("is_created", Any).SetValue(Window, true);
+			foreach (Control control in Window.Controls)
+			{
+				control.CreateControl();
+			}
+		});
 	}
 
 	/// <summary>Waits (off the UI thread) until the condition holds; false after the time is up.</summary>

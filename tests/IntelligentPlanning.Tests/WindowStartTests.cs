@@ -1,5 +1,11 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Threading;
 using System.Linq;
 using System.Windows.Forms;
+using Hosts;
 using IntelligentPlanning;
 using Xunit;
 
@@ -8,17 +14,225 @@ public class WindowStartTests
 {
 	private readonly WindowFixture f;
 
-	public WindowStartTests(WindowFixture fixture) => f = fixture;
+	public WindowStartTests(WindowFixture fixture)
+	{
+		f = fixture;
+		f.RunAfterLicenceCheck();
+	}
 
 	private int Rows(string grid) => f.OnUi(() => f.Get<DataGridView>(grid).RowCount);
+
+	private string Text(string control) => f.OnUi(() => f.Get<Control>(control).Text);
+
+	/// <summary>Picks the FBAO stand-in's platform and logs in through the login button as a user does.</summary>
+	private string Login(string password)
+	{
+		if (Class11.ptbase_0.PTLoginStatus)
+		{
+			f.Call("Ckb_Login_Click", null, null); // logs out
+		}
+		f.OnUi(() =>
+		{
+			Class1.smethod_385(f.Get<ComboBox>("Cbb_LoginPT"), "示例十娱乐");
+			f.Call("Cbb_LoginPT_SelectionChangeCommitted", null, null);
+			f.Get<TextBox>("Txt_ID").Text = "test01";
+			f.Get<TextBox>("Txt_PW").Text = password;
+			f.Get<DataGridView>("Egv_PTLineList").Rows[0].Selected = true;
+		});
+		f.Call("Ckb_Login_Click", null, null);
+		Assert.True(WindowFixture.WaitUntil(() => Class11.ptbase_0.PTLoginStatus || Text("Lbl_LoginHint").StartsWith("登录失败"), 60), Text("Lbl_LoginHint"));
+		return Text("Lbl_LoginHint");
+	}
 
 	[Fact]
 	public void AfterTheLicenceCheckThePlatformsLotteriesAndDrawsFill()
 	{
-		f.RunAfterLicenceCheck();
 		Assert.Contains("示例十娱乐", f.OnUi(() => f.Get<ComboBox>("Cbb_LoginPT").Items.Cast<object>().Select(t => t.ToString()).ToList()));
 		Assert.True(f.OnUi(() => f.Get<ComboBox>("Cbb_Lottery").Items.Count) > 0);
+		if (!Class11.ptbase_0.PTLoginStatus)
+		{
+			Login("abc123");
+		}
 		Assert.True(WindowFixture.WaitUntil(() => Rows("Egv_DataList") > 0, 30), "draw list");
-		Assert.NotEqual("", f.OnUi(() => f.Get<Label>("Lbl_NextExpect").Text));
+		Assert.NotEqual("", Text("Lbl_NextExpect"));
+	}
+
+	[Fact]
+	public void PlatformLoginRefusesAWrongPasswordAndTakesTheRightOne()
+	{
+		Assert.Contains("密码", Login("wrong"));
+		Assert.False(Class11.ptbase_0.PTLoginStatus);
+		Login("abc123");
+		Assert.True(Class11.ptbase_0.PTLoginStatus);
+		Assert.Equal("FBAO", Class11.ptbase_0.PTID);
+	}
+
+	[Fact]
+	public void SettingsVersionAndTheDecryptedPlatformListLoad()
+	{
+		Assert.Equal(Class11.scaccountData_0.Configuration.AppTag, Text("Txt_AppName"));
+		Assert.False(Class1.IsNewAppVer());
+		HttpHost.Settings["AppVer"] = "9.0.0";
+		try
+		{
+			Assert.True(Class1.IsNewAppVer());
+		}
+		finally
+		{
+			HttpHost.Settings.Remove("AppVer");
+		}
+		var platforms = f.Get<Dictionary<string, ConfigurationStatus.PTLine>>("dictionary_0");
+		Assert.Equal(WindowFixture.Hosts["FBAOPort"].BaseUrl, platforms["示例十娱乐"].LineList[0]);
+		Assert.Contains("示例十娱乐", Class1.Decrypt(File.ReadAllText(Class11.smethod_20()), AppInfo.PtKey)); // kept encrypted
+		Assert.Equal(Class11.configurationStatus_0.LotteryDic.Count, f.OnUi(() => f.Get<ComboBox>("Cbb_Lottery").Items.Count));
+		Assert.Subset(new HashSet<string>(Class11.scaccountData_0.Configuration.LotteryList), new HashSet<string>(Class11.configurationStatus_0.LotteryDic.Keys));
+	}
+
+	[Fact]
+	public void LinesAreTimedAddedAndDeleted()
+	{
+		if (Class11.ptbase_0.PTLoginStatus)
+		{
+			f.Call("Ckb_Login_Click", null, null);
+		}
+		f.OnUi(() =>
+		{
+			Class1.smethod_385(f.Get<ComboBox>("Cbb_LoginPT"), "示例十娱乐");
+			f.Call("Cbb_LoginPT_SelectionChangeCommitted", null, null);
+		});
+		DataGridView grid = f.Get<DataGridView>("Egv_PTLineList");
+		Assert.True(WindowFixture.WaitUntil(() => f.OnUi(() => grid.Rows[0].Cells[1].Value as string).EndsWith("ms"), 20), "line speed");
+		WindowFixture.Dialog = form => { form.Controls.OfType<TextBox>().Single().Text = "http://127.0.0.1:9/path"; form.DialogResult = DialogResult.OK; };
+		WindowFixture.Answer = text => DialogResult.OK;
+		try
+		{
+			f.Call("Ckb_AddLine_Click", null, null);
+			Assert.Equal("http://127.0.0.1:9", Class11.ptbase_0.LineList[0]);
+			Assert.Equal(2, Rows("Egv_PTLineList"));
+			Assert.Contains("http://127.0.0.1:9", Class1.Decrypt(File.ReadAllText(Class11.smethod_20()), AppInfo.PtKey));
+			f.OnUi(() => grid.Rows[0].Selected = true);
+			f.Call("Ckb_DeleteLine_Click", null, null);
+			Assert.Equal(new[] { WindowFixture.Hosts["FBAOPort"].BaseUrl }, Class11.ptbase_0.LineList);
+			Assert.Equal(1, Rows("Egv_PTLineList"));
+		}
+		finally
+		{
+			WindowFixture.Dialog = form => form.DialogResult = DialogResult.Cancel;
+			WindowFixture.Answer = text => DialogResult.Cancel;
+		}
+	}
+
+	[Fact]
+	public void DrawsFillTheListTheCurrentAndNextIssueAndTheCountdown()
+	{
+		if (!Class11.ptbase_0.PTLoginStatus)
+		{
+			Login("abc123");
+		}
+		string id = Class11.configurationStatus_0.Lottery.ID;
+		Assert.True(WindowFixture.WaitUntil(() => Class11.list_0.Count > 0 && Class11.list_0[0].Expect == Draws.Recent(id, 1)[0].Item1, 30), "latest draw");
+		Assert.Contains(Class11.list_0[0].Expect, Text("Lbl_CurrentExpect"));
+		Assert.Equal(Class11.list_0.Count, Rows("Egv_DataList"));
+		Assert.Contains(Draws.Next(id).Item1, Text("Lbl_NextExpect"));
+		string countdown = Text("Lbl_NextTime");
+		Assert.True(WindowFixture.WaitUntil(() => Text("Lbl_NextTime") != countdown, 5), "countdown");
+	}
+
+	[Fact]
+	public void BalanceShowsAndRefreshes()
+	{
+		if (!Class11.ptbase_0.PTLoginStatus)
+		{
+			Login("abc123");
+		}
+		FbaoHost host = (FbaoHost)WindowFixture.Hosts["FBAOPort"];
+		host.Account.Balance = 1234.5m;
+		f.Call("Ckb_RefreshUser_Click", null, null);
+		Assert.Equal(1234.5, Class11.scaccountData_0.BankBalance);
+		Assert.Contains("1234.5", Text("Lbl_BankBalanceValue"));
+	}
+
+	[Fact]
+	public void TabVisibilityIsAppliedSavedAndRestored()
+	{
+		var taps = f.Get<List<ConfigurationStatus.ShowTap>>("list_14");
+		int row = taps.FindIndex(t => !t.Selected);
+		TabPage page = f.Get<List<TabPage>>("list_16").Single(t => t.Tag.ToString() == taps[row].Name);
+		f.Call("Egv_ShowTapList_CellValuePushed", null, new DataGridViewCellValueEventArgs(0, row) { Value = true });
+		Assert.True(f.OnUi(() => f.Get<TabControl>("Tab_Main").TabPages.Contains(page)));
+		f.Call("SaveShowTapList");
+		f.OnUi(() => taps.Clear());
+		f.Call("LoadShowTapList");
+		Assert.True(taps[row].Selected);
+		f.Call("Egv_ShowTapList_CellValuePushed", null, new DataGridViewCellValueEventArgs(0, row) { Value = false });
+		Assert.False(f.OnUi(() => f.Get<TabControl>("Tab_Main").TabPages.Contains(page)));
+		f.Call("SaveShowTapList");
+	}
+
+	[Fact]
+	public void OptionCheckBoxesAreSavedAndRestored()
+	{
+		CheckBox box = f.Get<CheckBox>("Ckb_SaveLog");
+		NumericUpDown number = f.Get<NumericUpDown>("Nm_BetsTime");
+		bool was = f.OnUi(() => box.Checked);
+		decimal value = f.OnUi(() => number.Value);
+		f.OnUi(() => { box.Checked = !was; number.Value = value + 1; });
+		f.Call("SaveControlInfoByReg");
+		f.OnUi(() => { box.Checked = was; number.Value = value; f.Get<List<ConfigurationStatus.ShowTap>>("list_14").Clear(); }); // as after a restart
+		f.Call("SetControlInfoByReg");
+		Assert.Equal(!was, f.OnUi(() => box.Checked));
+		Assert.Equal(value + 1, f.OnUi(() => number.Value));
+		f.OnUi(() => { box.Checked = was; number.Value = value; });
+		f.Call("SaveControlInfoByReg");
+	}
+
+	[Fact]
+	public void TrayIconHidesShowsAndClosesOnlyWhenConfirmed()
+	{
+		NotifyIcon icon = f.Get<NotifyIcon>("notifyIcon_0");
+		f.OnUi(() => f.Window.Visible = true);
+		f.Call("method_29");
+		Assert.True(icon.Visible);
+		Assert.False(f.OnUi(() => f.Window.Visible));
+		f.Call("Tsm_Vis_Click", null, null);
+		Assert.False(icon.Visible);
+		Assert.True(f.OnUi(() => f.Window.Visible));
+		f.Call("Tsm_Colse_Click", null, null); // asks first; the answer is No
+		Assert.Contains("是否要退出软件？", WindowFixture.Messages);
+		Assert.False(f.Window.IsDisposed);
+	}
+}
+
+/// <summary>J1 in an AppDomain of its own (its own statics, forms and stand-ins): App.Main as the program starts.</summary>
+public class WindowLicenceTests
+{
+	public class Probe : MarshalByRefObject
+	{
+		public string[] RunMain()
+		{
+			WindowFixture.StartWatcher();
+			Thread main = new Thread(() => typeof(App).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { new string[0] }));
+			main.SetApartmentState(ApartmentState.STA);
+			main.Start();
+			bool ended = main.Join(60000);
+			return WindowFixture.Messages.Concat(new[] { "ended=" + ended, "disposed=" + App.MainForm?.IsDisposed }).ToArray();
+		}
+	}
+
+	[Fact]
+	public void StartShowsTheServersLicenceRefusalAndCloses()
+	{
+		AppDomain domain = AppDomain.CreateDomain("J1", null, AppDomain.CurrentDomain.SetupInformation);
+		try
+		{
+			string[] seen = ((Probe)domain.CreateInstanceAndUnwrap(typeof(Probe).Assembly.FullName, typeof(Probe).FullName)).RunMain();
+			Assert.Contains(seen, t => t.Contains("授权已到期"));
+			Assert.Contains("ended=True", seen);
+			Assert.Contains("disposed=True", seen);
+		}
+		finally
+		{
+			AppDomain.Unload(domain);
+		}
 	}
 }
