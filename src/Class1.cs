@@ -610,8 +610,8 @@ namespace IntelligentPlanning
 
 		public static bool QuryDialogTip(string pHint, bool pIsCenter) => MessageBox.Show(pHint, Title(""), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, pIsCenter ? MessageBoxOptions.DefaultDesktopOnly : 0) == DialogResult.Yes;
 
-		/// <summary>Asks for a line of text; "" when cancelled. pChars, when set, are the only characters accepted.</summary>
-		public static string smethod_57(string pHint, string pDefault = "", string pTitle = "", bool isPassword = false, string pChars = "")
+		/// <summary>Asks for a line of text; "" when cancelled. pChars, when set, are the only characters accepted; pImage a picture above the box.</summary>
+		public static string smethod_57(string pHint, string pDefault = "", string pTitle = "", bool isPassword = false, string pChars = "", string pImage = "")
 		{
 			using (Form form = new Form { Text = Title(pTitle), FormBorderStyle = FormBorderStyle.FixedDialog, StartPosition = FormStartPosition.CenterScreen, MinimizeBox = false, MaximizeBox = false, ClientSize = new Size(320, 110) })
 			{
@@ -623,6 +623,14 @@ namespace IntelligentPlanning
 				Button button = new Button { Text = "确定", DialogResult = DialogResult.OK, Bounds = new Rectangle(152, 72, 75, 26) };
 				Button button2 = new Button { Text = "取消", DialogResult = DialogResult.Cancel, Bounds = new Rectangle(233, 72, 75, 26) };
 				form.Controls.AddRange(new Control[] { new Label { Text = pHint, AutoSize = true, Location = new Point(12, 12) }, textBox, button, button2 });
+				if (pImage != "")
+				{
+					// a captcha (base64 PNG) shown above the text box
+					PictureBox picture = new PictureBox { Image = Image.FromStream(new MemoryStream(Convert.FromBase64String(pImage))), SizeMode = PictureBoxSizeMode.AutoSize, Location = new Point(12, 36) };
+					form.Controls.Add(picture);
+					Array.ForEach(new Control[] { textBox, button, button2 }, t => t.Top += picture.Height + 6);
+					form.ClientSize = new Size(320, 116 + picture.Height);
+				}
 				form.AcceptButton = button;
 				form.CancelButton = button2;
 				return form.ShowDialog() == DialogResult.OK ? textBox.Text.Trim() : "";

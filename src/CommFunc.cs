@@ -61,7 +61,8 @@ namespace IntelligentPlanning
 
 		public static bool IsDigit(string pText, ref string pError) => Class1.smethod_281(pText, ref pError);
 
-		public static string InputBox(string pHint, string pDefault, string pTitle, bool pIsPassword, string pChars) => Class1.smethod_57(pHint, pDefault, pTitle, pIsPassword, pChars);
+		// FBAO passes its captcha (base64 PNG) as the last argument
+		public static string InputBox(string pHint, string pDefault, string pTitle, bool pIsPassword, string pImage) => Class1.smethod_57(pHint, pDefault, pTitle, pIsPassword, "", pImage);
 
 		public static string ShowInputDialog(string pHint, string pDefault, string pTitle, bool pIsPassword, string pChars) => Class1.smethod_57(pHint, pDefault, pTitle, pIsPassword, pChars);
 

@@ -1035,7 +1035,7 @@ namespace IntelligentPlanning
 				Thread thread = Class11.class24_0.dictionary_0[name];
 				// Abort and Join repeat until the thread reports Stopped. The entry stays in the
 				// dictionary and is replaced on the next start.
-				while (thread.ThreadState != ThreadState.Stopped)
+				while ((thread.ThreadState & ThreadState.Stopped) == 0)
 				{
 					thread.Abort();
 					thread.Join();

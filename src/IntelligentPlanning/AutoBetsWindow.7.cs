@@ -24,6 +24,11 @@ namespace IntelligentPlanning
         /// <param name="e"></param>
         private void AutoBetsWindow_Load(object sender, EventArgs e)
         {
+            // Mono raises Load again whenever the handle is recreated (ShowInTaskbar in method_29): start-up runs once.
+            if (bool_0)
+            {
+                return;
+            }
 
             // Early returns below skip the lines after the catch, so the form stays at its
             // starting opacity until CloseForm runs. A thrown exception is logged, and the form is

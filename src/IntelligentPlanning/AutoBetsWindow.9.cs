@@ -595,7 +595,7 @@ namespace IntelligentPlanning
             foreach (string key in Class11.dictionary_0.Keys)
             {
                 var thread = Class11.dictionary_0[key];
-                while (thread.ThreadState != ThreadState.Stopped)
+                while ((thread.ThreadState & ThreadState.Stopped) == 0)
                 {
                     thread.Abort();
                     thread.Join();

@@ -778,7 +778,7 @@ namespace IntelligentPlanning
             {
                 AppName = Class11.scaccountData_0.AppName;
                 PTName = Class11.ptbase_0.PTName;
-                PTID = Class11.scaccountData_0.PTID;
+                PTID = Class11.ptbase_0.PTID;
                 UserID = Class11.scaccountData_0.SendUserID;
                 LotteryName = autoBets.LotteryName;
                 LotteryID = autoBets.LotteryID;

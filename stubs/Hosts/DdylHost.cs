@@ -11,7 +11,7 @@ namespace Hosts
 {
 	public class DdylHost : HttpHost
 	{
-		// platform lottery id: Draws ID (the ids of DDYL.GetBetsLotteryID)
+		// platform lottery id: Draws ID (the ids of DDYL.GetBetsLotteryID; also 1000 + index in Draws, the server's LotteryPlatformMapping)
 		private const string Ids = "1:CQSSC,4:XJSSC,5:TJSSC,25:YNSSC,60:TXFFC,127:TX5FC,128:TXTFC,129:HN5FC,6:DDYLFFC,16:DDYL3FC,55:LFDJSSC,56:MD2FC," +
 			"145:const_2427,59:QQFFC,31:BJSSC,32:TWSSC,42:JNDSSC,150:SUNDGGFFC,151:SUNDSGFFC,149:GDYLZSFFC,13:SD11X5,10:GD11X5,11:JX11X5,12:SH11X5," +
 			"38:XJ11X5,51:JS11X5,53:LN11X5,54:HEB11X5,65:HLJ11X5,14:DDYLFF11X5,17:DDYL3F11X5,19:PK10,158:XYFTPK10,20:DDYLPK10,85:SUNDCA5," +
@@ -22,7 +22,7 @@ namespace Hosts
 
 		private const decimal FloorOdds = 1800, ReturnPoint = 5, PrizeDiscount = 0;
 
-		public static readonly Dictionary<string, string> Lotteries = Ids.Split(',').ToDictionary(t => t.Split(':')[0], t => t.Split(':')[1]);
+		public static readonly Dictionary<string, string> Lotteries = Ids.Split(',').Select(t => t.Split(':')).Concat(Draws.Minutes.Keys.Select((t, i) => new[] { (1000 + i).ToString(), t })).ToDictionary(t => t[0], t => t[1]);
 
 		private static readonly Dictionary<string, string> methods = Methods.Split(',').ToDictionary(t => t.Split(':')[0], t => t.Split(':')[1]);
 

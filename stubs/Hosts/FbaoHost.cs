@@ -1,6 +1,9 @@
 // Stand-in for the FBAO family's platform API (FBAO, SJYL, JDYL, JYYL, SHYL, WTYL, YSYL, MTYL, NDYL): POST /APIV2/GraphQL and GET /user/login/account.
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
 using System.Linq;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -28,6 +31,25 @@ namespace Hosts
 		public string CgUrl;
 
 		private readonly HashSet<string> loggedOut = new HashSet<string>();
+
+		/// <summary>When set, logins need the code of a captcha (captcha id → code) drawn on its picture.</summary>
+		public bool Captcha;
+
+		public readonly Dictionary<string, string> Captchas = new Dictionary<string, string>();
+
+		private static string Picture(string code)
+		{
+			using (Bitmap bitmap = new Bitmap(64, 24))
+			using (Graphics graphics = Graphics.FromImage(bitmap))
+			using (Font font = new Font(FontFamily.GenericMonospace, 12))
+			using (MemoryStream stream = new MemoryStream())
+			{
+				graphics.Clear(Color.White);
+				graphics.DrawString(code, font, Brushes.Black, 4, 2);
+				bitmap.Save(stream, ImageFormat.Png);
+				return Convert.ToBase64String(stream.ToArray());
+			}
+		}
 
 		public FbaoHost(int port) : base(port)
 		{
@@ -65,10 +87,25 @@ namespace Hosts
 			JObject variables = r["variables"].StartsWith("{") ? JObject.Parse(r["variables"]) : new JObject();
 			if (query.Contains("CaptchaData"))
 			{
-				return JsonConvert.SerializeObject(new { data = new { CaptchaData = new { captcha_id = Guid.NewGuid().ToString("N"), captcha_base64_string = "", need_verify = false } } });
+				string id = Guid.NewGuid().ToString("N"), code = new Random().Next(1000, 10000).ToString();
+				lock (Captchas)
+				{
+					if (Captcha)
+					{
+						Captchas[id] = code;
+					}
+				}
+				return JsonConvert.SerializeObject(new { data = new { CaptchaData = new { captcha_id = id, captcha_base64_string = Captcha ? "data:image/png;base64," + Picture(code) : "", need_verify = Captcha } } });
 			}
 			if (query.Contains("Login("))
 			{
+				lock (Captchas)
+				{
+					if (Captcha && (!Captchas.TryGetValue((string)variables["captcha_id"] ?? "", out string code) || !Captchas.Remove((string)variables["captcha_id"]) || code != (string)variables["captcha_code"]))
+					{
+						return Error("验证码错误", 10002);
+					}
+				}
 				string token = Account.Login((string)variables["account"], (string)variables["password"]);
 				return token == null ? Error("账号或密码错误", 10001) : JsonConvert.SerializeObject(new { data = new { info = new { user_id = UserId, token, user_info = new { id = UserId, user_account = Account.User } } } });
 			}

@@ -10,7 +10,7 @@ namespace Hosts
 {
 	public class GdylHost : HttpHost
 	{
-		// lottery game id = the program's LotteryType number (GDYL.GetBetsLotteryID), so the type names in their order
+		// lottery game id = the program's LotteryType number (GDYL.GetBetsLotteryID), so the type names in their order; from 1000: the server's LotteryPlatformMapping (1000 + index in Draws)
 		private const string Types = "CQSSC,XJSSC,TJSSC,YNSSC,BJSSC,TWSSC,JNDSSC,TXFFC,LSWJSOTXFFC,TX5FC,TXTFC,HN5FC,QQFFC,MD2FC,LFDJSSC,LFHGSSC,const_2427," +
 			"DDYLFFC,DDYL3FC,GDYLZSFFC,SHYLFFC,SHYL3FC,VRSSC,VRSXFFC,VR3FC,VR1FC,VR5FC,SUNDHN5FC,SUNDGGFFC,SUNDSGFFC,SUNDCA5,SUNDMLT5,SUNDUS4,SUNDSL5," +
 			"SUNDGR5,SUNDMXG,SUNDKT4,SUNDAZ3,BALFC,BA5FC,HBLFC,HB5FC,BAETHLFC,BAETH5FC,BABTCLFC,BABTC5FC,A65FC,GEO35,WMTWSSC,SD11X5,GD11X5,JX11X5,SH11X5," +
@@ -103,7 +103,8 @@ namespace Hosts
 		}
 
 		/// <summary>The Draws ID of a lottery game id, or null.</summary>
-		private static string Lottery(string gameId) => int.TryParse(gameId, out int n) && n >= 0 && n < types.Length && Draws.Minutes.ContainsKey(types[n]) ? types[n] : null;
+		private static string Lottery(string gameId) => !int.TryParse(gameId, out int n) || n < 0 ? null : n >= 1000 ? Draws.Minutes.Keys.ElementAtOrDefault(n - 1000)
+			: n < types.Length && Draws.Minutes.ContainsKey(types[n]) ? types[n] : null;
 
 		/// <summary>Prize of a 2-yuan bet at the user's prize group (floor + return point x 20): group x chances against / 1000.</summary>
 		private static decimal Prize(string id, string positions)

@@ -1,3 +1,4 @@
+using System.Linq;
 using Hosts;
 using IntelligentPlanning;
 using Xunit;
@@ -12,7 +13,8 @@ public class PlatformQiyiTests
 	[Fact]
 	public void QiyiLogsInReadsPrizeAndDrawsAndBets()
 	{
-		Class11.scaccountData_0.Configuration.LotteryPlatformMapping["TJSSC"] = "5";
+		// as the server serves it: 1000 + index in Draws
+		Class11.scaccountData_0.Configuration.LotteryPlatformMapping["TJSSC"] = (1000 + Draws.Minutes.Keys.ToList().IndexOf("TJSSC")).ToString();
 		try
 		{
 			PlatformDdylTests.Run(PlatformDdylTests.SetUp(Class11.qiyi_0, "QIYI", Host, LotteryType.TJSSC), LotteryType.TJSSC, "百位", 19, "账号或者密码错误");

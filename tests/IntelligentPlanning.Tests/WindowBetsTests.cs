@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Hosts;
 using IntelligentPlanning;
 using Xunit;
-using Xunit.Abstractions;
 using static IntelligentPlanning.ConfigurationStatus;
 
 // J9-J11 through the real window, behind the licence check, against the server and FBAO stand-ins (TXFFC: a draw a minute).
@@ -15,17 +14,19 @@ public class WindowBetsTests
 	private const string Lottery = "TXFFC";
 
 	private readonly WindowFixture f;
-	private readonly ITestOutputHelper o;
-
-	public WindowBetsTests(WindowFixture fixture, ITestOutputHelper output) { f = fixture; o = output; }
+	public WindowBetsTests(WindowFixture fixture) => f = fixture;
 
 	private FbaoHost Host => (FbaoHost)WindowFixture.Hosts["FBAOPort"];
 
 	private void LogIn()
 	{
-		if (Class11.ptbase_0.PTLoginStatus && Class11.configurationStatus_0.Lottery?.ID == Lottery)
+		if (Class11.ptbase_0.PTLoginStatus && Class11.ptbase_0 == Class11.fbao_0 && Class11.configurationStatus_0.Lottery?.ID == Lottery)
 		{
 			return;
+		}
+		if (Class11.ptbase_0.PTLoginStatus)
+		{
+			f.Call("Ckb_Login_Click", null, null);
 		}
 		f.RunAfterLicenceCheck();
 		f.OnUi(() =>
@@ -45,10 +46,10 @@ public class WindowBetsTests
 	}
 
 	/// <summary>One selected 定位胆万位 fixed-numbers scheme betting three digits the next draw's 万位 is not (a sure loss).</summary>
-	private string AddLosingScheme(out string issue)
+	private string AddLosingScheme(out string issue, int seconds = 8, Action<FNGDQM> edit = null)
 	{
 		double left = (Draws.Next(Lottery).Item2 - DateTime.Now).TotalSeconds;
-		if (left < 8)
+		if (left < seconds)
 		{
 			System.Threading.Thread.Sleep((int)(left * 1000) + 500);
 		}
@@ -67,6 +68,7 @@ public class WindowBetsTests
 			fn.PlayName = "万位";
 			fn.GDQMValue = numbers;
 			fn.list_0 = new List<string> { "1" };
+			edit?.Invoke(fn);
 			Class11.scaccountData_0.SchemeDic[scheme.Name] = scheme;
 			if (!Class11.list_8.Contains(scheme.Name))
 			{
@@ -74,6 +76,28 @@ public class WindowBetsTests
 			}
 		});
 		return numbers;
+	}
+
+	/// <summary>Clears the bet list (as 清空投注列表 does), sets the options and switches auto bets on or off (hints answered OK).</summary>
+	private void Switch(bool mn = false, string lossStop = "")
+	{
+		f.OnUi(() =>
+		{
+			// the bets tab is the one shown (its panel refreshes only then)
+			f.Get<TabControl>("Tab_Main").SelectedTab = f.Get<TabPage>("Tap_ZDBets");
+			f.Call("Tab_Main_SelectedIndexChanged", null, null);
+			if (!Bets.PlanRun)
+			{
+				f.Call("method_105", false);
+				f.Get<CheckBox>("Ckb_MNBets").Checked = mn;
+				f.Call("Ckb_MNBets_CheckedChanged", null, null);
+				f.Get<TextBox>("Txt_KSStopBets").Text = lossStop;
+				f.Get<NumericUpDown>("Nm_BetsTime").Value = 1;
+			}
+		});
+		WindowFixture.Answer = t => DialogResult.OK;
+		f.Call("Btn_Bets_Click", null, null);
+		WindowFixture.Answer = t => DialogResult.Cancel;
 	}
 
 	private AutoBets Bets => f.OnUi(() => (AutoBets)f.Call("GetAutoBets", ""));
@@ -91,17 +115,8 @@ public class WindowBetsTests
 		LogIn();
 		string numbers = AddLosingScheme(out string issue);
 		decimal balance = Host.Account.Balance;
-		f.OnUi(() =>
-		{
-			f.Get<CheckBox>("Ckb_MNBets").Checked = false;
-			f.Get<TextBox>("Txt_KSStopBets").Text = "1";
-		});
-		WindowFixture.Answer = t => DialogResult.OK;
-		f.Call("Btn_Bets_Click", null, null);
-		bool ok = WindowFixture.WaitUntil(() => Bets.PlanList.Count == 1, 15);
-		AutoBets b = Bets;
-		o.WriteLine($"run={b.PlanRun} sb={b.StartBets} err={b.ErrorState} pt={b.PTState} sch={b.BetsSchemeDic.Count} exp={b.Expect} msgs={string.Join("|", WindowFixture.Messages)} thr={(Class11.class24_0.dictionary_0.ContainsKey(b.Name) ? Class11.class24_0.dictionary_0[b.Name].ThreadState.ToString() : "-")} hist={string.Join("|", AppStatus.ErrorMessage.Select(t => t.Message))}");
-		Assert.True(ok);
+		Switch(false, "1");
+		Assert.True(WindowFixture.WaitUntil(() => Bets.PlanList.Count == 1, 10), Bets.ErrorState);
 		SCPlan plan = Bets.PlanList[0];
 		Assert.Equal(issue, plan.CurrentExpect);
 		Assert.Equal(numbers, string.Join(",", plan.NumberList));
@@ -118,10 +133,172 @@ public class WindowBetsTests
 		Assert.True(Bets.Gain(false) < 0);
 		Assert.True(WindowFixture.WaitUntil(() => Bets.ErrorState == "目前总亏损不在设定的投注范围内", 10), Bets.ErrorState);
 		Assert.Single(Bets.PlanList);
-		Assert.Equal(balance - bet.Money, Host.Account.Balance);
+		f.Call("method_51");
+		Assert.Equal((double)(balance - bet.Money), Class11.scaccountData_0.BankBalance);
 
-		f.Call("Btn_Bets_Click", null, null);
-		WindowFixture.Answer = t => DialogResult.Cancel;
+
+		Switch();
 		Assert.False(Bets.PlanRun);
+		// the plan list is saved on stop and read back at the next login
+		f.Call("method_100");
+		Assert.Equal(issue, Bets.PlanList.Single().CurrentExpect);
+		// also without a plan-list key (the default): saved and read back as plain text
+		string key = Class11.scaccountData_0.Configuration.FNEncryptKey;
+		Class11.scaccountData_0.Configuration.FNEncryptKey = "";
+		try
+		{
+			f.Call("method_101", true);
+			f.Call("method_100");
+			Assert.Equal(issue, Bets.PlanList.Single().CurrentExpect);
+		}
+		finally
+		{
+			Class11.scaccountData_0.Configuration.FNEncryptKey = key;
+		}
+	}
+
+	[Fact]
+	public void AutoBets_ASchemePastItsEndTimeBetsNothing()
+	{
+		LogIn();
+		AddLosingScheme(out _, 0, fn => { fn.BetsTimeType = TimeType.FW; fn.FWEndSelect = true; fn.FWEndTime = "00:00"; fn.EndType = StopBetsType.StopBets; });
+		Switch(true);
+		Assert.True(WindowFixture.WaitUntil(() => Bets.ErrorState.EndsWith("【测试方案】没有符合条件的投注"), 10), Bets.ErrorState);
+		Assert.Empty(Bets.PlanList);
+		Switch();
+	}
+
+	[Fact]
+	public void SimulatedBets_AreCountedAndSettledWithoutReachingThePlatform()
+	{
+		LogIn();
+		string numbers = AddLosingScheme(out string issue);
+		int placed = Host.Account.Bets.Count;
+		decimal balance = Host.Account.Balance;
+		Switch(true);
+		Assert.True(WindowFixture.WaitUntil(() => Bets.PlanList.Count == 1, 10), Bets.ErrorState);
+		SCPlan plan = Bets.PlanList[0];
+		Assert.True(plan.IsMNBets, "MN " + Class11.bool_19 + f.OnUi(() => f.Get<CheckBox>("Ckb_MNBets").Checked));
+		Assert.Equal(numbers, string.Join(",", plan.NumberList));
+		Draw(issue);
+		Assert.Equal(plan.AlreadLottery, plan.State);
+		Assert.True(Bets.Gain(true) < 0, "gain " + Bets.Gain(true));
+		Assert.Equal(0, Bets.Gain(false));
+		Switch();
+		Assert.Equal(placed, Host.Account.Bets.Count);
+		Assert.Equal(balance, Host.Account.Balance);
+	}
+
+	[Fact]
+	public void MNYZ_ReplaysTheChosenIssuesAndSettlesEachAgainstItsDraw()
+	{
+		LogIn();
+		AddLosingScheme(out _);
+		List<OpenData> draws = Class11.list_0.ToList();
+		f.OnUi(() =>
+		{
+			f.Get<CheckBox>("Ckb_MNYZ").Checked = true;
+			f.Call("RefreshMNYZCurrentCount", true);
+			f.Get<ComboBox>("Cbb_MNYZExpect1").Text = draws[5].Expect;
+			f.Get<ComboBox>("Cbb_MNYZExpect2").Text = draws[1].Expect;
+			Assert.Equal("5", f.Get<Label>("Lbl_MNYZCountValue").Text);
+		});
+		int placed = Host.Account.Bets.Count;
+		Switch();
+		// the replay switches auto bets off after its last issue
+		Assert.True(WindowFixture.WaitUntil(() => Class11.mnyz_0.CurrentExpect == draws[1].Expect && !Bets.PlanRun, 20), Bets.ErrorState);
+		f.OnUi(() => f.Get<CheckBox>("Ckb_MNYZ").Checked = false);
+		List<SCPlan> plans = Bets.PlanList;
+		Assert.Equal(new[] { 5, 4, 3, 2, 1 }.Select(i => draws[i].Expect), plans.Select(t => t.CurrentExpect));
+		string numbers = string.Join(",", plans[0].NumberList);
+		foreach (SCPlan plan in plans)
+		{
+			Assert.True(plan.IsMNBets);
+			Assert.Equal(plan.AlreadLottery, plan.State);
+			Assert.Equal(numbers.Split(',').Contains(draws.First(t => t.Expect == plan.CurrentExpect).CodeList[0]), plan.Gain > 0);
+		}
+		Assert.Equal(placed, Host.Account.Bets.Count);
+	}
+
+	/// <summary>The sender's (IsSendUserID) or the follower's side of the window.</summary>
+	private void Side(bool sender)
+	{
+		f.OnUi(() =>
+		{
+			Class11.scaccountData_0.Configuration.IsSendUserID = sender;
+			f.Call("method_122");
+			f.Call("method_123");
+			f.Get<RadioButton>("Rdb_ShareBets").Checked = true;
+		});
+	}
+
+	private static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(o);
+
+	private static void Click(Form form, string handler) => form.GetType().GetMethod(handler, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new object[] { null, null });
+
+	[Fact]
+	public void ShareAndFollow_PlansAndSchemesGoThroughTheServerToTheFollower()
+	{
+		LogIn();
+		string numbers = AddLosingScheme(out string issue, 12);
+		string code = ShareBets.GetEncodeShareCode(Class11.scaccountData_0.SendUserID);
+		string config = f.Get<string>("string_6");
+		// the sender lets test01 follow (FrmSendBets), shares this issue's plan (simulated) and uploads its schemes
+		Side(true);
+		f.OnUi(() =>
+		{
+			using (FrmSendBets form = new FrmSendBets(true, config, ClientManageMode.Default))
+			{
+				Field<TextBox>(form, "Txt_User").Text = "test01";
+				Field<CheckBox>(form, "Ckb_JoinFNPH").Checked = true;
+				Click(form, "Ckb_AddUser_Click");
+				Click(form, "Ckb_Ok_Click");
+				Assert.Equal(DialogResult.OK, form.DialogResult);
+			}
+		});
+		Assert.Equal("test01", Class21.smethod_36());
+		// the users of its encrypted schemes, read back the way a follower's login reads them (by the share code's user)
+		f.OnUi(() =>
+		{
+			using (FrmSendBets form = new FrmSendBets(true, config, ClientManageMode.CJEncrypt))
+			{
+				Field<TextBox>(form, "Txt_User").Text = "test02";
+				Click(form, "Ckb_AddUser_Click");
+				Click(form, "Ckb_Ok_Click");
+			}
+		});
+		Assert.Equal("test02", Class21.getCJEncrypt(ShareBets.GetDecodeShareCode(code)));
+		Switch(true);
+		Assert.True(WindowFixture.WaitUntil(() => Bets.ShareBetsInfo.SendPlanCountDic.ContainsKey(issue), 10), Bets.ShareBetsInfo.SendErrorHint + Bets.ErrorState);
+		Switch();
+		// it joined the scheme ranking (FNPH): the ranking list of the FNPH control shows it
+		IntelligentPlanning.CustomControls.FNPHLine fnph = f.OnUi(() => { var c = new IntelligentPlanning.CustomControls.FNPHLine(); c.CreateControl(); IntPtr h = c.Handle; return c; });
+		fnph.GetType().GetMethod("LoadFNPHListThread", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(fnph, null);
+		Assert.Contains(Class11.list_9, t => t.UserID == "test01" && t.LotteryID == Lottery);
+		WindowFixture.Answer = t => DialogResult.OK;
+		f.Call("Ckb_ShareScheme_Click", null, null);
+		WindowFixture.Answer = t => DialogResult.Cancel;
+
+		// the follower: share code (FrmFollowBets), follows the plan of the same issue, downloads the schemes
+		Side(false);
+		f.OnUi(() =>
+		{
+			using (FrmFollowBets form = new FrmFollowBets(config, code))
+			{
+				Click(form, "Ckb_Ok_Click");
+				Assert.Equal(DialogResult.OK, form.DialogResult);
+			}
+			Class11.scaccountData_0.SchemeDic.Remove("测试方案");
+			Class11.list_8.Remove("测试方案");
+		});
+		Switch(true);
+		Assert.True(WindowFixture.WaitUntil(() => Bets.PlanList.Count == 1, 10), Bets.ErrorState + Bets.ShareBetsInfo.FollowErrorHint);
+		Assert.Equal(issue, Bets.PlanList[0].CurrentExpect);
+		Assert.Equal(numbers, string.Join(",", Bets.PlanList[0].NumberList));
+		Switch();
+		WindowFixture.Answer = t => t.Contains("清空") ? DialogResult.Cancel : DialogResult.OK;
+		f.Call("Ckb_ShareScheme_Click", null, null);
+		WindowFixture.Answer = t => DialogResult.Cancel;
+		Assert.Equal(numbers, ((FNGDQM)Class11.scaccountData_0.SchemeDic["测试方案"].fnbase_0).GDQMValue);
 	}
 }

@@ -17,7 +17,7 @@ public class WindowCollection : ICollectionFixture<WindowFixture>
 }
 
 /// <summary>The real AutoBetsWindow on a pumping STA thread, with the server and platform stand-ins on free ports.
-/// Load is never run (its licence check refuses); RunAfterLicenceCheck runs the steps Load runs after it.
+/// Load is never run (its licence check refuses); RunAfterLicenceCheck runs the steps Load runs after it (show the window only after it).
 /// Message boxes are answered by Answer (default Cancel/No) and kept in Messages; other modal dialogs go to Dialog.</summary>
 public class WindowFixture : IDisposable
 {
@@ -212,15 +212,6 @@ public class WindowFixture : IDisposable
 		Call("method_22", Get<TabPage>("Tap_ZDBets").Text);
 		Set("bool_0", true);
 		OnUi(() => Class11.bool_12 = true);
-		// As after Load: the window counts as created (Mono runs Load when a form is first created visible), its controls are created.
-		OnUi(() =>
-		{
-			typeof(Control).GetField("is_created", Any).SetValue(Window, true);
-			foreach (Control control in Window.Controls)
-			{
-				control.CreateControl();
-			}
-		});
 	}
 
 	/// <summary>Waits (off the UI thread) until the condition holds; false after the time is up.</summary>

@@ -193,11 +193,13 @@ public class WindowSchemeTests : IDisposable
 			f.OnUi(() => Class1.smethod_387(f.Get<DataGridView>("Egv_SchemeList"), name, 1));
 			f.Call("Ckb_DeleteScheme_Click", null, null);
 		}
-		f.OnUi(() => f.Get<ComboBox>("Cbb_FNCHType").Text = kind);
+		f.OnUi(() => f.Get<ComboBox>("Cbb_FNCHType").SelectedIndex = 0);
 		Input(name);
 		f.Call("Ckb_AddScheme_Click", null, null);
 		Assert.Equal(name, Selected());
 		f.Call("Ckb_EditScheme_Click", null, null);
+		f.OnUi(() => f.Get<ComboBox>("Cbb_FNCHType").Text = kind); // the kind is chosen while editing
+		Assert.Equal(kind, Class11.scaccountData_0.SchemeDic[name].CHType);
 		object editor = f.Get<object>(editorName);
 		f.OnUi(() =>
 		{

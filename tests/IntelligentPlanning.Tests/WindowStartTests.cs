@@ -24,24 +24,27 @@ public class WindowStartTests
 
 	private string Text(string control) => f.OnUi(() => f.Get<Control>(control).Text);
 
-	/// <summary>Picks the FBAO stand-in's platform and logs in through the login button as a user does.</summary>
-	private string Login(string password)
+	private string Login(string password) => Login(f, "示例十娱乐", password);
+
+	/// <summary>Picks a platform and logs in through the login button as a user does; the login hint.</summary>
+	public static string Login(WindowFixture f, string platform, string password)
 	{
+		string Hint() => f.OnUi(() => f.Get<Label>("Lbl_LoginHint").Text);
 		if (Class11.ptbase_0.PTLoginStatus)
 		{
 			f.Call("Ckb_Login_Click", null, null); // logs out
 		}
 		f.OnUi(() =>
 		{
-			Class1.smethod_385(f.Get<ComboBox>("Cbb_LoginPT"), "示例十娱乐");
+			Class1.smethod_385(f.Get<ComboBox>("Cbb_LoginPT"), platform);
 			f.Call("Cbb_LoginPT_SelectionChangeCommitted", null, null);
 			f.Get<TextBox>("Txt_ID").Text = "test01";
 			f.Get<TextBox>("Txt_PW").Text = password;
 			f.Get<DataGridView>("Egv_PTLineList").Rows[0].Selected = true;
 		});
 		f.Call("Ckb_Login_Click", null, null);
-		Assert.True(WindowFixture.WaitUntil(() => Class11.ptbase_0.PTLoginStatus || Text("Lbl_LoginHint").StartsWith("登录失败"), 60), Text("Lbl_LoginHint"));
-		return Text("Lbl_LoginHint");
+		Assert.True(WindowFixture.WaitUntil(() => Class11.ptbase_0.PTLoginStatus || Hint().StartsWith("登录失败"), 60), Hint());
+		return Hint();
 	}
 
 	[Fact]
@@ -65,6 +68,34 @@ public class WindowStartTests
 		Login("abc123");
 		Assert.True(Class11.ptbase_0.PTLoginStatus);
 		Assert.Equal("FBAO", Class11.ptbase_0.PTID);
+	}
+
+	[Fact]
+	public void PlatformLoginAsksForTheVerifyCodeWhenThePlatformWantsOne()
+	{
+		FbaoHost host = (FbaoHost)WindowFixture.Hosts["FBAOPort"];
+		bool picture = false;
+		host.Captcha = true;
+		WindowFixture.Dialog = form =>
+		{
+			picture = form.Controls.OfType<PictureBox>().Any(t => t.Image != null);
+			lock (host.Captchas)
+			{
+				form.Controls.OfType<TextBox>().Single().Text = host.Captchas.Values.Single(); // read off the picture
+			}
+			form.DialogResult = DialogResult.OK;
+		};
+		try
+		{
+			Login("abc123");
+			Assert.True(picture);
+			Assert.True(Class11.ptbase_0.PTLoginStatus);
+		}
+		finally
+		{
+			host.Captcha = false;
+			WindowFixture.Dialog = form => form.DialogResult = DialogResult.Cancel;
+		}
 	}
 
 	[Fact]
@@ -203,8 +234,8 @@ public class WindowStartTests
 	}
 }
 
-/// <summary>J1 in an AppDomain of its own (its own statics, forms and stand-ins): App.Main as the program starts.</summary>
-public class WindowLicenceTests
+/// <summary>Windows in an AppDomain of their own (own statics, forms and stand-ins): J1 through App.Main, and a DZYL-brand window.</summary>
+public class WindowAppDomainTests
 {
 	public class Probe : MarshalByRefObject
 	{
@@ -217,22 +248,73 @@ public class WindowLicenceTests
 			bool ended = main.Join(60000);
 			return WindowFixture.Messages.Concat(new[] { "ended=" + ended, "disposed=" + App.MainForm?.IsDisposed }).ToArray();
 		}
+
+		/// <summary>A DZYL-brand window behind the licence check, logged in: the balance types offered, and the type and balance after picking the last.</summary>
+		public string[] DzylBalanceTypes()
+		{
+			AppInfo.Biaoshi = "DZYL";
+			WindowFixture f = new WindowFixture();
+			f.RunAfterLicenceCheck();
+			WindowStartTests.Login(f, "示例二十三娱乐", "abc123");
+			ComboBox types = f.Get<ComboBox>("Cbb_BalanceType");
+			WindowFixture.WaitUntil(() => f.OnUi(() => types.Items.Count) > 1, 20);
+			string first = AppStatus.BalanceType;
+			f.OnUi(() => types.SelectedIndex = types.Items.Count - 1);
+			WindowFixture.WaitUntil(() => AppStatus.BalanceType != first, 10);
+			return f.OnUi(() => types.Items.Cast<object>().Select(t => t.ToString()).Concat(new[] { first, AppStatus.BalanceType, f.Get<Label>("Lbl_BankBalanceValue").Text }).ToArray());
+		}
+
+		/// <summary>The tray menu's exit, confirmed: whether the window closed, and the last platform it saved.</summary>
+		public string[] TrayExit()
+		{
+			WindowFixture f = new WindowFixture();
+			f.RunAfterLicenceCheck();
+			string key = f.Get<string>("string_6");
+			Class1.smethod_13(key, "PTNameValue", "");
+			WindowFixture.Answer = text => DialogResult.OK;
+			f.Window.BeginInvoke((Action)(() => f.Call("Tsm_Colse_Click", null, null)));
+			bool closed = WindowFixture.WaitUntil(() => f.Window.IsDisposed, 20);
+			return WindowFixture.Messages.Concat(new[] { "closed=" + closed, Class1.smethod_10(key, "PTNameValue", "") }).ToArray();
+		}
 	}
 
-	[Fact]
-	public void StartShowsTheServersLicenceRefusalAndCloses()
+	private static T InDomain<T>(Func<Probe, T> run)
 	{
-		AppDomain domain = AppDomain.CreateDomain("J1", null, AppDomain.CurrentDomain.SetupInformation);
+		AppDomain domain = AppDomain.CreateDomain("Window", null, AppDomain.CurrentDomain.SetupInformation);
 		try
 		{
-			string[] seen = ((Probe)domain.CreateInstanceAndUnwrap(typeof(Probe).Assembly.FullName, typeof(Probe).FullName)).RunMain();
-			Assert.Contains(seen, t => t.Contains("授权已到期"));
-			Assert.Contains("ended=True", seen);
-			Assert.Contains("disposed=True", seen);
+			return run((Probe)domain.CreateInstanceAndUnwrap(typeof(Probe).Assembly.FullName, typeof(Probe).FullName));
 		}
 		finally
 		{
 			AppDomain.Unload(domain);
 		}
+	}
+
+	[Fact]
+	public void DzylOffersItsBalanceTypesAfterLogin()
+	{
+		string[] seen = InDomain(p => p.DzylBalanceTypes());
+		Assert.True(seen.Length >= 5, string.Join(",", seen));
+		Assert.Equal("1", seen[seen.Length - 3]);
+		Assert.NotEqual("1", seen[seen.Length - 2]);
+	}
+
+	[Fact]
+	public void TrayExitAsksSavesAndCloses()
+	{
+		string[] seen = InDomain(p => p.TrayExit());
+		Assert.Contains("是否要退出软件？", seen);
+		Assert.Contains("closed=True", seen);
+		Assert.NotEqual("", seen.Last());
+	}
+
+	[Fact]
+	public void StartShowsTheServersLicenceRefusalAndCloses()
+	{
+		string[] seen = InDomain(p => p.RunMain());
+		Assert.Contains(seen, t => t.Contains("授权已到期"));
+		Assert.Contains("ended=True", seen);
+		Assert.Contains("disposed=True", seen);
 	}
 }
