@@ -14,6 +14,7 @@ public class WindowBetsTests
 	private const string Lottery = "TXFFC";
 
 	private readonly WindowFixture f;
+
 	public WindowBetsTests(WindowFixture fixture) => f = fixture;
 
 	private FbaoHost Host => (FbaoHost)WindowFixture.Hosts["FBAOPort"];
@@ -58,6 +59,7 @@ public class WindowBetsTests
 		string numbers = string.Join(",", Enumerable.Range(0, 10).Select(t => t.ToString()).Where(t => t != first).Take(3));
 		f.OnUi(() =>
 		{
+			f.Get<RadioButton>("Rdb_CGBets").Checked = true;
 			foreach (Scheme old in Class11.scaccountData_0.SchemeDic.Values)
 			{
 				old.Selected = false;
@@ -136,7 +138,6 @@ public class WindowBetsTests
 		f.Call("method_51");
 		Assert.Equal((double)(balance - bet.Money), Class11.scaccountData_0.BankBalance);
 
-
 		Switch();
 		Assert.False(Bets.PlanRun);
 		// the plan list is saved on stop and read back at the next login
@@ -178,11 +179,11 @@ public class WindowBetsTests
 		Switch(true);
 		Assert.True(WindowFixture.WaitUntil(() => Bets.PlanList.Count == 1, 10), Bets.ErrorState);
 		SCPlan plan = Bets.PlanList[0];
-		Assert.True(plan.IsMNBets, "MN " + Class11.bool_19 + f.OnUi(() => f.Get<CheckBox>("Ckb_MNBets").Checked));
+		Assert.True(plan.IsMNBets);
 		Assert.Equal(numbers, string.Join(",", plan.NumberList));
 		Draw(issue);
 		Assert.Equal(plan.AlreadLottery, plan.State);
-		Assert.True(Bets.Gain(true) < 0, "gain " + Bets.Gain(true));
+		Assert.True(Bets.Gain(true) < 0);
 		Assert.Equal(0, Bets.Gain(false));
 		Switch();
 		Assert.Equal(placed, Host.Account.Bets.Count);

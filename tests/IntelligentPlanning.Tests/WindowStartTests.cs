@@ -145,6 +145,10 @@ public class WindowStartTests
 			f.Call("Ckb_DeleteLine_Click", null, null);
 			Assert.Equal(new[] { WindowFixture.Hosts["FBAOPort"].BaseUrl }, Class11.ptbase_0.LineList);
 			Assert.Equal(1, Rows("Egv_PTLineList"));
+			f.Call("Ckb_AddLine_Click", null, null);
+			f.Call("Ckb_RrfreshPTLine_Click", null, null); // downloads the list again: added lines go
+			Assert.Contains("平台线路更新成功！", WindowFixture.Messages);
+			Assert.Equal(new[] { WindowFixture.Hosts["FBAOPort"].BaseUrl }, Class11.ptbase_0.LineList);
 		}
 		finally
 		{
