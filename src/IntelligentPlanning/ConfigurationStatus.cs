@@ -46,7 +46,8 @@ namespace IntelligentPlanning
 			SYAOGJ, TCYLGJ, TYUEGJ, ZCMGJ
 		}
 
-		public enum BetsType { NAutoBets, FNBets, SendBets, FollowBets, ZhanhuiBets, OneFeePoolBets, OneFeePoolBetsButer, const_3, const_4 }
+		// 跟随方案排行 / 方案大神 stand under three names each (method_98, Class21, the hint): one value each.
+		public enum BetsType { NAutoBets, FNBets, SendBets, FollowBets, ZhanhuiBets, OneFeePoolBets = NAutoBets, OneFeePoolBetsButer = ZhanhuiBets, const_3 = NAutoBets, const_4 = ZhanhuiBets }
 
 		/// <summary>Order of the 挂翻倍 / 中翻倍 combo boxes.</summary>
 		public enum FBType { BZFB, ZFB }

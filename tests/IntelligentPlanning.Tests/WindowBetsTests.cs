@@ -128,6 +128,7 @@ public class WindowBetsTests
 		Assert.Equal(balance - bet.Money, Host.Account.Balance);
 		Assert.Equal(1, f.OnUi(() => f.Get<DataGridView>("Egv_PlanList").RowCount));
 		Assert.Contains(AppStatus.ErrorMessage, t => t.Message.StartsWith("第" + issue + "期开始"));
+		Assert.Equal(AppStatus.ErrorMessage.Count, f.OnUi(() => f.Get<DataGridView>("egv_ExecutionHistory").RowCount));
 
 		// the draw comes (at most a minute): the plan is settled as lost, the platform pays nothing, the next issue meets the loss limit
 		Assert.True(WindowFixture.WaitUntil(() => plan.State == plan.AlreadLottery, 70), plan.State);
@@ -241,7 +242,7 @@ public class WindowBetsTests
 	public void ShareAndFollow_PlansAndSchemesGoThroughTheServerToTheFollower()
 	{
 		LogIn();
-		string numbers = AddLosingScheme(out string issue, 12);
+		string numbers = AddLosingScheme(out string issue, 20);
 		string code = ShareBets.GetEncodeShareCode(Class11.scaccountData_0.SendUserID);
 		string config = f.Get<string>("string_6");
 		// the sender lets test01 follow (FrmSendBets), shares this issue's plan (simulated) and uploads its schemes
@@ -275,7 +276,7 @@ public class WindowBetsTests
 		// it joined the scheme ranking (FNPH): the ranking list of the FNPH control shows it
 		IntelligentPlanning.CustomControls.FNPHLine fnph = f.OnUi(() => { var c = new IntelligentPlanning.CustomControls.FNPHLine(); c.CreateControl(); IntPtr h = c.Handle; return c; });
 		fnph.GetType().GetMethod("LoadFNPHListThread", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(fnph, null);
-		Assert.Contains(Class11.list_9, t => t.UserID == "test01" && t.LotteryID == Lottery);
+		FNPH ranked = Class11.list_9.ToList().First(t => t.UserID == "test01" && t.LotteryID == Lottery);
 		WindowFixture.Answer = t => DialogResult.OK;
 		f.Call("Ckb_ShareScheme_Click", null, null);
 		WindowFixture.Answer = t => DialogResult.Cancel;
@@ -295,6 +296,12 @@ public class WindowBetsTests
 		Switch(true);
 		Assert.True(WindowFixture.WaitUntil(() => Bets.PlanList.Count == 1, 10), Bets.ErrorState + Bets.ShareBetsInfo.FollowErrorHint);
 		Assert.Equal(issue, Bets.PlanList[0].CurrentExpect);
+		Assert.Equal(numbers, string.Join(",", Bets.PlanList[0].NumberList));
+		Switch();
+		// following the ranked user (方案排行【跟随】) takes the same plan
+		f.Call("SetFNPHUserID", ranked.FNPHKey);
+		Switch(true);
+		Assert.True(WindowFixture.WaitUntil(() => Bets.PlanList.Count == 1, 10), Bets.ErrorState + Bets.ShareBetsInfo.FollowErrorHint);
 		Assert.Equal(numbers, string.Join(",", Bets.PlanList[0].NumberList));
 		Switch();
 		WindowFixture.Answer = t => t.Contains("清空") ? DialogResult.Cancel : DialogResult.OK;
