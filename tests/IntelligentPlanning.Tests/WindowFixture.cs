@@ -240,7 +240,13 @@ public class WindowFixture : IDisposable
 		try
 		{
 			Class1.smethod_167();
-			Window.BeginInvoke((Action)Application.ExitThread);
+			// The window and its message loop end on their own thread, so nothing touches the display at exit.
+			Window.Invoke((Action)(() =>
+			{
+				Window.Dispose();
+				Application.ExitThread();
+			}));
+			ui.Join(10000);
 		}
 		catch
 		{
