@@ -25,7 +25,7 @@ namespace Hosts
 
 	public abstract class HttpHost
 	{
-		private static readonly string[] Families = { "FBAO", "FDYL", "DDYL", "QIYI", "SUND", "TMYL", "DZYL", "GDYL", "CG" };
+		private static readonly string[] Families = { "FBAO", "FDYL", "DDYL", "QIYI", "SUND", "TMYL", "DZYL", "GDYL", "CG", "XBYL" };
 
 		private readonly HttpListener listener = new HttpListener();
 

@@ -13,6 +13,7 @@ namespace Hosts
 			["ServerPort"] = port => new ServerHost(port),
 			["FDYLPort"] = port => new FdylHost(port),
 			["DZYLPort"] = port => new DzylHost(port),
+			["XBYLPort"] = port => new DzylHost(port, true),
 			["TMYLPort"] = port => new TmylHost(port),
 			["DDYLPort"] = port => new DdylHost(port),
 			["QIYIPort"] = port => new DdylHost(port),

@@ -20,7 +20,7 @@ namespace Hosts
 			"QIYI 示例六娱乐 QIYI;LSZX 示例七在线 DDYL;DDYL 示例八娱乐 DDYL;OLYL 示例九娱乐 DDYL;FBAO 示例十娱乐 FBAO;SHYL 示例十一娱乐 FBAO;" +
 			"WTYL 示例十二娱乐 FBAO;SJYL 示例十三娱乐 FBAO;MTYL 示例十四娱乐 FBAO;YSYL 示例十五娱乐 FBAO;JDYL 示例十六娱乐 FBAO;JYYL 示例十七娱乐 FBAO;" +
 			"NDYL 示例十八娱乐 FBAO;XHUI 示例十九娱乐 DDYL;LGZX 示例二十在线 GDYL;TMYL 示例二十一娱乐 TMYL;LLYL 示例二十二娱乐 TMYL;" +
-			"DZYL 示例二十三娱乐 DZYL;ZTYL 示例二十四娱乐 DZYL;XBYL 示例二十五娱乐 DZYL;YXYL 示例二十六娱乐 GDYL";
+			"DZYL 示例二十三娱乐 DZYL;ZTYL 示例二十四娱乐 DZYL;XBYL 示例二十五娱乐 XBYL;YXYL 示例二十六娱乐 GDYL";
 
 		private const int PageSize = 1000, HistoryCount = 2000, MaxSharePlanCount = 200;
 

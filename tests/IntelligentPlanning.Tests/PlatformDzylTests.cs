@@ -44,4 +44,15 @@ public class PlatformDzylTests
 			AppStatus.BalanceType = "";
 		}
 	}
+
+	[Fact]
+	public void XbylReadsItsOneWallet()
+	{
+		XBYL pt = Class11.xbyl;
+		DzylHost host = PlatformSetup.Start(port => new DzylHost(port, true), pt, "CQSSC");
+		string hint = "";
+		Assert.True(pt.WebLoginMain(host.Account.User, host.Account.Password, ref hint), hint);
+		pt.GetAccountsMem(LotteryType.CQSSC, Class11.scaccountData_0);
+		Assert.Equal((double)host.Account.Balance, Class11.scaccountData_0.BankBalance, 3);
+	}
 }
