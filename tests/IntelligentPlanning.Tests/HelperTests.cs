@@ -125,6 +125,7 @@ public class HelperTests
 		});
 		// The session store is shared by the whole program: start from an empty one.
 		HttpHelper.CookieContainers = new CookieContainer();
+		HttpHelper.SaveCookies("", "");
 		HttpHelper.BetsTokenKey = HttpHelper.BetsTokenValue = "";
 		string text = "";
 		Assert.Equal(HttpStatusCode.OK, HttpHelper.GetResponse1(ref text, url + "login", "POST", "{\"a\":1}", url, 5000, "UTF-8", true, "", false));

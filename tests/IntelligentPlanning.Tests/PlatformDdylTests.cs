@@ -26,6 +26,9 @@ public class PlatformDdylTests
 	internal static PTBase SetUp(PTBase pt, string ptID, HttpHost host, LotteryType type)
 	{
 		Class11.ptbase_0 = pt;
+		// one platform a test: no session of the one before
+		HttpHelper.CookieContainers = new System.Net.CookieContainer();
+		HttpHelper.BetsTokenKey = HttpHelper.BetsTokenValue = "";
 		pt.DefaultOption();
 		pt.PTID = ptID;
 		pt.LineList = new List<string> { host.BaseUrl };

@@ -26,6 +26,9 @@ public class PlatformFbaoTests
 	internal static PTBase SetUp(PTBase platform, string line, string lottery)
 	{
 		Class11.ptbase_0 = platform;
+		// one platform a test: no session of the one before
+		HttpHelper.CookieContainers = new System.Net.CookieContainer();
+		HttpHelper.BetsTokenKey = HttpHelper.BetsTokenValue = "";
 		platform.DefaultOption();
 		platform.LineList = new List<string> { line };
 		platform.LineIndex = 0;

@@ -19,6 +19,9 @@ internal static class PlatformSetup
 		T host = (T)create(port).Start();
 		Class11.configurationStatus_0 = new ConfigurationStatus(new List<string> { lottery });
 		Class11.ptbase_0 = pt;
+		// one platform a test: no session of the one before
+		HttpHelper.CookieContainers = new System.Net.CookieContainer();
+		HttpHelper.BetsTokenKey = HttpHelper.BetsTokenValue = "";
 		pt.DefaultOption();
 		pt.LineList = new List<string> { host.BaseUrl };
 		Class11.scaccountData_0.PTID = HttpHost.Setting("PlatformUser", "test01");
