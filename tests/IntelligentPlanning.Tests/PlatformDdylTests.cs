@@ -60,8 +60,7 @@ public class PlatformDdylTests
 		Assert.True(balance > 0);
 		Assert.Equal(prize, Convert.ToDouble(pt.GetPrize(type, "定位胆" + play)));
 
-		Class14 worker = new Class14(null, type, pt, 1, 0);
-		Assert.True(worker.method_3());
+		Class14 worker = PlatformSetup.ReadDraws(pt, type);
 		Tuple<string, string, DateTime> last = Draws.Recent(type.ToString(), 1)[0];
 		// LGZX keeps issues without their "-"
 		Assert.Equal(last.Item1 + "\t" + last.Item2.Replace(",", ""), worker.list_0[0].Replace("-", "").Insert(8, "-"));

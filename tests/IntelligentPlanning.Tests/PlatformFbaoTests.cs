@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using Hosts;
 using IntelligentPlanning;
 using Xunit;
@@ -48,14 +47,6 @@ public class PlatformFbaoTests
 		return plan;
 	}
 
-	/// <summary>The Class14 worker reading the platform's draws (private, as the timer calls it).</summary>
-	internal static Class14 ReadDraws(PTBase platform, LotteryType type, string method, params object[] args)
-	{
-		Class14 worker = new Class14(null, type, platform, 10, 100);
-		Assert.True((bool)typeof(Class14).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(worker, args.Length == 0 ? null : args));
-		return worker;
-	}
-
 	[Fact]
 	public void FbaoLogsInBetsAndReadsDraws()
 	{
@@ -71,7 +62,7 @@ public class PlatformFbaoTests
 			Assert.Equal(10000.0, Class11.scaccountData_0.BankBalance);
 			Assert.Equal("19.6", fbao.GetPrize(LotteryType.CQSSC, "定位胆万位"));
 
-			Class14 worker = ReadDraws(fbao, LotteryType.CQSSC, "fbao_opencode", 0);
+			Class14 worker = PlatformSetup.ReadDraws(fbao, LotteryType.CQSSC, "fbao_opencode", 0);
 			Tuple<string, string, System.DateTime> last = Draws.Recent("CQSSC", 1)[0];
 			Assert.Contains(last.Item1 + "\t" + last.Item2.Replace(",", ""), worker.list_0);
 			Assert.Equal(Draws.Next("CQSSC").Item1, fbao.Expect);
@@ -114,7 +105,7 @@ public class PlatformFbaoTests
 			fbao.GetAccountsMem(LotteryType.BNBTCUPDOWN, Class11.scaccountData_0);
 			Assert.Equal("1.95:1.95", fbao.GetPrize(LotteryType.BNBTCUPDOWN, "涨跌涨跌"));
 
-			Class14 worker = ReadDraws(fbao, LotteryType.BNBTCUPDOWN, "CgCrawl");
+			Class14 worker = PlatformSetup.ReadDraws(fbao, LotteryType.BNBTCUPDOWN, "CgCrawl");
 			Assert.Equal(Draws.Next("TXFFC").Item1, fbao.Expect);
 			// the change's sign: first number 5-9 up
 			string code = Draws.Recent("TXFFC", 1)[0].Item2;

@@ -7,6 +7,31 @@ using IntelligentPlanning;
 using Xunit;
 using static IntelligentPlanning.ConfigurationStatus;
 
+// The platform tests share the program's statics with the window tests: whichever runs first, none leaves a platform logged in or current.
+[CollectionDefinition("Platform", DisableParallelization = true)]
+public class PlatformCollection : ICollectionFixture<PlatformCollection.Restore>
+{
+	public class Restore : System.IDisposable
+	{
+		private readonly PTBase platform = Class11.ptbase_0;
+
+		private readonly ConfigurationStatus status = Class11.configurationStatus_0;
+
+		public void Dispose()
+		{
+			foreach (System.Reflection.FieldInfo field in typeof(Class11).GetFields(System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic))
+			{
+				if (field.GetValue(null) is PTBase pt)
+				{
+					pt.PTLoginStatus = false;
+				}
+			}
+			Class11.ptbase_0 = platform;
+			Class11.configurationStatus_0 = status;
+		}
+	}
+}
+
 // What the platform tests share: a stand-in on a free port, the program set up as the window does, a plan, the draw worker.
 internal static class PlatformSetup
 {
@@ -29,12 +54,14 @@ internal static class PlatformSetup
 		return host;
 	}
 
-	/// <summary>Reads the draw history through the family's Class14 worker; list_0 holds "issue\tcode" lines.</summary>
-	public static Class14 ReadDraws(PTBase pt, LotteryType type)
+	/// <summary>Reads the draw history through the family's Class14 worker (method: its private reader, as the timer calls it),
+	/// starting from no saved draws (the window tests save theirs); list_0 holds "issue\tcode" lines.</summary>
+	public static Class14 ReadDraws(PTBase pt, LotteryType type, string method = "method_3", params object[] args)
 	{
 		pt.PTLoginStatus = true;
+		System.IO.File.Delete(Class1.smethod_59() + Class1.smethod_300(type) + ".txt");
 		Class14 worker = new Class14((Class24)FormatterServices.GetUninitializedObject(typeof(Class24)), type, pt, 1, 100);
-		Assert.True(worker.method_3());
+		Assert.True((bool)typeof(Class14).GetMethod(method, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance).Invoke(worker, args.Length == 0 ? null : args));
 		return worker;
 	}
 

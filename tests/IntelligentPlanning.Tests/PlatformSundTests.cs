@@ -25,7 +25,7 @@ public class PlatformSundTests
 			Assert.Equal(10000.0, Class11.scaccountData_0.BankBalance);
 			Assert.Equal("1960.0", sund.GetPrize(LotteryType.CQSSC, "前三直选复式"));
 
-			Class14 worker = PlatformFbaoTests.ReadDraws(sund, LotteryType.CQSSC, "sund_opencode", 1);
+			Class14 worker = PlatformSetup.ReadDraws(sund, LotteryType.CQSSC, "sund_opencode", 1);
 			System.Tuple<string, string, System.DateTime> last = Draws.Recent("CQSSC", 1)[0];
 			Assert.Equal(last.Item1.Replace("-", "") + "\t" + last.Item2.Replace(",", ""), worker.list_0[0]);
 
