@@ -258,14 +258,21 @@ public class WindowAppDomainTests
 		{
 			AppInfo.Biaoshi = "DZYL";
 			WindowFixture f = new WindowFixture();
-			f.RunAfterLicenceCheck();
-			WindowStartTests.Login(f, "示例二十三娱乐", "abc123");
-			ComboBox types = f.Get<ComboBox>("Cbb_BalanceType");
-			WindowFixture.WaitUntil(() => f.OnUi(() => types.Items.Count) > 1, 20);
-			string first = AppStatus.BalanceType;
-			f.OnUi(() => types.SelectedIndex = types.Items.Count - 1);
-			WindowFixture.WaitUntil(() => AppStatus.BalanceType != first, 10);
-			return f.OnUi(() => types.Items.Cast<object>().Select(t => t.ToString()).Concat(new[] { first, AppStatus.BalanceType, f.Get<Label>("Lbl_BankBalanceValue").Text }).ToArray());
+			try
+			{
+				f.RunAfterLicenceCheck();
+				WindowStartTests.Login(f, "示例二十三娱乐", "abc123");
+				ComboBox types = f.Get<ComboBox>("Cbb_BalanceType");
+				WindowFixture.WaitUntil(() => f.OnUi(() => types.Items.Count) > 1, 20);
+				string first = AppStatus.BalanceType;
+				f.OnUi(() => types.SelectedIndex = types.Items.Count - 1);
+				WindowFixture.WaitUntil(() => AppStatus.BalanceType != first, 10);
+				return f.OnUi(() => types.Items.Cast<object>().Select(t => t.ToString()).Concat(new[] { first, AppStatus.BalanceType, f.Get<Label>("Lbl_BankBalanceValue").Text }).ToArray());
+			}
+			finally
+			{
+				f.Dispose(); // the window and its workers end before the domain is unloaded
+			}
 		}
 
 		/// <summary>The tray menu's exit, confirmed: whether the window closed, and the last platform it saved.</summary>
