@@ -38,8 +38,8 @@ namespace IntelligentPlanning
 
         public static FrmQSGain QSGainForm;
 
-        // Only the DZYL family (DZYL, ZTYL, XBYL) keeps balances in several currencies.
-        public static bool IsSelectBalanceType => Class11.ptbase_0 is DZYL;
+        // DZYL and ZTYL keep balances in several currencies; XBYL (a DZYL) keeps one wallet.
+        public static bool IsSelectBalanceType => Class11.ptbase_0 is DZYL && Class11.ptbase_0 != Class11.xbyl;
 
         private static string Setting(string key, string defaultValue) => ConfigurationManager.AppSettings[key] ?? defaultValue;
 

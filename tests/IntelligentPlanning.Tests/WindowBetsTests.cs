@@ -47,7 +47,7 @@ public class WindowBetsTests
 	}
 
 	/// <summary>One selected 定位胆万位 fixed-numbers scheme betting three digits the next draw's 万位 is not (a sure loss).</summary>
-	private string AddLosingScheme(out string issue, int seconds = 8, Action<FNGDQM> edit = null)
+	internal string AddLosingScheme(out string issue, int seconds = 8, Action<FNGDQM> edit = null)
 	{
 		double left = (Draws.Next(Lottery).Item2 - DateTime.Now).TotalSeconds;
 		if (left < seconds)
@@ -81,7 +81,7 @@ public class WindowBetsTests
 	}
 
 	/// <summary>Clears the bet list (as 清空投注列表 does), sets the options and switches auto bets on or off (hints answered OK).</summary>
-	private void Switch(bool mn = false, string lossStop = "")
+	internal void Switch(bool mn = false, string lossStop = "")
 	{
 		f.OnUi(() =>
 		{

@@ -275,6 +275,31 @@ public class WindowAppDomainTests
 			}
 		}
 
+		/// <summary>An XBYL-brand window (one wallet) behind the licence check, logged in: 开启自动投注 with one scheme; the bets the stand-in took and the balance before and after.</summary>
+		public string[] XbylAutoBets()
+		{
+			AppInfo.Biaoshi = "XBYL";
+			WindowFixture f = new WindowFixture();
+			try
+			{
+				f.RunAfterLicenceCheck();
+				WindowStartTests.Login(f, "示例二十五娱乐", "abc123");
+				Account account = ((DzylHost)WindowFixture.Hosts["XBYLPort"]).Account;
+				decimal balance = account.Balance;
+				WindowBetsTests bets = new WindowBetsTests(f);
+				bets.AddLosingScheme(out _);
+				string issue = Draws.Next(Class11.configurationStatus_0.Lottery.ID).Item1;
+				bets.Switch();
+				WindowFixture.WaitUntil(() => account.Bets.Count > 0, 15);
+				bets.Switch();
+				return account.Bets.Select(t => t.Issue).Concat(new[] { issue, balance.ToString(), account.Balance.ToString() }).ToArray();
+			}
+			finally
+			{
+				f.Dispose();
+			}
+		}
+
 		/// <summary>The tray menu's exit, confirmed: whether the window closed, and the last platform it saved.</summary>
 		public string[] TrayExit()
 		{
@@ -309,6 +334,15 @@ public class WindowAppDomainTests
 		Assert.True(seen.Length >= 5, string.Join(",", seen));
 		Assert.Equal("1", seen[seen.Length - 3]);
 		Assert.NotEqual("1", seen[seen.Length - 2]);
+	}
+
+	[Fact]
+	public void XbylBetsFromItsOneWallet()
+	{
+		string[] seen = InDomain(p => p.XbylAutoBets());
+		Assert.True(seen.Length == 4, string.Join(",", seen));
+		Assert.Equal(seen[1], seen[0]);
+		Assert.True(decimal.Parse(seen[3]) < decimal.Parse(seen[2]), string.Join(",", seen));
 	}
 
 	[Fact]
