@@ -22,6 +22,8 @@ namespace IntelligentPlanning
             // file always holds the encrypted form.
             string ptFile = Class11.smethod_20();
             string rawString = "";
+            // Lines added by hand (Ckb_AddLine_Click) are read back, so the grid shows their address.
+            AppStatus.NewLines = JsonConvert.DeserializeObject<List<string>>(Class1.smethod_40("PTLine/newlines.txt")) ?? new List<string>();
             if (File.Exists(ptFile))
             {
                 rawString = Class1.smethod_40(ptFile);
@@ -267,7 +269,7 @@ namespace IntelligentPlanning
                 bool_0 = false;
                 string text = Cbb_Lottery.Text;
                 var filename = Class11.smethod_20();
-                var newLinePath = Class11.smethod_19() + @"\newlines.txt";
+                var newLinePath = "PTLine/newlines.txt";
                 // Deleting both files makes method_59 download a fresh list. Failures here are
                 // ignored so the reload still runs.
                 try
@@ -341,9 +343,9 @@ namespace IntelligentPlanning
             {
                 var pTName = Cbb_LoginPT.Text;
                 ConfigurationStatus.PTLine pTLine = dictionary_0[pTName];
-                // Removes by value from both lists, so the line is gone even where the two lists
-                // order it differently.
-                var text = pTLine.LineList.ElementAt(lineSelectIndex.GetValueOrDefault());
+                // The line of the selected row of the grid (the current platform's list) is removed
+                // by value from both lists, as the two lists may order it differently.
+                var text = Class11.ptbase_0.LineList.ElementAt(lineSelectIndex.GetValueOrDefault());
                 pTLine.LineList.Remove(text);
                 Class11.ptbase_0.LineList.Remove(text);
                 method_68();

@@ -133,22 +133,33 @@ public class WindowStartTests
 		});
 		DataGridView grid = f.Get<DataGridView>("Egv_PTLineList");
 		Assert.True(WindowFixture.WaitUntil(() => f.OnUi(() => grid.Rows[0].Cells[1].Value as string).EndsWith("ms"), 20), "line speed");
-		WindowFixture.Dialog = form => { form.Controls.OfType<TextBox>().Single().Text = "http://127.0.0.1:9/path"; form.DialogResult = DialogResult.OK; };
+		string own = WindowFixture.Hosts["FBAOPort"].BaseUrl, first = "http://127.0.0.1:9", second = "http://127.0.0.1:7";
+		Queue<string> typed = new Queue<string>(new[] { first + "/path", second });
+		WindowFixture.Dialog = form => { form.Controls.OfType<TextBox>().Single().Text = typed.Dequeue(); form.DialogResult = DialogResult.OK; };
 		WindowFixture.Answer = text => DialogResult.OK;
 		try
 		{
 			f.Call("Ckb_AddLine_Click", null, null);
-			Assert.Equal("http://127.0.0.1:9", Class11.ptbase_0.LineList[0]);
-			Assert.Equal(2, Rows("Egv_PTLineList"));
-			Assert.Contains("http://127.0.0.1:9", Class1.Decrypt(File.ReadAllText(Class11.smethod_20()), AppInfo.PtKey));
-			f.OnUi(() => grid.Rows[0].Selected = true);
-			f.Call("Ckb_DeleteLine_Click", null, null);
-			Assert.Equal(new[] { WindowFixture.Hosts["FBAOPort"].BaseUrl }, Class11.ptbase_0.LineList);
-			Assert.Equal(1, Rows("Egv_PTLineList"));
 			f.Call("Ckb_AddLine_Click", null, null);
+			Assert.Equal(new[] { second, first, own }, Class11.ptbase_0.LineList);
+			Assert.Equal(3, Rows("Egv_PTLineList"));
+			Assert.Contains(first, Class1.Decrypt(File.ReadAllText(Class11.smethod_20()), AppInfo.PtKey));
+			// as after a restart: the added lines are read back, timed again (the platform's own line first) and shown by address
+			f.OnUi(() => AppStatus.NewLines.Clear());
+			f.Call("method_59", "");
+			Assert.True(WindowFixture.WaitUntil(() => Class11.ptbase_0.SpeedLineDic.Count == 3 && Class11.ptbase_0.LineList[0] == own, 20), "line speed");
+			int row = Class11.ptbase_0.LineList.IndexOf(second);
+			Assert.Equal(second, f.OnUi(() => grid.Rows[row].Cells[0].Value));
+			f.OnUi(() => grid.Rows[row].Selected = true);
+			f.Call("Ckb_DeleteLine_Click", null, null);
+			Assert.Equal(new[] { own, first }, Class11.ptbase_0.LineList);
+			Assert.Equal(new[] { first, own }, f.Get<Dictionary<string, ConfigurationStatus.PTLine>>("dictionary_0")["示例十娱乐"].LineList);
+			Assert.Equal(2, Rows("Egv_PTLineList"));
+			Assert.DoesNotContain(second, Class1.Decrypt(File.ReadAllText(Class11.smethod_20()), AppInfo.PtKey));
 			f.Call("Ckb_RrfreshPTLine_Click", null, null); // downloads the list again: added lines go
 			Assert.Contains("平台线路更新成功！", WindowFixture.Messages);
-			Assert.Equal(new[] { WindowFixture.Hosts["FBAOPort"].BaseUrl }, Class11.ptbase_0.LineList);
+			Assert.Equal(new[] { own }, Class11.ptbase_0.LineList);
+			Assert.False(File.Exists("PTLine/newlines.txt"));
 		}
 		finally
 		{
