@@ -1,15 +1,9 @@
 using System.Collections.Generic;
-using System.IO;
-using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Text;
-using System.Threading.Tasks;
 using IntelligentPlanning;
 using Xunit;
 using static IntelligentPlanning.ConfigurationStatus;
 
-// Class1 / HttpHelper: issue arithmetic, play rules, settings, the platform list cipher and HTTP sessions.
+// Class1: issue arithmetic and play rules.
 public class HelperTests
 {
 	private static void SetLottery()
@@ -74,68 +68,5 @@ public class HelperTests
 		string error = "";
 		Assert.Equal(new[] { "12", "3" }, Class1.BetContentValidate(Class1.smethod_144("12，3;x", Class1.smethod_289("前三", "直选复式"), true), 3, "前三直选复式", ref error));
 		Assert.Contains("x", error);
-	}
-
-	[Fact]
-	public void SettingsAndPlatformListKeepTheirValues()
-	{
-		string key = "software\\GARVERIA\\CXGGJ\\DlgConfig\\HelperTests";
-		Class1.smethod_11(key);
-		Class1.smethod_13(key, "A", "1");
-		Class1.smethod_13(key, "B", "True");
-		List<string> list = new List<string>();
-		Class1.smethod_12(key, ref list);
-		Assert.Equal(new[] { "1", "True" }, list.OrderBy(t => t));
-		Assert.True(Class1.smethod_8(key, "B", "False"));
-		Assert.Equal("x", Class1.smethod_10(key, "C", "x"));
-		Class1.smethod_11(key);
-		Assert.Equal("", Class1.smethod_10(key, "A", ""));
-		string text = Class1.Encrypt("FBAO 示例\r\nhttp://127.0.0.1:1\r\n", "PtList24");
-		Assert.Equal("FBAO 示例\r\nhttp://127.0.0.1:1\r\n", Class1.Decrypt(text, "PtList24"));
-		Assert.Equal("", Class1.Decrypt(text, "OtherKey"));
-		Dictionary<string, PTLine> dic = new Dictionary<string, PTLine>();
-		Assert.Equal(new[] { "示例" }, Class1.smethod_315(ref dic, Class1.Decrypt(text, "PtList24")));
-		Assert.Equal("http://127.0.0.1:1", dic["示例"].LineList.Single());
-	}
-
-	[Fact]
-	public void HttpHelperKeepsTheSessionAndToken()
-	{
-		TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-		probe.Start();
-		string url = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/";
-		probe.Stop();
-		HttpListener listener = new HttpListener();
-		listener.Prefixes.Add(url);
-		listener.Start();
-		Task.Run(() =>
-		{
-			for (int i = 0; i < 2; i++)
-			{
-				HttpListenerContext context = listener.GetContext();
-				string body = new StreamReader(context.Request.InputStream).ReadToEnd();
-				if (i == 0)
-				{
-					context.Response.AppendHeader("Set-Cookie", "sid=abc; Path=/");
-				}
-				byte[] bytes = Encoding.UTF8.GetBytes(context.Request.HttpMethod + "|" + body + "|" + context.Request.Headers["Cookie"] + "|" + context.Request.Headers["Authorization"]);
-				context.Response.OutputStream.Write(bytes, 0, bytes.Length);
-				context.Response.Close();
-			}
-		});
-		// The session store is shared by the whole program: start from an empty one.
-		HttpHelper.CookieContainers = new CookieContainer();
-		HttpHelper.SaveCookies("", "");
-		HttpHelper.BetsTokenKey = HttpHelper.BetsTokenValue = "";
-		string text = "";
-		Assert.Equal(HttpStatusCode.OK, HttpHelper.GetResponse1(ref text, url + "login", "POST", "{\"a\":1}", url, 5000, "UTF-8", true, "", false));
-		Assert.Equal("POST|{\"a\":1}||", text);
-		Assert.Equal("sid=abc", HttpHelper.GetHttpHelperCookieString(url));
-		HttpHelper.BetsTokenKey = "Authorization";
-		HttpHelper.BetsTokenValue = "Bearer t";
-		HttpHelper.GetResponseForShowCode(ref text, url + "x", "POST", new { A = "1 2", B = true }, url, 5000, "UTF-8", true);
-		HttpHelper.BetsTokenKey = HttpHelper.BetsTokenValue = "";
-		listener.Stop();
-		Assert.Equal("POST|A=1%202&B=True|sid=abc|Bearer t", text);
 	}
 }

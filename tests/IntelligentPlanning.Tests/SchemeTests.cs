@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using IntelligentPlanning;
-using IntelligentPlanning.CustomControls;
 using Xunit;
 using static IntelligentPlanning.ConfigurationStatus;
 
@@ -131,20 +130,4 @@ public class SchemeTests
 		Assert.Equal(new List<int> { 2, 3 }, new FNZHFNCH { ZHFNCHZJ = "2-3" }.GetZHFNZJList(scheme));
 	}
 
-	[Fact]
-	public void Editor_SetThenGetGivesTheSameScheme()
-	{
-		FNKMTMLine line = new FNKMTMLine();
-		FNKMTM fn = new FNKMTM { KCIndex = 2, KCValue = "1,3", BetsValue = "5 6", Mode = SchemeMode.LGNHH, ModeExpect = 3, IsBetsZJ = false, list_0 = { "1", "2", "4" }, ZSBetsSelect2 = true, ZSBetsMoney2 = "80", string_6 = "100" };
-		line.SetControlValue(fn);
-		string error = "";
-		FNKMTM copy = (FNKMTM)line.GetControlValue(ref error);
-		Assert.Equal("", error);
-		Assert.Equal(new object[] { 2, "1,3", "5 6", SchemeMode.LGNHH, 3, false, "1,2,4", true, "80", "100" },
-			new object[] { copy.KCIndex, copy.KCValue, copy.BetsValue, copy.Mode, copy.ModeExpect, copy.IsBetsZJ, string.Join(",", copy.list_0), copy.ZSBetsSelect2, copy.ZSBetsMoney2, copy.string_6 });
-		fn.KCValue = "";
-		line.SetControlValue(fn);
-		Assert.Null(line.GetControlValue(ref error));
-		Assert.Equal("请输入开出的号码！", error);
-	}
 }

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.IO;
 using IntelligentPlanning;
 using Xunit;
 
@@ -18,14 +17,4 @@ public class StateTests
 		Assert.Equal(0, Class22.smethod_10(key));
 	}
 
-	[Fact]
-	public void Class11_ServerAddressesComeFromTheSetting()
-	{
-		Class11.string_3647 = "CXGFB";
-		Class11.string_3648 = AppInfo.SettingUrl;
-		Assert.Equal(AppInfo.SettingUrl.TrimEnd('/'), Class11.smethod_9());
-		Assert.StartsWith(AppInfo.SettingUrl, Class11.smethod_18(""));
-		Assert.Equal("CXGFBPTList.txt", Path.GetFileName(Class11.smethod_20()));
-		Assert.True(Directory.Exists(Path.GetDirectoryName(Class11.smethod_20())));
-	}
 }

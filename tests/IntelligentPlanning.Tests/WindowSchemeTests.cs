@@ -116,7 +116,10 @@ public class WindowSchemeTests : IDisposable
 		Assert.Equal(new[] { "1", "2", "4" }, kmtm.list_0);
 
 		f.Call("Ckb_EditScheme_Click", null, null);
-		f.OnUi(() => Text(editor, "Txt_BetsValue", "9"));
+		f.OnUi(() => { Text(editor, "Txt_BetsValue", "9"); Text(editor, "Txt_KCValue", ""); });
+		f.Call("Ckb_SaveScheme_Click", null, null); // refused: the opened numbers are missing
+		Assert.Equal("请输入开出的号码！", WindowFixture.Messages.Last());
+		Assert.True(f.Get<bool>("bool_1"));
 		f.Call("Ckb_CancelScheme_Click", null, null);
 		Assert.Equal("3 4 5", f.OnUi(() => ((Control)Field(editor, "Txt_BetsValue")).Text));
 

@@ -115,6 +115,9 @@ public class WindowStartTests
 		var platforms = f.Get<Dictionary<string, ConfigurationStatus.PTLine>>("dictionary_0");
 		Assert.Equal(WindowFixture.Hosts["FBAOPort"].BaseUrl, platforms["示例十娱乐"].LineList[0]);
 		Assert.Contains("示例十娱乐", Class1.Decrypt(File.ReadAllText(Class11.smethod_20()), AppInfo.PtKey)); // kept encrypted
+		File.WriteAllText(Class11.smethod_20(), Class1.Encrypt("X 示例\r\nhttp://127.0.0.1:1\r\n", "OtherKey")); // a list the key can't read is downloaded again
+		f.Call("method_59", "");
+		Assert.Contains("示例十娱乐", Class1.Decrypt(File.ReadAllText(Class11.smethod_20()), AppInfo.PtKey));
 		Assert.Equal(Class11.configurationStatus_0.LotteryDic.Count, f.OnUi(() => f.Get<ComboBox>("Cbb_Lottery").Items.Count));
 		Assert.Subset(new HashSet<string>(Class11.scaccountData_0.Configuration.LotteryList), new HashSet<string>(Class11.configurationStatus_0.LotteryDic.Keys));
 	}
