@@ -113,7 +113,8 @@ namespace IntelligentPlanning
 
 		public static bool smethod_182(string pText) => double.TryParse(pText, out double _);
 
-		public static bool smethod_189(string pText, string pFind) => (pText ?? "").IndexOf(pFind, StringComparison.OrdinalIgnoreCase) >= 0;
+		/// <summary>pText matches the wildcard pattern pFind (e.g. "*abc*"), case ignored.</summary>
+		public static bool smethod_189(string pText, string pFind) => Microsoft.VisualBasic.CompilerServices.LikeOperator.LikeString(pText ?? "", pFind, Microsoft.VisualBasic.CompareMethod.Text);
 
 		public static double smethod_253(double pValue) => Math.Round(pValue, 3);
 

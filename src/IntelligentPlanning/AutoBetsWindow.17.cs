@@ -83,6 +83,7 @@ namespace IntelligentPlanning
 			FN_ZJCH.SaveControlInfoByReg();
 			FN_CJKMTM.SaveControlInfoByReg();
 			FN_ZHFNLT.SaveControlInfoByReg();
+			FNPH_Main.SaveControlInfoByReg();
 			SavePTLoginCountInfo();
 			SaveLotteryLoginCountInfo();
 			SaveShowTapList();

@@ -264,6 +264,8 @@ namespace IntelligentPlanning
 			Lbl_TJLotteryValue = new Label();
 			Tap_TrendView = new TabPage();
 			TV_Main = new TrendView();
+			Tap_FNPH = new TabPage();
+			FNPH_Main = new FNPHLine();
 			Tap_BTCount = new TabPage();
 			BT_Main = new BTCount();
 			Tap_BTFN = new TabPage();
@@ -574,6 +576,7 @@ namespace IntelligentPlanning
 			Tab_Main.Controls.Add(Tap_ZDBets);
 			Tab_Main.Controls.Add(Tap_ExecutionHistory);
 			Tab_Main.Controls.Add(Tap_Scheme);
+			Tab_Main.Controls.Add(Tap_FNPH);
 			Tab_Main.Controls.Add(Tap_LSData);
 			Tab_Main.Controls.Add(Tap_TJData);
 			Tab_Main.Controls.Add(Tap_TrendView);

@@ -630,6 +630,10 @@ namespace IntelligentPlanning
 
 		private TrendView TV_Main;
 
+		private TabPage Tap_FNPH;
+
+		private FNPHLine FNPH_Main;
+
 		private TabPage Tap_ShrinkEX;
 
 		private ShrinkEX SK_EX;

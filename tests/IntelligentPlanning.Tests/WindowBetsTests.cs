@@ -236,7 +236,7 @@ public class WindowBetsTests
 
 	private static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(o);
 
-	private static void Click(Form form, string handler) => form.GetType().GetMethod(handler, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new object[] { null, null });
+	private static void Click(Control control, string handler) => control.GetType().GetMethod(handler, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { null, null });
 
 	[Fact]
 	public void ShareAndFollow_PlansAndSchemesGoThroughTheServerToTheFollower()
@@ -273,10 +273,6 @@ public class WindowBetsTests
 		Switch(true);
 		Assert.True(WindowFixture.WaitUntil(() => Bets.ShareBetsInfo.SendPlanCountDic.ContainsKey(issue), 10), Bets.ShareBetsInfo.SendErrorHint + Bets.ErrorState);
 		Switch();
-		// it joined the scheme ranking (FNPH): the ranking list of the FNPH control shows it
-		IntelligentPlanning.CustomControls.FNPHLine fnph = f.OnUi(() => { var c = new IntelligentPlanning.CustomControls.FNPHLine(); c.CreateControl(); IntPtr h = c.Handle; return c; });
-		fnph.GetType().GetMethod("LoadFNPHListThread", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(fnph, null);
-		FNPH ranked = Class11.list_9.ToList().First(t => t.UserID == "test01" && t.LotteryID == Lottery);
 		WindowFixture.Answer = t => DialogResult.OK;
 		f.Call("Ckb_ShareScheme_Click", null, null);
 		WindowFixture.Answer = t => DialogResult.Cancel;
@@ -287,6 +283,7 @@ public class WindowBetsTests
 		{
 			using (FrmFollowBets form = new FrmFollowBets(config, code))
 			{
+				Field<RadioButton>(form, "Rdb_Follow").Checked = true;
 				Click(form, "Ckb_Ok_Click");
 				Assert.Equal(DialogResult.OK, form.DialogResult);
 			}
@@ -298,8 +295,42 @@ public class WindowBetsTests
 		Assert.Equal(issue, Bets.PlanList[0].CurrentExpect);
 		Assert.Equal(numbers, string.Join(",", Bets.PlanList[0].NumberList));
 		Switch();
-		// following the ranked user (方案排行【跟随】) takes the same plan
-		f.Call("SetFNPHUserID", ranked.FNPHKey);
+		// following the scheme ranking (方案排行跟单) with no ranked user followed points to 【方案排行】
+		f.OnUi(() =>
+		{
+			Class1.smethod_13(config, "FollowFNPHKey", "");
+			using (FrmFollowBets form = new FrmFollowBets(config, code))
+			{
+				Field<RadioButton>(form, "Rdb_FNPH").Checked = true;
+				Click(form, "Ckb_Ok_Click");
+			}
+		});
+		Switch(true);
+		Assert.True(WindowFixture.WaitUntil(() => Bets.ErrorState == "上级为空，请在【方案排行】设置跟单的上级！", 10), Bets.ErrorState);
+		Switch();
+		// the window's 方案排行 page lists the sender, who joined the ranking; a user ranked later shows on 刷新排行
+		IntelligentPlanning.CustomControls.FNPHLine fnph = f.Get<IntelligentPlanning.CustomControls.FNPHLine>("FNPH_Main");
+		f.OnUi(() => f.Window.Visible = true);
+		f.Call("method_22", f.Get<TabPage>("Tap_FNPH").Text);
+		Assert.True(WindowFixture.WaitUntil(() => f.OnUi(() => Field<DataGridView>(fnph, "Egv_FNPHList").RowCount) == 1, 10), "方案排行");
+		FNPH sender = Class11.list_10[0];
+		Assert.Equal("test01", sender.UserID);
+		f.OnUi(() => f.Window.Visible = false);
+		Assert.True(Class21.smethod_45(new FNPH(Bets) { UserID = "zz9988", BetsGain = (sender.SortBetsGain - 1).ToString(), ZQL = (sender.SortZQL + 1) + "%" }));
+		f.OnUi(() => Click(fnph, "Ckb_RefreshFNPHList_Click"));
+		Assert.True(WindowFixture.WaitUntil(() => f.OnUi(() => Field<DataGridView>(fnph, "Egv_FNPHList").RowCount) == 2, 10));
+		// sort (the other user is behind on gain, ahead on accuracy) and search change the list
+		List<string> Users() => f.OnUi(() => Class11.list_10.Select(t => t.UserID).ToList());
+		f.OnUi(() => Field<ComboBox>(fnph, "Cbb_Sort").Text = "准确率");
+		Assert.Equal(new[] { "zz9988", "test01" }, Users());
+		f.OnUi(() => Field<ComboBox>(fnph, "Cbb_Sort").Text = "真实盈亏");
+		Assert.Equal(new[] { "test01", "zz9988" }, Users());
+		f.OnUi(() => { Field<CheckBox>(fnph, "Ckb_Search").Checked = true; Field<TextBox>(fnph, "Txt_Search").Text = "zz"; });
+		Assert.Equal(new[] { "zz9988" }, Users());
+		f.OnUi(() => Field<TextBox>(fnph, "Txt_Search").Text = "");
+		Assert.Equal(new[] { "test01", "zz9988" }, Users());
+		// 【跟随】 on the sender's row: the ranking follow takes the sender's plan
+		f.OnUi(() => { Field<DataGridView>(fnph, "Egv_FNPHList").Rows[0].Selected = true; Click(fnph, "Ckb_Follow_Click"); });
 		Switch(true);
 		Assert.True(WindowFixture.WaitUntil(() => Bets.PlanList.Count == 1, 10), Bets.ErrorState + Bets.ShareBetsInfo.FollowErrorHint);
 		Assert.Equal(numbers, string.Join(",", Bets.PlanList[0].NumberList));
