@@ -238,7 +238,7 @@ internal class Class14
 					Class11.bool_16 = true;
 					DownLoadCount = 1;
 					DownLoadTotal = 2000;
-					list_0.Clear();
+					return true;
 				}
 
 				if (fbao_opencode(gameid))

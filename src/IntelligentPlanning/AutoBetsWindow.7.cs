@@ -585,6 +585,7 @@ namespace IntelligentPlanning
             }
             if (Class11.scaccountData_0.Configuration.DownMore)
             {
+                Ckb_DownMore.Visible = Ckb_DownMore1.Visible = true;
                 Class1.smethod_142(errorProvider_0, Lbl_MNYZCountValue, "如果需要更多的验证期数请点击【下载】按钮。");
             }
             if (Class11.appType_0 == ConfigurationStatus.AppType.HENDGJ)

@@ -22,7 +22,7 @@ namespace Hosts
 			"NDYL 示例十八娱乐 FBAO;XHUI 示例十九娱乐 DDYL;LGZX 示例二十在线 GDYL;TMYL 示例二十一娱乐 TMYL;LLYL 示例二十二娱乐 TMYL;" +
 			"DZYL 示例二十三娱乐 DZYL;ZTYL 示例二十四娱乐 DZYL;XBYL 示例二十五娱乐 XBYL;YXYL 示例二十六娱乐 GDYL";
 
-		private const int PageSize = 1000, HistoryCount = 2000, MaxSharePlanCount = 200;
+		private const int PageSize = 1000, HistoryCount = 5000, MaxSharePlanCount = 200;
 
 		private class SharePlan
 		{
@@ -163,6 +163,7 @@ namespace Hosts
 				["FNEncryptKey"] = "SCFN" + r["AppName"],
 				["EncryptKey"] = "SCKY" + r["AppName"],
 				["MaxSharePlanCount"] = MaxSharePlanCount,
+				["DownMore"] = true,
 				["bool_5"] = true,
 				["LotteryList"] = new JArray(ids),
 				["LotteryMapping"] = new JObject(ids.Select(t => new JProperty(t, t.ToLower()))),

@@ -344,8 +344,8 @@ public class WindowSchemeTests : IDisposable
 		Assert.True(WindowFixture.WaitUntil(() => Class11.ptbase_0.PTLoginStatus && Class11.list_0.Count > 0, 20), string.Join("\n", WindowFixture.Messages));
 	}
 
-	/// <summary>After the login, a 定位胆/万位 scheme betting all ten digits (wins every draw), made through the window.</summary>
-	private void AllDigitsScheme(string name)
+	/// <summary>After the login, a 定位胆/万位 scheme betting the digits (by default all ten: wins every draw), made through the window.</summary>
+	private void DigitsScheme(string name, string digits = "0 1 2 3 4 5 6 7 8 9")
 	{
 		LogIn();
 		if (!Class11.list_8.Contains(name))
@@ -359,7 +359,7 @@ public class WindowSchemeTests : IDisposable
 			{
 				Text(editor, "Cbb_PlayType", "定位胆");
 				Text(editor, "Cbb_PlayName", "万位");
-				Text(editor, "Txt_Value", "0 1 2 3 4 5 6 7 8 9");
+				Text(editor, "Txt_Value", digits);
 				Text(editor, "Txt_BTPlan", "1");
 			});
 			f.Call("Ckb_SaveScheme_Click", null, null);
@@ -367,11 +367,54 @@ public class WindowSchemeTests : IDisposable
 		}
 	}
 
+	private static bool downloaded;
+
+	/// <summary>下载 (shown as the server's DownMore is on) asks; 取消 changes nothing, 确定 has the draw worker page the server's
+	/// history into the draw store (once a window: both buttons then stay disabled).</summary>
+	private void DownloadHistory()
+	{
+		LogIn();
+		if (downloaded)
+		{
+			return;
+		}
+		CheckBox button = f.Get<CheckBox>("Ckb_DownMore"), button1 = f.Get<CheckBox>("Ckb_DownMore1");
+		Assert.True((bool)Field(button, "is_visible") && (bool)Field(button1, "is_visible")); // their own flag: the window itself is not shown
+		// the platform's newest draws only (a draw file of an earlier run, shown before the login, holds other draws and is dropped)
+		Assert.True(WindowFixture.WaitUntil(() => Class11.list_0.Last().Time.Date >= DateTime.Today.AddDays(-1), 20));
+		WindowFixture.Answer = text => DialogResult.Cancel;
+		f.Call("Ckb_DownMore_Click", null, null);
+		WindowFixture.Answer = text => DialogResult.OK;
+		Assert.Equal("要下载最近的历史开奖号码么？", WindowFixture.Messages.Last());
+		Assert.False(Class11.bool_15);
+		Assert.True(f.OnUi(() => button.Enabled && button1.Enabled));
+		f.Call("Ckb_DownMore_Click", null, null);
+		Assert.False(f.OnUi(() => button.Enabled || button1.Enabled));
+		Assert.True(WindowFixture.WaitUntil(() => !Class11.bool_15 && Class11.list_0.Last().Time.Date <= DateTime.Today.AddDays(-3), 60));
+		downloaded = true;
+	}
+
+	[Fact]
+	public void MoreDrawHistoryIsDownloadedAndKeptAfterTheNextDraw()
+	{
+		DownloadHistory();
+		string newest = Class11.list_0[0].Expect;
+		Assert.True(WindowFixture.WaitUntil(() => Class11.list_0[0].Expect != newest, 70));
+		// the server's history and the platform's newest draws, newest first, as the stand-in drew them; the draw file holds them too
+		List<ConfigurationStatus.OpenData> store = Class11.list_0;
+		var drawn = Hosts.Draws.Recent("TXFFC", store.Count + 10).SkipWhile(t => t.Item1 != store[0].Expect).Take(store.Count);
+		Assert.Equal(drawn.Select(t => t.Item1 + "\t" + t.Item2.Replace(",", "")), store.Select(t => t.Expect + "\t" + t.Code));
+		Assert.True(store.Last().Time.Date <= DateTime.Today.AddDays(-3));
+		Assert.Equal(store.Count, Class1.smethod_41(Class1.smethod_59() + "TXFFC.txt").Count);
+	}
+
 	[Fact]
 	public void HistoryBackTestOfASchemeIsShown()
 	{
-		AllDigitsScheme("全码");
-		f.OnUi(() => f.Get<ComboBox>("Cbb_LSFN").Text = "全码");
+		DigitsScheme("全码");
+		DownloadHistory();
+		DateTime yesterday = DateTime.Today.AddDays(-1);
+		f.OnUi(() => { f.Get<ComboBox>("Cbb_LSFN").Text = "全码"; f.Get<DateTimePicker>("Dtp_LSDataRange").Value = yesterday; });
 		f.Call("Btn_LSRefresh_Click", null, null);
 		Assert.True(WindowFixture.WaitUntil(() => f.OnUi(() => f.Get<Button>("Btn_LSRefresh").Enabled), 30));
 		var rows = f.Get<List<ConfigurationStatus.LSDataView>>("list_8");
@@ -379,7 +422,9 @@ public class WindowSchemeTests : IDisposable
 		Assert.Contains("0", row.Value);
 		Assert.Contains("9", row.Value);
 		Assert.Equal("", row.LGExpect ?? "");
-		Assert.True(int.Parse(row.LZExpect) > 0);
+		// yesterday's runs: every draw up to its end a hit (but the oldest kept, which has no draw before it to count from)
+		Assert.Equal((Class11.list_0.Count(t => t.Time.Date <= yesterday) - 1).ToString(), row.LZExpect);
+		Assert.Equal("0", row.TodayExpect);
 		Assert.Equal(1, f.OnUi(() => f.Get<DataGridView>("Egv_LSDataList").RowCount));
 		Assert.Equal(row.LZExpect, f.OnUi(() => f.Get<DataGridView>("Egv_LSDataList").Rows[0].Cells[2].Value));
 	}
@@ -387,34 +432,36 @@ public class WindowSchemeTests : IDisposable
 	[Fact]
 	public void StatisticsOfASchemeAreShownPerDrawAndDay()
 	{
-		AllDigitsScheme("全码");
+		DigitsScheme("半码", "0 1 2 3 4");
+		DownloadHistory();
 		f.OnUi(() =>
 		{
-			f.Get<ComboBox>("Cbb_TJFN").Text = "全码";
+			f.Get<ComboBox>("Cbb_TJFN").Text = "半码";
 			f.Get<ComboBox>("Cbb_TJPrize").SelectedIndex = 1;
 			f.Get<TextBox>("Txt_TJPrize").Text = "19.5";
-			f.Get<DateTimePicker>("Dtp_TJDataRange1").Value = DateTime.Today.AddDays(-1);
+			f.Get<DateTimePicker>("Dtp_TJDataRange1").Value = DateTime.Today.AddDays(-2);
 			f.Get<DateTimePicker>("Dtp_TJDataRange2").Value = DateTime.Today;
 		});
 		f.Call("Btn_TJRefresh_Click", null, null);
 		Assert.True(WindowFixture.WaitUntil(() => f.OnUi(() => f.Get<Button>("Btn_TJRefresh").Enabled), 30));
 		var days = f.Get<List<ConfigurationStatus.TJDataView1>>("list_9");
 		var draws = f.Get<List<ConfigurationStatus.TJDataView2>>("list_10");
-		Assert.NotEmpty(draws);
-		ConfigurationStatus.TJDataView1 total = days.Last();
-		Assert.Equal("合计", total.Date);
-		Assert.True(total.BetsCount > 0);
-		Assert.Equal(0, total.NoCount);
+		Assert.Equal(new[] { -2, -1, 0 }.Select(t => DateTime.Today.AddDays(t).ToString("yyyy-MM-dd")).Concat(new[] { "合计" }), days.Select(t => t.Date));
+		// yesterday by hand: each of its 1440 draws bets five digits on 万位 at FBAO's 1 yuan a note; a hit pays half the 2-yuan prize 19.5
+		DateTime yesterday = DateTime.Today.AddDays(-1);
+		List<char> firsts = Enumerable.Range(1, 1440).Select(n => Hosts.Draws.Code("TXFFC", Hosts.Draws.Issue("TXFFC", yesterday, n))[0]).ToList();
+		Assert.Equal(1440, days[1].BetsCount);
+		Assert.Equal(firsts.Count(t => t < '5') * 9.75 - 1440 * 5, days[1].Gain);
 		Assert.Equal(days.Take(days.Count - 1).Sum(t => t.BetsCount), draws.Count);
 		DataGridView grid = f.Get<DataGridView>("Egv_TJDataList2");
 		Assert.Equal(draws.Count, f.OnUi(() => grid.RowCount));
-		Assert.Equal("10", f.OnUi(() => grid.Rows[0].Cells[8].Value)); // bets of the draw, read from ValueDic["0"]
+		Assert.Equal("5", f.OnUi(() => grid.Rows[0].Cells[8].Value)); // bets of the draw, read from ValueDic["0"]
 	}
 
 	[Fact]
 	public void GainTrendOfSettledBetsIsDrawn()
 	{
-		AllDigitsScheme("全码");
+		DigitsScheme("全码");
 		ConfigurationStatus.AutoBets bets = (ConfigurationStatus.AutoBets)f.Call("GetAutoBets", "");
 		var kept = bets.PlanList.ToList();
 		var scheme = new ConfigurationStatus.BetsScheme { SchemeInfo = Class11.scaccountData_0.SchemeDic["全码"] };
