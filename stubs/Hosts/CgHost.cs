@@ -9,10 +9,10 @@ namespace Hosts
 {
 	public class CgHost : HttpHost
 	{
-		private const decimal Odds = 1.95m;
+		public const decimal Odds = 1.95m;
 
-		// CG's own lottery ids; ids from 1000 are Draws' (FbaoHost.DrawsId)
-		private const string Lotteries = "BNBTCUPDOWN:1,BABTLINE1FC:2,BABTLINE5FC:3,BAETHLINE1FC:4,BAETHLINE5FC:5";
+		// CG's own lottery ids (the server's LotteryPlatformMapping of the 涨跌 lotteries); ids from 1000 are Draws' (FbaoHost.DrawsId)
+		public const string Lotteries = "BNBTCUPDOWN:1,BABTLINE1FC:2,BABTLINE5FC:3,BAETHLINE1FC:4,BAETHLINE5FC:5";
 
 		// entrance tokens and session tokens → the platform account they stand for (CG bets move the platform's balance)
 		private static readonly Dictionary<string, Account> Entrances = new Dictionary<string, Account>(), Sessions = new Dictionary<string, Account>();
@@ -36,10 +36,10 @@ namespace Hosts
 		}
 
 		/// <summary>Draws behind a CG lottery: its own when Draws knows it, else those of TXFFC / TX5FC by its interval.</summary>
-		private static string DrawsOf(string id) => Draws.Minutes.ContainsKey(id) ? id : id.Contains("5") ? "TX5FC" : "TXFFC";
+		public static string DrawsOf(string id) => Draws.Minutes.ContainsKey(id) ? id : id.Contains("5") ? "TX5FC" : "TXFFC";
 
 		/// <summary>A draw as [change, price]: the first number of the code gives the sign (5-9 up, 0-4 down), the others the size.</summary>
-		private static string[] Result(string code)
+		public static string[] Result(string code)
 		{
 			string[] n = code.Split(',');
 			decimal change = (int.Parse(n[0]) >= 5 ? 1 : -1) * (int.Parse(n[1]) * 10 + int.Parse(n[2]) + 1 + int.Parse(n[3]) / 10m);

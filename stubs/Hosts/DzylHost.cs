@@ -9,8 +9,8 @@ namespace Hosts
 {
 	public class DzylHost : HttpHost
 	{
-		// game ids: the program reads them from Configuration.LotteryPlatformMapping (1000 + index in Draws)
-		private static readonly Dictionary<string, string> Ids = Slips.Table("");
+		// game ids: the program reads them from Configuration.LotteryPlatformMapping (1000 + index in Draws; the 涨跌 games by CG's ids, drawn as CgHost draws them)
+		private static readonly Dictionary<string, string> Ids = Slips.Table(string.Join(",", CgHost.Lotteries.Split(',').Select(t => t.Split(':')).Select(t => t[1] + ":" + CgHost.DrawsOf(t[0]))));
 
 		// rule id → positions of its notes (null: 定位胆, each field of bet_number is its position)
 		private static readonly Dictionary<string, int[]> Rules = new Dictionary<string, int[]>
@@ -60,8 +60,13 @@ namespace Hosts
 			Map("/game/open_time", r => Game(r, (lottery, id) =>
 			{
 				Tuple<string, DateTime> next = Draws.Next(lottery);
-				return new { bet_no = Slips.Plain(next.Item1), next_time = next.Item2.ToString("yyyy-MM-dd HH:mm:ss"), after_bet_no = new[] { Slips.Plain(Draws.Next(lottery, next.Item2.AddSeconds(1)).Item1) }, nums = 1, ratio = "1" };
+				// ratio: what a winning 涨跌 bet pays for 1 (the program reads it for those games only)
+				return new { bet_no = Slips.Plain(next.Item1), next_time = next.Item2.ToString("yyyy-MM-dd HH:mm:ss"), after_bet_no = new[] { Slips.Plain(Draws.Next(lottery, next.Item2.AddSeconds(1)).Item1) }, nums = 1, ratio = CgHost.Odds.ToString() };
 			}));
+			// 涨跌 games: the issue open for bets (no prices yet), then the drawn ones with their opening and closing price (CgHost.Result of the code)
+			Map("/game/prediction_open_logs", r => Game(r, (lottery, id) => new[] { new { bet_no = Slips.Plain(Draws.Next(lottery).Item1), begin_money = "0", end_money = "0" } }
+				.Concat(Draws.Recent(lottery, Math.Max(1, Math.Min(500, int.TryParse(r["nums"], out int nums) ? nums : 30))).Select(t => new { t, p = CgHost.Result(t.Item2) })
+				.Select(x => new { bet_no = Slips.Plain(x.t.Item1), begin_money = (decimal.Parse(x.p[1]) - decimal.Parse(x.p[0])).ToString("0.00"), end_money = x.p[1] }))));
 			Map("/bet/add", r => Game(r, (lottery, id) => Bets(lottery, r)));
 		}
 
@@ -109,6 +114,13 @@ namespace Hosts
 			List<Bet> bets = new List<Bet>();
 			foreach (JObject item in JArray.Parse(r["bet_numbers"] == "" ? "[]" : r["bet_numbers"]))
 			{
+				string side = (string)item["bet_number"];
+				if ((string)item["rule_id"] == "0" && r["game_id"] != Slips.GenericId(lottery) && (side == "1" || side == "0"))
+				{
+					// a 涨跌 game: 1 up (first number 5-9), 0 down, paying the open_time ratio
+					bets.Add(new Bet { Lottery = lottery, Issue = Slips.Issue(r["bet_no"]), Money = (decimal)item["money_unit"] * (int)item["multiple"] * Prices[token], Odds = CgHost.Odds, Positions = { [0] = (side == "1" ? "56789" : "01234").Select(c => c.ToString()).ToList() } });
+					continue;
+				}
 				if (!Rules.TryGetValue((string)item["rule_id"], out int[] positions))
 				{
 					return new Exception("不支持的玩法: " + item["rule_id"]);

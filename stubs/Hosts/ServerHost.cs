@@ -155,6 +155,8 @@ namespace Hosts
 		private string GetConfiguration(Request r)
 		{
 			List<string> ids = Draws.Minutes.Keys.ToList();
+			// the 涨跌 lotteries are CG games (CgHost), by CG's own ids
+			List<string[]> upDown = CgHost.Lotteries.Split(',').Select(t => t.Split(':')).ToList();
 			return new JObject
 			{
 				["AppTag"] = r["AppName"] + " 挂机（本地服务器）",
@@ -164,10 +166,10 @@ namespace Hosts
 				["EncryptKey"] = "SCKY" + r["AppName"],
 				["MaxSharePlanCount"] = MaxSharePlanCount,
 				["bool_5"] = true,
-				["LotteryList"] = new JArray(ids),
+				["LotteryList"] = new JArray(ids.Concat(upDown.Select(t => t[0]))),
 				["LotteryMapping"] = new JObject(ids.Select(t => new JProperty(t, t.ToLower()))),
 				// platform game ids of the families that read them from here (their stand-ins map 1000 + i back to Draws)
-				["LotteryPlatformMapping"] = new JObject(ids.Select((t, i) => new JProperty(t, (1000 + i).ToString())))
+				["LotteryPlatformMapping"] = new JObject(ids.Select((t, i) => new JProperty(t, (1000 + i).ToString())).Concat(upDown.Select(t => new JProperty(t[0], t[1]))))
 			}.ToString(Formatting.None);
 		}
 

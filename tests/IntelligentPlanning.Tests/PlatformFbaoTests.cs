@@ -8,7 +8,7 @@ using IntelligentPlanning;
 using Xunit;
 using static IntelligentPlanning.ConfigurationStatus;
 
-// The FBAO family and its CG up/down games through the program's own platform code, against the stand-ins started in-process.
+// The FBAO family through the program's own platform code, against the stand-in started in-process (its CG up/down games: WindowUpDownTests).
 [Collection("Platform")]
 public class PlatformFbaoTests
 {
@@ -80,47 +80,6 @@ public class PlatformFbaoTests
 		finally
 		{
 			host.Stop();
-		}
-	}
-
-	[Fact]
-	public void CgUpDownOpensThroughTheFbaoLoginAndBetsOnTheSameAccount()
-	{
-		FbaoHost host = (FbaoHost)new FbaoHost(FreePort()).Start();
-		CgHost cg = (CgHost)new CgHost(FreePort()).Start();
-		host.CgUrl = cg.BaseUrl;
-		// a one-minute game: keep clear of the turn of the minute
-		while (DateTime.Now.Second >= 57)
-		{
-			System.Threading.Thread.Sleep(500);
-		}
-		try
-		{
-			PTBase fbao = SetUp(Class11.fbao_0, host.BaseUrl, "BNBTCUPDOWN");
-			// CG's own id of 币安比特币涨跌
-			Class11.scaccountData_0.Configuration.LotteryPlatformMapping["BNBTCUPDOWN"] = "1";
-			string hint = "";
-			Assert.True(fbao.WebLoginMain("test01", "abc123", ref hint), hint);
-			Assert.Equal(cg.BaseUrl, HttpHelper.CgUrl);
-			fbao.GetAccountsMem(LotteryType.BNBTCUPDOWN, Class11.scaccountData_0);
-			Assert.Equal("1.95:1.95", fbao.GetPrize(LotteryType.BNBTCUPDOWN, "涨跌涨跌"));
-
-			Class14 worker = PlatformSetup.ReadDraws(fbao, LotteryType.BNBTCUPDOWN, "CgCrawl");
-			Assert.Equal(Draws.Next("TXFFC").Item1, fbao.Expect);
-			// the change's sign: first number 5-9 up
-			string code = Draws.Recent("TXFFC", 1)[0].Item2;
-			Assert.Contains(worker.list_0, t => t.StartsWith(Draws.Recent("TXFFC", 1)[0].Item1 + "\t" + (code[0] >= '5' ? "涨 +" : "跌 -")));
-
-			// 涨 at 1 yuan x 2 times, paid from the platform's balance
-			Assert.True(fbao.BetsMain(Plan(fbao, "BNBTCUPDOWN", "涨跌", "涨跌", 1, "涨"), ref hint), hint);
-			fbao.GetAccountsMem(LotteryType.BNBTCUPDOWN, Class11.scaccountData_0);
-			Assert.Equal(9998.0, Class11.scaccountData_0.BankBalance);
-			Assert.Equal("56789", string.Concat(host.Account.Bets.Single().Positions[0]));
-		}
-		finally
-		{
-			host.Stop();
-			cg.Stop();
 		}
 	}
 }
