@@ -170,8 +170,6 @@ namespace Hosts
 
 		public static readonly Dictionary<string, double> Minutes = Table.Split(';').SelectMany(t => t.Split(':')[1].Split(',').Select(id => new { id, m = double.Parse(t.Split(':')[0], System.Globalization.CultureInfo.InvariantCulture) })).ToDictionary(t => t.id, t => t.m);
 
-		private static readonly Random random = new Random();
-
 		private static readonly Dictionary<string, string> codes = new Dictionary<string, string>();
 
 		private static int PerDay(string id) => (int)Math.Floor((1440 - 1e-6) / Minutes[id]) + 1;
@@ -214,6 +212,8 @@ namespace Hosts
 			{
 				if (!codes.TryGetValue(id + issue, out string code))
 				{
+					// drawn from the lottery and issue alone: a past draw is the same in every run and AppDomain, as the program's draw files expect
+					Random random = new Random(BitConverter.ToInt32(System.Security.Cryptography.MD5.Create().ComputeHash(Encoding.UTF8.GetBytes(id + issue)), 0));
 					IEnumerable<int> numbers;
 					if (id.Contains("11X5"))
 					{

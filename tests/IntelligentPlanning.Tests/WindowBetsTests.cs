@@ -37,8 +37,6 @@ public class WindowBetsTests
 			f.Get<ComboBox>("Cbb_Lottery").Text = Class11.configurationStatus_0.LotteryDic[Lottery].Name;
 			Class11.ptbase_0.LineList = new List<string> { Host.BaseUrl };
 			Class11.ptbase_0.LineIndex = 0;
-			// the server stand-in serves no LotteryPlatformMapping (FBAO's only source of lottery ids)
-			Class11.scaccountData_0.Configuration.LotteryPlatformMapping[Lottery] = (1000 + Draws.Minutes.Keys.ToList().IndexOf(Lottery)).ToString();
 			f.Get<TextBox>("Txt_ID").Text = "test01";
 			f.Get<TextBox>("Txt_PW").Text = "abc123";
 		});

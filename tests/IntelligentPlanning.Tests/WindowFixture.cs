@@ -40,6 +40,10 @@ public class WindowFixture : IDisposable
 	public WindowFixture()
 	{
 		StartWatcher();
+		foreach (string file in System.IO.Directory.Exists(Class1.smethod_59()) ? System.IO.Directory.GetFiles(Class1.smethod_59()) : new string[0])
+		{
+			System.IO.File.Delete(file); // draws saved by an earlier run: each run starts from the platforms' newest
+		}
 		Window = Build(out ui);
 		System.IO.File.Delete(Class11.smethod_20()); // a list cached by an earlier run names other ports
 	}

@@ -339,7 +339,6 @@ public class WindowSchemeTests : IDisposable
 			f.Get<ComboBox>("Cbb_Lottery").Text = Class11.configurationStatus_0.LotteryDic["TXFFC"].Name;
 			Class11.ptbase_0.LineList = new List<string> { WindowFixture.Hosts["FBAOPort"].BaseUrl };
 			Class11.ptbase_0.LineIndex = 0;
-			Class11.scaccountData_0.Configuration.LotteryPlatformMapping["TXFFC"] = (1000 + Hosts.Draws.Minutes.Keys.ToList().IndexOf("TXFFC")).ToString();
 			f.Get<TextBox>("Txt_ID").Text = "test01";
 			f.Get<TextBox>("Txt_PW").Text = "abc123";
 		});
@@ -383,7 +382,7 @@ public class WindowSchemeTests : IDisposable
 		}
 		CheckBox button = f.Get<CheckBox>("Ckb_DownMore"), button1 = f.Get<CheckBox>("Ckb_DownMore1");
 		Assert.True((bool)Field(button, "is_visible") && (bool)Field(button1, "is_visible")); // their own flag: the window itself is not shown
-		// the platform's newest draws only (a draw file of an earlier run, shown before the login, holds other draws and is dropped)
+		// the platform's newest draws only (the fixture leaves no draw file of an earlier run)
 		Assert.True(WindowFixture.WaitUntil(() => Class11.list_0.Last().Time.Date >= DateTime.Today.AddDays(-1), 20));
 		WindowFixture.Answer = text => DialogResult.Cancel;
 		f.Call("Ckb_DownMore_Click", null, null);
