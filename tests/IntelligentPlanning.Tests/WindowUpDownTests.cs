@@ -65,12 +65,6 @@ public class WindowUpDownTests
 			{
 				Class11.list_8.Add(scheme.Name);
 			}
-			f.Get<TabControl>("Tab_Main").SelectedTab = f.Get<TabPage>("Tap_ZDBets");
-			f.Call("Tab_Main_SelectedIndexChanged", null, null);
-			f.Call("method_105", false);
-			f.Get<CheckBox>("Ckb_MNBets").Checked = false;
-			f.Call("Ckb_MNBets_CheckedChanged", null, null);
-			f.Get<NumericUpDown>("Nm_BetsTime").Value = 1;
 		});
 		decimal balance = account.Balance;
 		int placed = account.Bets.Count;
@@ -85,13 +79,7 @@ public class WindowUpDownTests
 		return Tuple.Create(bets.PlanList[0], bet);
 	}
 
-	/// <summary>Switches auto bets on or off (hints answered OK).</summary>
-	private static void Switch(WindowFixture f)
-	{
-		WindowFixture.Answer = t => DialogResult.OK;
-		f.Call("Btn_Bets_Click", null, null);
-		WindowFixture.Answer = t => DialogResult.Cancel;
-	}
+	private static void Switch(WindowFixture f) => new WindowBetsTests(f).Switch();
 
 	public class Probe : MarshalByRefObject
 	{
