@@ -30,7 +30,8 @@ namespace Hosts
 
 		private readonly HashSet<string> verifications = new HashSet<string>();
 
-		public DdylHost(int port) : base(port)
+		/// <summary>qiyi: QIYI's entrance to CG carries no game id (its caller reads everything after tokenLogin/ as the token).</summary>
+		public DdylHost(int port, bool qiyi = false) : base(port)
 		{
 			Map("/auth", r =>
 			{
@@ -68,7 +69,7 @@ namespace Hosts
 			Map("/api/ExternalGame/CreateOrLogin", r => Authorized(r, () => JsonConvert.SerializeObject(new
 			{
 				Success = r["gameCode"] != "",
-				LoginUrl = "http://127.0.0.1:" + PortOf("CG") + "/tokenLogin/" + Token(r) + "?game_id=" + r["gameCode"]
+				LoginUrl = CgHost.Entrance(account) + (qiyi ? "" : "?game_id=" + r["gameCode"])
 			})));
 		}
 

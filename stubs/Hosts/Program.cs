@@ -16,7 +16,7 @@ namespace Hosts
 			["XBYLPort"] = port => new DzylHost(port, true),
 			["TMYLPort"] = port => new TmylHost(port),
 			["DDYLPort"] = port => new DdylHost(port),
-			["QIYIPort"] = port => new DdylHost(port),
+			["QIYIPort"] = port => new DdylHost(port, true),
 			["GDYLPort"] = port => new GdylHost(port),
 			["FBAOPort"] = port => new FbaoHost(port),
 			["CGPort"] = port => new CgHost(port),

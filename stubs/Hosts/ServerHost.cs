@@ -152,11 +152,15 @@ namespace Hosts
 
 		private static string PlanKey(Request r, string user) => string.Join("|", user, r["AppName"], r["PTID"], r["LotteryID"], r["Expect"]);
 
+		// app names (Class11.string_3647) whose code serves 下载 (the FBAO family) and the 涨跌 lotteries (all five; the DDYL family and QIYI all but BNBTCUPDOWN)
+		private static readonly string[] DownMoreApps = "CXGFB,CXGSH,CXGWT,CXGSJ,CXGMT,CXGYS,CXGJD,CXGJY,CXGND".Split(','), UpDownApps = DownMoreApps.Concat(new[] { "CXGFD", "CXGHR", "CXGXO", "CXGZT", "CXGXB" }).ToArray(),
+			CgLineApps = "CXGQY,CXGLS,CXGDD,CXGOL,CXGXH".Split(',');
+
 		private string GetConfiguration(Request r)
 		{
 			List<string> ids = Draws.Minutes.Keys.ToList();
 			// the 涨跌 lotteries are CG games (CgHost), by CG's own ids
-			List<string[]> upDown = CgHost.Lotteries.Split(',').Select(t => t.Split(':')).ToList();
+			List<string[]> upDown = CgHost.Lotteries.Split(',').Select(t => t.Split(':')).Where(t => UpDownApps.Contains(r["AppName"]) || CgLineApps.Contains(r["AppName"]) && t[0] != "BNBTCUPDOWN").ToList();
 			return new JObject
 			{
 				["AppTag"] = r["AppName"] + " 挂机（本地服务器）",
@@ -165,7 +169,7 @@ namespace Hosts
 				["FNEncryptKey"] = "SCFN" + r["AppName"],
 				["EncryptKey"] = "SCKY" + r["AppName"],
 				["MaxSharePlanCount"] = MaxSharePlanCount,
-				["DownMore"] = true,
+				["DownMore"] = DownMoreApps.Contains(r["AppName"]),
 				["bool_5"] = true,
 				["LotteryList"] = new JArray(ids.Concat(upDown.Select(t => t[0]))),
 				["LotteryMapping"] = new JObject(ids.Select(t => new JProperty(t, t.ToLower()))),

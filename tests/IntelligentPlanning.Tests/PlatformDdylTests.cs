@@ -72,6 +72,54 @@ public class PlatformDdylTests
 		Assert.Equal(balance - plan.Money * 3, Class11.scaccountData_0.BankBalance);
 	}
 
+	/// <summary>涨跌 (比特币K线一分涨跌, CG's game 2 as the server maps it): the login opens the CG game, its draws come through the Class14 worker,
+	/// and a 涨 bet (1 元 x 2) is paid from the platform's balance.</summary>
+	internal static void UpDown(PTBase pt, string ptID, HttpHost host)
+	{
+		HttpHost cg = Start(port => new CgHost(port));
+		string cgPort = HttpHost.Setting("CGPort", null);
+		HttpHost.Settings["CGPort"] = cg.Port.ToString();
+		Class11.scaccountData_0.Configuration.LotteryPlatformMapping["BABTLINE1FC"] = "2";
+		try
+		{
+			SetUp(pt, ptID, host, LotteryType.BABTLINE1FC);
+			string hint = "";
+			Assert.True(pt.WebLoginMain("test01", "abc123", ref hint), hint);
+			Assert.Equal(cg.BaseUrl, HttpHelper.CgUrl);
+			pt.GetAccountsMem(LotteryType.BABTLINE1FC, Class11.scaccountData_0);
+			double balance = Class11.scaccountData_0.BankBalance;
+			Assert.Equal("1.95:1.95", pt.GetPrize(LotteryType.BABTLINE1FC, "涨跌涨跌"));
+			// a one-minute game: keep clear of the turn of the minute
+			while ((Draws.Next("TXFFC").Item2 - DateTime.Now).TotalSeconds < 5)
+			{
+				System.Threading.Thread.Sleep(500);
+			}
+			Class14 worker = PlatformSetup.ReadDraws(pt, LotteryType.BABTLINE1FC);
+			Tuple<string, string, DateTime> last = Draws.Recent("TXFFC", 1)[0];
+			Assert.Contains(worker.list_0, t => t.StartsWith(last.Item1 + "\t" + (last.Item2[0] >= '5' ? "涨 +" : "跌 -")));
+			Assert.Equal(Draws.Next("TXFFC").Item1, pt.Expect);
+			Assert.True(pt.BetsMain(PlatformFbaoTests.Plan(pt, "BABTLINE1FC", "涨跌", "涨跌", 1, "涨"), ref hint), hint);
+			pt.GetAccountsMem(LotteryType.BABTLINE1FC, Class11.scaccountData_0);
+			Assert.Equal(balance - 2, Class11.scaccountData_0.BankBalance);
+		}
+		finally
+		{
+			Class11.scaccountData_0.Configuration.LotteryPlatformMapping.Remove("BABTLINE1FC");
+			HttpHost.Settings.Remove("CGPort");
+			if (cgPort != null)
+			{
+				HttpHost.Settings["CGPort"] = cgPort;
+			}
+			cg.Stop();
+		}
+	}
+
+	[Fact]
+	public void DdylOpensTheCgUpDownGameAtLoginAndBetsOnItsBalance()
+	{
+		UpDown(Class11.xhui, "XHUI", Host);
+	}
+
 	[Fact]
 	public void DdylLogsInReadsPrizeAndDrawsAndBets()
 	{

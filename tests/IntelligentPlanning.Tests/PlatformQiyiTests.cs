@@ -8,7 +8,7 @@ using static IntelligentPlanning.ConfigurationStatus;
 [Collection("Platform")]
 public class PlatformQiyiTests
 {
-	private static readonly HttpHost Host = PlatformDdylTests.Start(port => new DdylHost(port));
+	private static readonly HttpHost Host = PlatformDdylTests.Start(port => new DdylHost(port, true));
 
 	[Fact]
 	public void QiyiLogsInReadsPrizeAndDrawsAndBets()
@@ -23,5 +23,11 @@ public class PlatformQiyiTests
 		{
 			Class11.scaccountData_0.Configuration.LotteryPlatformMapping.Remove("TJSSC");
 		}
+	}
+
+	[Fact]
+	public void QiyiOpensTheCgUpDownGameAtLoginAndBetsOnItsBalance()
+	{
+		PlatformDdylTests.UpDown(Class11.qiyi_0, "QIYI", Host);
 	}
 }

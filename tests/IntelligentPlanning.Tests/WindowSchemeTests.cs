@@ -31,7 +31,7 @@ public class WindowSchemeTests : IDisposable
 		pending.Clear();
 	}
 
-	private static object Field(object o, string name)
+	internal static object Field(object o, string name)
 	{
 		for (Type t = o.GetType(); t != null; t = t.BaseType)
 		{

@@ -83,7 +83,7 @@ public class WindowUpDownTests
 
 	public class Probe : MarshalByRefObject
 	{
-		/// <summary>A ZTYL-brand window: BetUp's failure, or null.</summary>
+		/// <summary>A ZTYL-brand window: no 下载, then BetUp; the failure, or null.</summary>
 		public string Ztyl()
 		{
 			AppInfo.Biaoshi = "ZTYL";
@@ -91,6 +91,7 @@ public class WindowUpDownTests
 			try
 			{
 				f.RunAfterLicenceCheck();
+				Assert.False((bool)WindowSchemeTests.Field(f.Get<CheckBox>("Ckb_DownMore"), "is_visible")); // the server offers 下载 to the FBAO family alone
 				BetUp(f, "示例二十四娱乐", ((DzylHost)WindowFixture.Hosts["DZYLPort"]).Account);
 				return null;
 			}
