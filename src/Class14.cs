@@ -977,7 +977,7 @@ internal class Class14
 					decimal price, change;
 					decimal.TryParse(opencode.game_result[0], out price);
 					decimal.TryParse(opencode.game_result[1], out change);
-					decimal rate = price / change;
+					decimal rate = change == 0 ? 0 : price / change;
 					string changeTerm = "平";
 					if (rate > 0)
 					{
