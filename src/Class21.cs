@@ -77,9 +77,7 @@ internal class Class21
                     }
                     catch
                     {
-                        list.RemoveAt(list.Count - 1);
-                        num--;
-                        break;
+                        throw;
                     }
                     num3++;
                 }
