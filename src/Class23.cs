@@ -104,8 +104,8 @@ internal class Class23
     {
         RadioButton button = sender as RadioButton;
         string imageName = button.Tag.ToString();
-        button.BackgroundImage = button.Checked ? smethod_11(imageName, Class23.Enum0.Pressed)
-            : smethod_11(imageName, Class23.Enum0.Normal);
+        smethod_12(button, button.Checked ? smethod_11(imageName, Class23.Enum0.Pressed)
+            : smethod_11(imageName, Class23.Enum0.Normal));
         button.ForeColor = button.Checked ? Class11.color_7 : Class11.color_1;
     }
 
@@ -126,7 +126,7 @@ internal class Class23
                 image = smethod_11(imageName, Class23.Enum0.Pressed);
             }
         }
-        control.BackgroundImage = image;
+        smethod_12(control, image);
         control.Invalidate();
     }
 
@@ -143,7 +143,7 @@ internal class Class23
                 bitmap = smethod_11(imageName, Class23.Enum0.Pressed);
             }
         }
-        control.BackgroundImage = bitmap;
+        smethod_12(control, bitmap);
         control.Invalidate();
     }
 
@@ -151,7 +151,7 @@ internal class Class23
     {
         Control control = sender as Control;
         string imageName = control.Tag.ToString();
-        control.BackgroundImage = smethod_11(imageName, Class23.Enum0.Pressed);
+        smethod_12(control, smethod_11(imageName, Class23.Enum0.Pressed));
         control.Invalidate();
     }
 
@@ -168,8 +168,18 @@ internal class Class23
                 bitmap = smethod_11(imageName, Class23.Enum0.Pressed);
             }
         }
-        control.BackgroundImage = bitmap;
+        smethod_12(control, bitmap);
         control.Invalidate();
+    }
+
+    private static void smethod_12(Control control, Image image)
+    {
+        Image old = control.BackgroundImage;
+        control.BackgroundImage = image;
+        if (old != null && old != image)
+        {
+            old.Dispose();
+        }
     }
 
 
@@ -218,7 +228,9 @@ internal class Class23
         int num2 = bitmap.Width / 4;
         Rectangle rectangle = new Rectangle(num * num2, 0, num2, bitmap.Height);
         // Each call clones a new bitmap from the sheet.
-        return bitmap.Clone(rectangle, bitmap.PixelFormat);
+        Bitmap frame = bitmap.Clone(rectangle, bitmap.PixelFormat);
+        bitmap.Dispose();
+        return frame;
     }
 
 }
