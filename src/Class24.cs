@@ -22,6 +22,7 @@ internal class Class24
     public Thread thread_8;
     public Dictionary<string, Thread> dictionary_0 = new Dictionary<string, Thread>();
     private List<Thread> threadList = new List<Thread>();
+    private static Dictionary<string, Class24> captchaOwners = new Dictionary<string, Class24>();
     public bool bool_0 = false;
     public bool bool_1 = false;
     public bool bool_2 = false;
@@ -76,11 +77,12 @@ internal class Class24
             if (Class11.dictionary_16[this.string_0] == 0)
             {
                 Class11.dictionary_16.Remove(this.string_0);
+                Class24.captchaOwners.Remove(this.string_0);
             }
         }
         for (int i = 0; i < this.threadList.Count; i++)
         {
-            if (this.threadList[i] != null)
+            if ((this.threadList[i] != null) && !((this.threadList[i] == this.thread_2) && Class11.dictionary_16.ContainsKey(this.string_0)))
             {
                 this.threadList[i].Abort();
             }
@@ -182,7 +184,8 @@ internal class Class24
             else
             {
                 Class11.dictionary_16[this.string_0] = 1;
-                while (!this.bool_0)
+                Class24.captchaOwners[this.string_0] = this;
+                while (Class24.captchaOwners.ContainsKey(this.string_0) && (Class24.captchaOwners[this.string_0] == this))
                 {
                     this.method_6(this.string_0, true);
                     Thread.Sleep(0x7d0);
@@ -217,13 +220,19 @@ internal class Class24
         {
             while (!this.bool_0)
             {
-                Class11.gdelegate0_0();
                 int num = IntelligentPlanning.AppInfo.UserStateInterval;
-                if (Class11.ptbase_0.PTLoginStatus && (Class11.scaccountData_0.Configuration.RefreshAccountsTime != ""))
+                try
                 {
-                    // RefreshAccountsTime is whole seconds, for example "30" becomes 30000 ms. A
-                    // value that is not a number throws here and ends this thread.
-                    num = Convert.ToInt32(Class11.scaccountData_0.Configuration.RefreshAccountsTime) * 0x3e8;
+                    Class11.gdelegate0_0();
+                    if (Class11.ptbase_0.PTLoginStatus && (Class11.scaccountData_0.Configuration.RefreshAccountsTime != ""))
+                    {
+                        // RefreshAccountsTime is whole seconds, for example "30" becomes 30000 ms. A
+                        // value that is not a number throws here and the default interval is used.
+                        num = Convert.ToInt32(Class11.scaccountData_0.Configuration.RefreshAccountsTime) * 0x3e8;
+                    }
+                }
+                catch
+                {
                 }
                 Thread.Sleep(num);
             }
