@@ -248,6 +248,7 @@ namespace IntelligentPlanning
                                 ConfigurationStatus.FNPHRange fNPHRange2 = autoBets.dictionary_0[expect3];
                                 fNPHRange.FNCount += fNPHRange2.FNCount;
                                 fNPHRange.BetsMoney += fNPHRange2.BetsMoney;
+                                autoBets.dictionary_0[expect3] = fNPHRange;
                             }
                             autoBets.AnalysisFNPHFNCount(fNPHRange.FNCount);
                             autoBets.AnalysisFNPHBetsMoney(fNPHRange.BetsMoney);
