@@ -347,6 +347,7 @@ namespace IntelligentPlanning
 					// period's draw. 涨跌 and 预测 play names are exempt.
 					if (!newPlan.SchemeInfo.PlayName.Contains("涨跌") && !newPlan.SchemeInfo.PlayName.Contains("预测") && lastSchemePlan != null && !string.IsNullOrEmpty(lastSchemePlan.State) && lastSchemePlan.State.Equals(newPlan.WaitLottery) && !lastSchemePlan.CurrentExpect.Equals(exepect))
 					{
+						plans.Remove(newPlan);
 						continue;
 					}
 					if (autoBets.IsSelectMN)
@@ -577,11 +578,10 @@ namespace IntelligentPlanning
 			foreach (FileInfo fileInfo in files)
 			{
 				string fileName = Path.GetFileNameWithoutExtension(fileInfo.FullName);
-				// Loading stops at the first file whose name lacks 投注; later files are not read,
-				// and GetFiles gives no guaranteed order.
+				// Files whose name lacks 投注 are skipped; GetFiles gives no guaranteed order.
 				if (!fileName.Contains("投注"))
 				{
-					break;
+					continue;
 				}
 				ConfigurationStatus.AutoBets autoBets = new ConfigurationStatus.AutoBets(fileName);
 				List<string> lines = Class1.smethod_41(fileInfo.FullName);
