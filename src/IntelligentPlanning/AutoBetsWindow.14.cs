@@ -553,7 +553,7 @@ namespace IntelligentPlanning
 				list.Sort();
 				list.Reverse();
 				// A tie for the highest value leaves every flag as it was.
-				if (list[0] == list[1])
+				if (list.Count > 1 && list[0] == list[1])
 				{
 					return;
 				}
