@@ -287,8 +287,8 @@ namespace IntelligentPlanning
                     // A re-shown tab goes in front of the first open tab whose stored Index is
                     // larger. For example, with open tabs at Index 0, 2 and 5, a tab with Index 3
                     // lands at position 2, before Index 5. If no open tab has a larger Index, the
-                    // fallback is Count - 1, which is in front of the tab that is currently last.
-                    int insertIndex = Tab_Main.TabPages.Count - 1;
+                    // fallback is Count, which is after the tab that is currently last.
+                    int insertIndex = Tab_Main.TabPages.Count;
                     for (int j = 0; j < Tab_Main.TabPages.Count; j++)
                     {
                         TabPage tabPage = Tab_Main.TabPages[j];

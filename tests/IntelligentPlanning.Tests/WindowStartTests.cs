@@ -215,6 +215,10 @@ public class WindowStartTests
 		Assert.True(taps[row].Selected);
 		f.Call("Egv_ShowTapList_CellValuePushed", null, new DataGridViewCellValueEventArgs(0, row) { Value = false });
 		Assert.False(f.OnUi(() => f.Get<TabControl>("Tab_Main").TabPages.Contains(page)));
+		// the tab of the highest Index (设置), shown again, goes back to the end
+		f.Call("Egv_ShowTapList_CellValuePushed", null, new DataGridViewCellValueEventArgs(0, taps.Count - 1) { Value = false });
+		f.Call("Egv_ShowTapList_CellValuePushed", null, new DataGridViewCellValueEventArgs(0, taps.Count - 1) { Value = true });
+		Assert.Equal(f.Get<TabPage>("Tap_Setting"), f.OnUi(() => f.Get<TabControl>("Tab_Main").TabPages.Cast<TabPage>().Last()));
 		f.Call("SaveShowTapList");
 	}
 
