@@ -188,7 +188,7 @@ namespace IntelligentPlanning
                         autoBets.int_6++;
                     }
                 }
-                if (Class1.smethod_182(autoBets.DFNYLHTMoney))
+                if (Class1.smethod_182(autoBets.DFNYLHTMoney) && autoBets.GetLastPlan != null)
                 {
                     // Per-scheme gains are taken from the last plan for the active mode. ZHFN
                     // children are summed under their parent name, so a parent is judged on its

@@ -162,9 +162,12 @@ public class WindowBetsTests
 	{
 		LogIn();
 		AddLosingScheme(out _, 0, fn => { fn.BetsTimeType = TimeType.FW; fn.FWEndSelect = true; fn.FWEndTime = "00:00"; fn.EndType = StopBetsType.StopBets; });
+		f.OnUi(() => { f.Get<CheckBox>("Ckb_DFNYLHT").Checked = true; f.Get<TextBox>("Txt_DFNYLHT").Text = "500"; });
 		Switch(true);
 		Assert.True(WindowFixture.WaitUntil(() => Bets.ErrorState.EndsWith("【测试方案】没有符合条件的投注"), 10), Bets.ErrorState);
 		Assert.Empty(Bets.PlanList);
+		f.Call("method_103"); // a draw comes while the set, with 单方案盈亏回头 on, has no plan yet
+		f.OnUi(() => f.Get<CheckBox>("Ckb_DFNYLHT").Checked = false);
 		Switch();
 	}
 
