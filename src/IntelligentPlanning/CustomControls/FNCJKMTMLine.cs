@@ -1538,6 +1538,7 @@ namespace IntelligentPlanning.CustomControls
 			if (Class1.smethod_261(Play) && fNCJKMTM.RXWZList.Count < PlayInfo.IndexList.Count)
 			{
 				pError = $"【{Play}】至少要选择{PlayInfo.IndexList.Count}个位置！";
+				return null;
 			}
 			fNCJKMTM.Mode = GetMode();
 			// DecimalPlaces is 0, so the value is already whole.
@@ -1573,6 +1574,8 @@ namespace IntelligentPlanning.CustomControls
 			if (Class1.smethod_261(KCPlay) && fNCJKMTM.cjkmtm_0.CJKMTMKCRXWZList.Count < PlayBase_0.IndexList.Count)
 			{
 				pError = $"【{KCPlay}】至少要选择{PlayBase_0.IndexList.Count}个位置！";
+				Tab_Main.SelectedIndex = 0;
+				return null;
 			}
 			// Both number sets are stored in smethod_144's normalised form, and an empty result
 			// after normalising counts as missing input.
