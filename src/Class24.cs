@@ -140,7 +140,7 @@ internal class Class24
     {
         while (!this.bool_0)
         {
-            if (this.thread_0.ThreadState == ThreadState.Stopped)
+            if ((this.thread_0.ThreadState & ThreadState.Stopped) != 0)
             {
                 try
                 {

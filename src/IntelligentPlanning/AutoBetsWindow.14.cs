@@ -172,7 +172,7 @@ namespace IntelligentPlanning
 			// The worker is aborted directly. The form is restored here because the aborted thread
 			// never reaches its own Invoke.
 			Thread thread = Class11.class24_0.thread_6;
-			if (thread.ThreadState != System.Threading.ThreadState.Stopped)
+			if ((thread.ThreadState & System.Threading.ThreadState.Stopped) == 0)
 			{
 				thread.Abort();
 				this.Invoke(Class11.refreshLSDataLaterDelegate_0);

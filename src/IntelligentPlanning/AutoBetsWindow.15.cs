@@ -187,7 +187,7 @@ namespace IntelligentPlanning
 		private void Ckb_TJStop_Click(object sender, EventArgs e)
 		{
 			Thread thread_ = Class11.class24_0.thread_7;
-			bool flag = thread_.ThreadState != System.Threading.ThreadState.Stopped;
+			bool flag = (thread_.ThreadState & System.Threading.ThreadState.Stopped) == 0;
 			if (flag)
 			{
 				thread_.Abort();

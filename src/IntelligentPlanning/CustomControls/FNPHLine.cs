@@ -850,7 +850,7 @@ namespace IntelligentPlanning.CustomControls
                 {
                     // At most one load thread runs at a time. A click while one is still running
                     // is ignored.
-                    if ((Class11.class24_0.thread_8 == null) || (Class11.class24_0.thread_8.ThreadState == ThreadState.Stopped))
+                    if ((Class11.class24_0.thread_8 == null) || ((Class11.class24_0.thread_8.ThreadState & ThreadState.Stopped) != 0))
                     {
                         this.Pnl_FNPHList2.Visible = false;
                         this.Lbl_FNPHHint.Text = "获取方案排行列表...";
