@@ -453,6 +453,7 @@ namespace IntelligentPlanning.CustomControls
             if (Class1.smethod_261(this.Play) && (fnzjch.RXWZList.Count < this.PlayInfo.IndexList.Count))
             {
                 pError = string.Format("【{0}】至少要选择{1}个位置！", this.Play, this.PlayInfo.IndexList.Count);
+                return null;
             }
             fnzjch.Mode = this.GetSchemeMode();
             // With monitoring on, only the every-draw change rule is accepted.
