@@ -8,6 +8,7 @@ class TextButtonCell: DataGridViewTextBoxCell
 {
     private const int ButtonMargin = 3;
     private Padding originalPadding;
+    private bool paddingWidened;
     private int imageWidth;
     private int imageHeight;
     private Image currentImage;
@@ -58,14 +59,19 @@ class TextButtonCell: DataGridViewTextBoxCell
         base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
         // Widens the right padding while editing so the text stays clear of the button. OnLeave
         // puts the saved padding back.
-        this.originalPadding = this.Style.Padding;
-        Padding padding = this.Style.Padding;
+        if (!this.paddingWidened)
+        {
+            this.originalPadding = this.Style.Padding;
+            this.paddingWidened = true;
+        }
+        Padding padding = this.originalPadding;
         this.Style.Padding = new Padding(padding.Left, padding.Top, padding.Right + this.GetButtonWidth(), padding.Bottom);
     }
     protected override void OnLeave(int rowIndex, bool throughMouseClick)
     {
         base.OnLeave(rowIndex, throughMouseClick);
         this.Style.Padding = originalPadding;
+        this.paddingWidened = false;
     }
 
     protected override void OnMouseMove(DataGridViewCellMouseEventArgs e)
