@@ -1034,11 +1034,15 @@ namespace welteno {
                         }
                         else
                         {
-                            // Combo and image columns get no table column, so any column after one
-                            // of them would map to the wrong table column.
+                            // Combo and image columns get an untyped table column with a default
+                            // name, so every grid column keeps a table column at the same index.
                             if (dataGridViewColumn is DataGridViewTextBoxColumn)
                             {
                                 this.virtualData.Columns.Add(dataGridViewColumn.HeaderText, typeof(string));
+                            }
+                            else
+                            {
+                                this.virtualData.Columns.Add("", typeof(object));
                             }
                         }
                     }
