@@ -1,4 +1,4 @@
-// Stand-in for the FDYL family's platform web API (FDYL, HRYL, HRYL2, XOYL: src/IntelligentPlanning/FDYL.cs, Fdyl.2.cs).
+// Stand-in for the FDYL family's platform web API (FDYL, HRYL, HRYL2, XOYL: src/IntelligentPlanning/FDYL.cs, FdylModels.cs).
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -184,7 +184,7 @@ public class WindowFixture : IDisposable
 
 	private bool started;
 
-	/// <summary>What AutoBetsWindow_Load runs after Class1.IsCanUse (AutoBetsWindow.7.cs), in its order, on the UI thread (once).</summary>
+	/// <summary>What AutoBetsWindow_Load runs after Class1.IsCanUse (AutoBetsWindow.Load.cs), in its order, on the UI thread (once).</summary>
 	public void RunAfterLicenceCheck()
 	{
 		if (started)
