@@ -7,7 +7,7 @@ using IntelligentPlanning;
 using Xunit;
 using static IntelligentPlanning.ConfigurationStatus;
 
-// J9-J11 through the real window, behind the licence check, against the server and FBAO stand-ins (TXFFC: a draw a minute).
+// Auto, simulated and shared bets through the real window, behind the licence check, against the server and FBAO stand-ins (TXFFC: a draw a minute).
 [Collection("Window")]
 public class WindowBetsTests
 {

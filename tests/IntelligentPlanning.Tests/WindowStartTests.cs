@@ -256,7 +256,7 @@ public class WindowStartTests
 	}
 }
 
-/// <summary>Windows in an AppDomain of their own (own statics, forms and stand-ins): J1 through App.Main, and a DZYL-brand window.</summary>
+/// <summary>Windows in an AppDomain of their own (own statics, forms and stand-ins): the start through App.Main, and a DZYL-brand window.</summary>
 public class WindowAppDomainTests
 {
 	public class Probe : MarshalByRefObject

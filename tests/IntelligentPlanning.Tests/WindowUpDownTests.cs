@@ -7,7 +7,7 @@ using IntelligentPlanning;
 using Xunit;
 using static IntelligentPlanning.ConfigurationStatus;
 
-// J24 through the real window, behind the licence check: 币安比特币涨跌 of the server's list (drawn as TXFFC), played through the CG game the FBAO login opens (CgHost),
+// 涨跌 bets through the real window, behind the licence check: 币安比特币涨跌 of the server's list (drawn as TXFFC), played through the CG game the FBAO login opens (CgHost),
 // and through ZTYL's own 涨跌 games (DzylHost) in a window of that brand.
 [Collection("Window")]
 public class WindowUpDownTests
