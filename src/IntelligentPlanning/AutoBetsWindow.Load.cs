@@ -427,7 +427,7 @@ namespace IntelligentPlanning
                     Ckb_XYPT,
                     Ckb_HMBG
                 };
-                Class23.smethod_1(controlnumberx);
+                SpriteSkin.SkinControls(controlnumberx);
 
                 #region 抽血公告图片
 

@@ -8,9 +8,9 @@ using System.Windows.Forms;
 /// Skins buttons, labels and radio buttons from sprite sheets stored as resources. Each control's
 /// Tag holds the resource name of its sheet.
 /// </summary>
-internal class Class23
+internal class SpriteSkin
 {
-    public enum Enum0
+    public enum FrameState
     {
         Normal = 1,
         Hover = 2,
@@ -18,7 +18,7 @@ internal class Class23
         Disabled = 4
     }
 
-    public static string smethod_0()
+    public static string DefaultSheetName()
     {
         return "";
     }
@@ -27,46 +27,46 @@ internal class Class23
     /// its whole sheet as background. A non-label control with a null Tag ends the loop, so
     /// controls after it in the list are left unwired.
     /// </summary>
-    public static void smethod_1(List<Control> pImageControlList)
+    public static void SkinControls(List<Control> controls)
     {
-        foreach (Control control in pImageControlList)
+        foreach (Control control in controls)
         {
             if (control is Button)
             {
-                smethod_2(control);
+                SkinButton(control);
             }
             if (control is Label)
             {
-                smethod_3(control);
+                SkinLabel(control);
             }
             if (control is RadioButton)
             {
-                smethod_4(control);
+                SkinRadioButton(control);
             }
             if (!(control is Label))
             {
-                // Buttons and radio buttons already got a Tag from smethod_2 or smethod_4, so only
-                // other control types can stop the loop here.
+                // Buttons and radio buttons already got a Tag from SkinButton or SkinRadioButton,
+                // so only other control types can stop the loop here.
                 if (control.Tag == null)
                 {
                     break;
                 }
-                control.MouseDown += new MouseEventHandler(Class23.OnControlMouseDown);
-                control.MouseEnter += new EventHandler(Class23.OnControlMouseEnter);
-                control.MouseLeave += new EventHandler(Class23.OnControlMouseLeave);
-                control.MouseUp += new MouseEventHandler(Class23.OnControlMouseUp);
+                control.MouseDown += new MouseEventHandler(SpriteSkin.OnControlMouseDown);
+                control.MouseEnter += new EventHandler(SpriteSkin.OnControlMouseEnter);
+                control.MouseLeave += new EventHandler(SpriteSkin.OnControlMouseLeave);
+                control.MouseUp += new MouseEventHandler(SpriteSkin.OnControlMouseUp);
                 string imageName = control.Tag.ToString();
                 // This shows the full sheet, not a single frame. The first mouse event swaps in
                 // one frame.
-                control.BackgroundImage = smethod_10(imageName);
+                control.BackgroundImage = GetSheet(imageName);
                 control.Invalidate();
             }
         }
     }
 
-    public static void smethod_2(Control control_0)
+    public static void SkinButton(Control control)
     {
-        Button button = control_0 as Button;
+        Button button = control as Button;
         button.FlatStyle = FlatStyle.Flat;
         // Transparent flat colours stop the system hover and press tints from covering the sprite
         // frame.
@@ -74,38 +74,38 @@ internal class Class23
         button.ForeColor = Class11.color_1;
         if (button.Tag == null)
         {
-            button.Tag = Class23.smethod_0();
+            button.Tag = SpriteSkin.DefaultSheetName();
         }
     }
 
-    public static void smethod_3(Control control_0)
+    public static void SkinLabel(Control control)
     {
-        Label label = control_0 as Label;
+        Label label = control as Label;
         label.ForeColor = Class11.color_1;
     }
 
-    public static void smethod_4(Control control_0)
+    public static void SkinRadioButton(Control control)
     {
-        RadioButton button = control_0 as RadioButton;
+        RadioButton button = control as RadioButton;
         button.FlatStyle = FlatStyle.Flat;
         button.FlatAppearance.MouseOverBackColor = button.FlatAppearance.MouseDownBackColor = button.FlatAppearance.CheckedBackColor = Color.Transparent;
         button.ForeColor = Class11.color_1;
         if (button.Tag == null)
         {
-            button.Tag = Class23.smethod_0();
+            button.Tag = SpriteSkin.DefaultSheetName();
         }
         button.FlatAppearance.BorderSize = 0;
         // From here the checked state picks the frame: checked shows the Pressed frame with
         // color_7 text.
-        button.CheckedChanged += new EventHandler(Class23.smethod_5);
+        button.CheckedChanged += new EventHandler(SpriteSkin.OnRadioButtonCheckedChanged);
     }
 
-    public static void smethod_5(object sender, EventArgs e)
+    public static void OnRadioButtonCheckedChanged(object sender, EventArgs e)
     {
         RadioButton button = sender as RadioButton;
         string imageName = button.Tag.ToString();
-        smethod_12(button, button.Checked ? smethod_11(imageName, Class23.Enum0.Pressed)
-            : smethod_11(imageName, Class23.Enum0.Normal));
+        ReplaceBackgroundImage(button, button.Checked ? GetFrame(imageName, SpriteSkin.FrameState.Pressed)
+            : GetFrame(imageName, SpriteSkin.FrameState.Normal));
         button.ForeColor = button.Checked ? Class11.color_7 : Class11.color_1;
     }
 
@@ -117,16 +117,16 @@ internal class Class23
     {
         Control control = sender as Control;
         string imageName = control.Tag.ToString();
-        Bitmap image = smethod_11(imageName, Class23.Enum0.Hover);
+        Bitmap image = GetFrame(imageName, SpriteSkin.FrameState.Hover);
         if (control is RadioButton)
         {
             RadioButton button = sender as RadioButton;
             if (button.Checked)
             {
-                image = smethod_11(imageName, Class23.Enum0.Pressed);
+                image = GetFrame(imageName, SpriteSkin.FrameState.Pressed);
             }
         }
-        smethod_12(control, image);
+        ReplaceBackgroundImage(control, image);
         control.Invalidate();
     }
 
@@ -134,16 +134,16 @@ internal class Class23
     {
         Control control = sender as Control;
         string imageName = control.Tag.ToString();
-        Bitmap bitmap = smethod_11(imageName, Class23.Enum0.Normal);
+        Bitmap bitmap = GetFrame(imageName, SpriteSkin.FrameState.Normal);
         if (control is RadioButton)
         {
             RadioButton button = sender as RadioButton;
             if (button.Checked)
             {
-                bitmap = smethod_11(imageName, Class23.Enum0.Pressed);
+                bitmap = GetFrame(imageName, SpriteSkin.FrameState.Pressed);
             }
         }
-        smethod_12(control, bitmap);
+        ReplaceBackgroundImage(control, bitmap);
         control.Invalidate();
     }
 
@@ -151,7 +151,7 @@ internal class Class23
     {
         Control control = sender as Control;
         string imageName = control.Tag.ToString();
-        smethod_12(control, smethod_11(imageName, Class23.Enum0.Pressed));
+        ReplaceBackgroundImage(control, GetFrame(imageName, SpriteSkin.FrameState.Pressed));
         control.Invalidate();
     }
 
@@ -159,20 +159,20 @@ internal class Class23
     {
         Control control = sender as Control;
         string imageName = control.Tag.ToString();
-        Bitmap bitmap = smethod_11(imageName, Class23.Enum0.Normal);
+        Bitmap bitmap = GetFrame(imageName, SpriteSkin.FrameState.Normal);
         if (control is RadioButton)
         {
             RadioButton button = sender as RadioButton;
             if (button.Checked)
             {
-                bitmap = smethod_11(imageName, Class23.Enum0.Pressed);
+                bitmap = GetFrame(imageName, SpriteSkin.FrameState.Pressed);
             }
         }
-        smethod_12(control, bitmap);
+        ReplaceBackgroundImage(control, bitmap);
         control.Invalidate();
     }
 
-    private static void smethod_12(Control control, Image image)
+    private static void ReplaceBackgroundImage(Control control, Image image)
     {
         Image old = control.BackgroundImage;
         control.BackgroundImage = image;
@@ -187,46 +187,46 @@ internal class Class23
     /// Null or empty names give null. A name with no matching resource also gives null, because
     /// GetObject returns null and the cast passes it through.
     /// </summary>
-    public static Bitmap smethod_10(string string_0)
+    public static Bitmap GetSheet(string imageName)
     {
-        if (string_0 != null && !(string_0 == ""))
+        if (imageName != null && !(imageName == ""))
         {
-            return (Bitmap)Resources.ResourceManager_0.GetObject(string_0);
+            return (Bitmap)Resources.ResourceManager_0.GetObject(imageName);
         }
         return null;
     }
 
 
     /// <summary>
-    /// A sheet holds four equal-width frames side by side in Enum0 order. For example, a 400x30
-    /// sheet gives 100-wide frames, and Pressed covers x 200 to 299. Integer division drops
+    /// A sheet holds four equal-width frames side by side in FrameState order. For example, a
+    /// 400x30 sheet gives 100-wide frames, and Pressed covers x 200 to 299. Integer division drops
     /// leftover columns, so a width of 402 still gives 100-wide frames.
     /// </summary>
-    public static Bitmap smethod_11(string string_0, Class23.Enum0 enum0_0)
+    public static Bitmap GetFrame(string imageName, SpriteSkin.FrameState state)
     {
-        Bitmap bitmap = smethod_10(string_0);
+        Bitmap bitmap = GetSheet(imageName);
         if (bitmap == null)
         {
             return null;
         }
-        int num = 0;
-        switch (enum0_0)
+        int frameIndex = 0;
+        switch (state)
         {
-            case Class23.Enum0.Normal:
-                num = 0;
+            case SpriteSkin.FrameState.Normal:
+                frameIndex = 0;
                 break;
-            case Class23.Enum0.Hover:
-                num = 1;
+            case SpriteSkin.FrameState.Hover:
+                frameIndex = 1;
                 break;
-            case Class23.Enum0.Pressed:
-                num = 2;
+            case SpriteSkin.FrameState.Pressed:
+                frameIndex = 2;
                 break;
-            case Class23.Enum0.Disabled:
-                num = 3;
+            case SpriteSkin.FrameState.Disabled:
+                frameIndex = 3;
                 break;
         }
-        int num2 = bitmap.Width / 4;
-        Rectangle rectangle = new Rectangle(num * num2, 0, num2, bitmap.Height);
+        int frameWidth = bitmap.Width / 4;
+        Rectangle rectangle = new Rectangle(frameIndex * frameWidth, 0, frameWidth, bitmap.Height);
         // Each call clones a new bitmap from the sheet.
         Bitmap frame = bitmap.Clone(rectangle, bitmap.PixelFormat);
         bitmap.Dispose();
