@@ -65,20 +65,13 @@ internal class Class21
                 int num3 = num2;
                 while (num3 < planList.Count)
                 {
-                    try
-                    {
-                        ConfigurationStatus.SCPlan sCPlan = planList[num3];
-                        // Each plan becomes a query-style string whose '&' separators are turned
-                        // into '#'. This means a '&' inside SharePlanListData also becomes '#'.
-                        string text3 = string.Format("FNCHType={0}&FNPlay={1}&Value={2}", sCPlan.FNCHType, sCPlan.Play, sCPlan.SharePlanListData);
-                        text3 = text3.Replace("&", "#");
-                        list.Add(text3);
-                        num++;
-                    }
-                    catch
-                    {
-                        throw;
-                    }
+                    ConfigurationStatus.SCPlan sCPlan = planList[num3];
+                    // Each plan becomes a query-style string whose '&' separators are turned into
+                    // '#'. This means a '&' inside SharePlanListData also becomes '#'.
+                    string text3 = string.Format("FNCHType={0}&FNPlay={1}&Value={2}", sCPlan.FNCHType, sCPlan.Play, sCPlan.SharePlanListData);
+                    text3 = text3.Replace("&", "#");
+                    list.Add(text3);
+                    num++;
                     num3++;
                 }
                 // The dictionary indexer throws KeyNotFoundException if LotteryID is missing from
