@@ -119,7 +119,9 @@ namespace Games
             if (pCGLottery.data == null)
                 return isSuccess;
 
-            var tableInfo = pCGLottery.data.lotteries.FirstOrDefault(t => t.id == lotteryId).tables.FirstOrDefault();
+            var tableInfo = pCGLottery.data.lotteries.FirstOrDefault(t => t.id == lotteryId)?.tables?.FirstOrDefault();
+            if (tableInfo == null)
+                return isSuccess;
             CgLotteryTable = tableInfo.table_id;
             CgLotteryTableAt = tableInfo.updated_at;
             try

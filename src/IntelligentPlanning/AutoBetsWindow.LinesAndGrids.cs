@@ -307,7 +307,12 @@ namespace IntelligentPlanning
                     return;
                 }
 
-                var uri = (new Uri(text));
+                if (!Uri.TryCreate(text, UriKind.Absolute, out var uri))
+                {
+                    Class1.smethod_55("线路【" + text + "】格式错误，请重新输入！");
+                    continue;
+                }
+
                 text = uri.Scheme + "://" + uri.Authority;
                 // Asks again until the line is new. An empty answer cancels.
                 if (!Class11.ptbase_0.LineList.Contains(text))
@@ -540,22 +545,25 @@ namespace IntelligentPlanning
                     return;
                 }
 
-                Class11.ptbase_0.SpeedLineDic[text] = num;
-
-                // Only the thread that records the last missing line sorts and refreshes the grid.
-                if (Class11.ptbase_0.SpeedLineDic.Count != Class11.ptbase_0.LineList.Count)
+                // One timing thread at a time writes, so only the last one sorts and refreshes the grid.
+                lock (Class11.ptbase_0.SpeedLineDic)
                 {
-                    return;
+                    Class11.ptbase_0.SpeedLineDic[text] = num;
+                    if (Class11.ptbase_0.SpeedLineDic.Count != Class11.ptbase_0.LineList.Count)
+                    {
+                        return;
+                    }
                 }
 
                 // Lines containing FirstPriorityLineKeyword go first. The rest sort fastest first
-                // by measured time. Only the left argument is checked for the keyword.
+                // by measured time.
                 Class11.ptbase_0.LineList.Sort((string_7, string_8) =>
                 {
-                    if (!string.IsNullOrEmpty(string_7) && !string.IsNullOrEmpty(AppInfo.FirstPriorityLineKeyword) && string_7.Contains(AppInfo.FirstPriorityLineKeyword)
-                    )
+                    bool flag7 = !string.IsNullOrEmpty(string_7) && !string.IsNullOrEmpty(AppInfo.FirstPriorityLineKeyword) && string_7.Contains(AppInfo.FirstPriorityLineKeyword);
+                    bool flag8 = !string.IsNullOrEmpty(string_8) && !string.IsNullOrEmpty(AppInfo.FirstPriorityLineKeyword) && string_8.Contains(AppInfo.FirstPriorityLineKeyword);
+                    if (flag7 != flag8)
                     {
-                        return -1000000;
+                        return flag7 ? -1000000 : 1000000;
                     }
                     else
                     {

@@ -103,7 +103,10 @@ namespace IntelligentPlanning
                 try
                 {
                     string name = Path.GetFileNameWithoutExtension(file.FullName);
-                    name = name.Split('-')[0];
+                    if (name.LastIndexOf('-') > 0)
+                    {
+                        name = name.Substring(0, name.LastIndexOf('-'));
+                    }
                     string text = Class1.smethod_40(file.FullName);
                     ConfigurationStatus.Scheme scheme = ConfigurationStatus.Scheme.GetSchemeByFileValue(text, name);
                     if (scheme != null)
@@ -168,7 +171,10 @@ namespace IntelligentPlanning
             FileInfo[] array2 = array;
             foreach (FileInfo fileInfo in array2)
             {
-                fileInfo.Delete();
+                if (fileInfo.Name.LastIndexOf('-') == schemeName.Length)
+                {
+                    fileInfo.Delete();
+                }
             }
             Class1.smethod_49(schemeFileName, fileValue);
         }
@@ -189,7 +195,10 @@ namespace IntelligentPlanning
                 FileInfo[] array = files;
                 foreach (FileInfo file in array)
                 {
-                    file.Delete();
+                    if (file.Name.LastIndexOf('-') == schemeName.Length)
+                    {
+                        file.Delete();
+                    }
                 }
                 Class1.smethod_49(schemeFileName, fileValue);
             }
@@ -583,7 +592,7 @@ namespace IntelligentPlanning
         private void Ckb_BatchEdit_Click(object sender, EventArgs e)
         {
             ConfigurationStatus.Scheme scheme = method_118("");
-            if (scheme.IsViewFNEncrypt)
+            if (scheme != null && scheme.IsViewFNEncrypt)
             {
                 scheme = null;
             }

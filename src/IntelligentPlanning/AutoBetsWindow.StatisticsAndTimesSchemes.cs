@@ -431,6 +431,9 @@ namespace IntelligentPlanning
 								{
 									autoBets.CountAutoTimes(scplan);
 								}
+								// The balance is fed to CheckStopMoney for the next draw, so it
+								// must be added after the plan is evaluated.
+								balance += scplan.Gain;
 								// The reset happens after this draw is computed. The next, newer
 								// draw, list[i - 1], then starts its day with empty step state and
 								// a zero balance.
@@ -447,9 +450,6 @@ namespace IntelligentPlanning
 										balance = 0.0;
 									}
 								}
-								// The balance is fed to method_78 for the next draw, so it must be
-								// added after the plan is evaluated.
-								balance += scplan.Gain;
 								autoBets.PlanList.Add(scplan);
 							}
 						}

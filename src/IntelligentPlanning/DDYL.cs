@@ -214,9 +214,14 @@ namespace IntelligentPlanning
                     }
                     Prize = (Convert.ToDouble(text4) + num * 2.0 * 10.0).ToString();
                 }
+                else
+                {
+                    return base.GetPrize(pType, playName);
+                }
             }
             catch
             {
+                return base.GetPrize(pType, playName);
             }
 
 
@@ -302,7 +307,7 @@ namespace IntelligentPlanning
 					10000, "UTF-8", true, "", false);
 
                 var resp = JsonConvert.DeserializeObject<DdCgLoginResponse>(str);
-                if (resp.Success)
+                if (resp != null && resp.Success)
                 {
                     Games.CgHelper.DoCgLogin(resp.LoginUrl);
                 }

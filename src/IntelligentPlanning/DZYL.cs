@@ -320,7 +320,7 @@ namespace IntelligentPlanning
                 else if (response.msg.Contains("异地登陆") || string.IsNullOrEmpty(response.data.Trim()) || response.data.Contains("请使用谷歌验证器进行验证！"))
                 {
                     var responseMsg = response.msg;
-                    if (response.data.Contains("请使用谷歌验证器进行验证！"))
+                    if (response.data?.Contains("请使用谷歌验证器进行验证！") == true)
                     {
                         responseMsg = response.data;
                     }
@@ -473,7 +473,7 @@ namespace IntelligentPlanning
                             }
                             else if (AppStatus.BalanceType.Equals("11"))
                             {
-                                money = decimal.Round(decimal.One / AppStatus.CurrencyExchangeRate["11"], 9);
+                                money = decimal.Round(money / AppStatus.CurrencyExchangeRate["11"], 9);
                                 if (AppStatus.SettleCurrencyType.Equals("15"))
                                 {
                                     money *= AppStatus.CurrencyExchangeRate["15"];

@@ -187,6 +187,7 @@ namespace IntelligentPlanning
 			catch (Exception ex)
 			{
 				Class10.smethod_6(ex.ToString(), "");
+				return text;
 			}
 			if (Class11.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
 			{
@@ -414,7 +415,7 @@ namespace IntelligentPlanning
 					FdylBetResult fdylBetResult = JsonConvert.DeserializeObject<FdylBetResult>(responseText);
 					if ("RequestValidationError".Equals(fdylBetResult.type) && "888.007.422".Equals(fdylBetResult.code))
 					{
-						BetPassword = CommFunc.InputBox("请输入投注密码, " + fdylBetResult.message, "", "", false, "");
+						BetPassword = Class1.GetMD5(CommFunc.InputBox("请输入投注密码, " + fdylBetResult.message, "", "", false, ""));
 						return false;
 					}
 					flag = fdylBetResult.print != null && fdylBetResult.print.id.Length > 0;

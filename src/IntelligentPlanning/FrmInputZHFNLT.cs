@@ -65,7 +65,7 @@ namespace IntelligentPlanning
 		{
 			get
 			{
-				return Class1.smethod_70(_FNNameList);
+				return CommFunc.GetListUnion(_FNNameList, ZHFNNameList);
 			}
 		}
 

@@ -156,9 +156,14 @@ namespace IntelligentPlanning
 
                     Prize = (Convert.ToDouble(strPrize) + (drebate * 2 * 10)).ToString();
                 }
+                else
+                {
+                    return base.GetPrize(pType, playName);
+                }
             }
             catch
             {
+                return base.GetPrize(pType, playName);
             }
 
             if (GetMixPrize(pType, playName, Prize, out string mixPrize))
@@ -339,6 +344,7 @@ namespace IntelligentPlanning
             }
             catch (Exception ex)
             {
+                bReturn = false;
                 pHint = "系统异常(exception)";
                 WebLogAgent.Error("系统异常(exception) " + ex.ToString());
             }

@@ -51,6 +51,7 @@ public class PlatformDdylTests
 	internal static void Run(PTBase pt, LotteryType type, string play, double prize, string wrongHint)
 	{
 		string hint = "";
+		pt.GetPrize(type, "定位胆" + play); // fails with no session, and is asked again below
 		Assert.False(pt.WebLoginMain("test01", "wrong", ref hint));
 		Assert.Equal(wrongHint, hint);
 		Assert.True(pt.WebLoginMain("test01", "abc123", ref hint), hint);
@@ -101,6 +102,8 @@ public class PlatformDdylTests
 			Assert.True(pt.BetsMain(PlatformFbaoTests.Plan(pt, "BABTLINE1FC", "涨跌", "涨跌", 1, "涨"), ref hint), hint);
 			pt.GetAccountsMem(LotteryType.BABTLINE1FC, Class11.scaccountData_0);
 			Assert.Equal(balance - 2, Class11.scaccountData_0.BankBalance);
+			Class11.scaccountData_0.Configuration.LotteryPlatformMapping["BABTLINE1FC"] = "99"; // a game CG does not list
+			Assert.False(pt.BetsMain(PlatformFbaoTests.Plan(pt, "BABTLINE1FC", "涨跌", "涨跌", 1, "涨"), ref hint));
 		}
 		finally
 		{

@@ -38,6 +38,11 @@ public class PlatformDzylTests
 			pt.GetAccountsMem(LotteryType.CQSSC, Class11.scaccountData_0);
 			Assert.Equal(before - 2, Class11.scaccountData_0.BankBalance, 3);
 			Assert.Equal(10000 - 0.28m, host.Account.Balance);
+			// from the platform-coin wallet: the plan's 2 RMB a note, turned into coins
+			AppStatus.BalanceType = "11";
+			plan.Money = 2;
+			Assert.True(pt.BetsMain(plan, ref hint), hint);
+			Assert.Equal(10000 - 0.28m - 0.56m, host.Account.Balance);
 		}
 		finally
 		{

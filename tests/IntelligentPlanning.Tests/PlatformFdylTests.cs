@@ -81,6 +81,7 @@ public class PlatformFdylTests
 		FDYL pt = Class11.fdyl;
 		FdylHost host = PlatformSetup.Start(port => new FdylHost(port), pt, "CQSSC");
 		string hint = "";
+		pt.GetPrize(LotteryType.CQSSC, "定位胆万位"); // fails with no session, and is asked again below
 		Assert.False(pt.WebLoginMain(host.Account.User, "wrong", ref hint));
 		Assert.Equal("用户名或密码错误", hint);
 		Assert.True(pt.WebLoginMain(host.Account.User, host.Account.Password, ref hint), hint);

@@ -156,6 +156,18 @@ public class WindowSchemeTests : IDisposable
 		Assert.Equal("3 4 5", ((ConfigurationStatus.FNKMTM)Class11.scaccountData_0.SchemeDic["方案B"].fnbase_0).BetsValue);
 		Assert.Equal(new[] { "5", "10" }, Class11.scaccountData_0.SchemeDic["方案B"].fnbase_0.list_0);
 		Assert.Equal(2, f.OnUi(() => f.Get<DataGridView>("Egv_SchemeList").RowCount));
+
+		// a name that another extends after a hyphen: saving 方案A keeps 方案A-1's file, and a reload keeps the whole name
+		Input("方案A-1");
+		f.Call("Ckb_AddScheme_Click", null, null);
+		f.Call("method_115", "方案A", "");
+		Assert.Single(Directory.GetFiles(path, "方案A-1-*.txt"));
+		f.OnUi(() => { Class11.scaccountData_0.SchemeDic.Clear(); Class11.list_8.Clear(); });
+		f.Call("method_113", path, false);
+		Assert.Equal(new[] { "方案A", "方案A-1", "方案B" }, Class11.list_8);
+		// batch edit with no row selected opens with no scheme to start from
+		f.OnUi(() => f.Get<DataGridView>("Egv_SchemeList").ClearSelection());
+		f.Call("Ckb_BatchEdit_Click", null, null);
 	}
 
 	private void Invoke(object o, string method) => o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, new object[] { null, EventArgs.Empty });
@@ -233,6 +245,16 @@ public class WindowSchemeTests : IDisposable
 				Invoke(form, "Ckb_Ok_Click");
 			});
 			f.OnUi(() => Invoke(editor, "Ckb_AddZHFNLT_Click"));
+			// a second group is not offered the scheme the first one holds
+			List<string> offered = null;
+			OnDialog<FrmInputZHFNLT>(form =>
+			{
+				OnDialog<FrmInputFN>(fn => { offered = (List<string>)Field(fn, "SchemeNameList"); fn.DialogResult = DialogResult.Cancel; });
+				Invoke(form, "Ckb_AddFN_Click");
+				form.DialogResult = DialogResult.Cancel;
+			});
+			f.OnUi(() => Invoke(editor, "Ckb_AddZHFNLT_Click"));
+			Assert.DoesNotContain("子方案", offered);
 		}
 		f.Call("Ckb_SaveScheme_Click", null, null);
 		Assert.False(f.Get<bool>("bool_1"), string.Join(";", WindowFixture.Messages));

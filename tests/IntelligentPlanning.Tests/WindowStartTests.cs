@@ -137,18 +137,26 @@ public class WindowStartTests
 		DataGridView grid = f.Get<DataGridView>("Egv_PTLineList");
 		Assert.True(WindowFixture.WaitUntil(() => f.OnUi(() => grid.Rows[0].Cells[1].Value as string).EndsWith("ms"), 20), "line speed");
 		string own = WindowFixture.Hosts["FBAOPort"].BaseUrl, first = "http://127.0.0.1:9", second = "http://127.0.0.1:7";
-		Queue<string> typed = new Queue<string>(new[] { first + "/path", second });
+		Queue<string> typed = new Queue<string>(new[] { "127.0.0.1", first + "/path", second });
 		WindowFixture.Dialog = form => { form.Controls.OfType<TextBox>().Single().Text = typed.Dequeue(); form.DialogResult = DialogResult.OK; };
 		WindowFixture.Answer = text => DialogResult.OK;
 		try
 		{
-			f.Call("Ckb_AddLine_Click", null, null);
+			f.Call("Ckb_AddLine_Click", null, null); // a line that is no full address is asked for again
+			Assert.Equal("线路【127.0.0.1】格式错误，请重新输入！", WindowFixture.Messages.Last());
 			f.Call("Ckb_AddLine_Click", null, null);
 			Assert.Equal(new[] { second, first, own }, Class11.ptbase_0.LineList);
 			Assert.Equal(3, Rows("Egv_PTLineList"));
 			Assert.Contains(first, Class1.Decrypt(File.ReadAllText(Class11.smethod_20()), AppInfo.PtKey));
 			// as after a restart: the added lines are read back, timed again (the platform's own line first) and shown by address
 			f.OnUi(() => AppStatus.NewLines.Clear());
+			f.Call("method_59", "");
+			Assert.True(WindowFixture.WaitUntil(() => Class11.ptbase_0.SpeedLineDic.Count == 3 && Class11.ptbase_0.LineList[0] == own, 20), "line speed");
+			// a line with the priority keyword goes first, slow as it is
+			AppInfo.FirstPriorityLineKeyword = first;
+			f.Call("method_59", "");
+			Assert.True(WindowFixture.WaitUntil(() => Class11.ptbase_0.SpeedLineDic.Count == 3 && Class11.ptbase_0.LineList[0] == first, 20), "priority line");
+			AppInfo.FirstPriorityLineKeyword = "";
 			f.Call("method_59", "");
 			Assert.True(WindowFixture.WaitUntil(() => Class11.ptbase_0.SpeedLineDic.Count == 3 && Class11.ptbase_0.LineList[0] == own, 20), "line speed");
 			int row = Class11.ptbase_0.LineList.IndexOf(second);
@@ -166,6 +174,7 @@ public class WindowStartTests
 		}
 		finally
 		{
+			AppInfo.FirstPriorityLineKeyword = "";
 			WindowFixture.Dialog = form => form.DialogResult = DialogResult.Cancel;
 			WindowFixture.Answer = text => DialogResult.Cancel;
 		}
